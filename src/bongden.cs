@@ -1,0 +1,125 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace dohoagiaoan
+{
+/// <summary>
+/// Lamp symbol: an ellipse filling the box, crossed by two diagonals.
+/// </summary>
+public class Bongden:Ele	//Số 5
+{
+	public Bongden(int x,int y,int x1,int y1)
+	{
+		X = x;
+		Y = y;
+		X1 = x1;
+		Y1 = y1;
+		Selected = true;
+		endMoveRedim();
+		Góc_Quay=0;
+		rot=true;	
+	}
+	  int _startAng,_lenAng;
+	
+	[System.ComponentModel.Description("Start angle")]
+	public int StartAng { get { return _startAng;} set {_startAng = value; } }
+	[System.ComponentModel.Description("Angle length")]
+	public int LenAng { get { return _lenAng; } set { _lenAng = value; } }
+    
+	[System.ComponentModel.Category("Định nghĩa đối tượng"),System.ComponentModel.Description("Bống đèn")]
+    public string ObjectType
+    {
+    	get {return "Bóng đèn";}
+    }
+   
+		[System.ComponentModel.Description("Rotation angle"),System.ComponentModel.Category("Định nghĩa đối tượng")]
+		 public int Góc_Quay { get{return _rotation;} set{_rotation=value;} }
+
+	
+	/// <summary>
+	/// The copy is created selected. Rotation and style flags are copied explicitly.
+	/// </summary>
+	public override Ele Copy()
+	{
+		Bongden pas = new Bongden(this.X, this.Y, this.X1, this.Y1);
+		pas.Màu_Bút_Vẽ = this.Màu_Bút_Vẽ;
+		pas.Độ_Rộng_Đường_Vẽ= this.Độ_Rộng_Đường_Vẽ;
+		pas.Chọn_Màu_Tô= this.Chọn_Màu_Tô;
+		pas.Tô_Màu = this.Tô_Màu;
+		pas.Chọn_Kiểu_Đường_Vẽ = this.Chọn_Kiểu_Đường_Vẽ;
+		pas.Độ_Đậm_Màu_Tô_Đầu = this.Độ_Đậm_Màu_Tô_Đầu;
+		pas.sonoUnaLinea = this.sonoUnaLinea;
+		pas.Góc_Quay=this.Góc_Quay;
+		pas.Hiện_Đường_Vẽ= this.Hiện_Đường_Vẽ;
+		return pas;
+	}
+	
+	public override void CopyFrom(Ele ele)
+	{
+		copyStdProp(ele,this);
+		Góc_Quay=((Rect)ele).Góc_Quay;
+	}
+	
+	public override void Select()
+	{
+		undoEle=Copy();
+	}
+	
+	/// <summary>
+	/// Builds the same figure as Draw, without the rotation.
+	/// </summary>
+	public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
+	{
+		//đường chính
+			int w = getX1()-getX();
+			int h = getY1()-getY();
+			// The diagonals run from 3/20 to 17/20 of the box: X+15 to X+85 when w = 100. In a
+			// circle, these ends lie close to the rim, since 0.35 × √2 is about 0.495 of the
+			// width.
+			gp.AddLine((int)((getX()+3*w/20+dx)*zoom), (int)((getY()+3*h/20+dy)*zoom), (int)((getX()+17*w/20+dx)*zoom), (int)((getY()+17*h/20+dy)*zoom));			
+			gp.AddEllipse((float)(int)((getX()+dx)*zoom), (float)(int)((getY()+dy)*zoom), (float)(w*zoom), (float)(h*zoom));			
+			gp.AddLine((int)((getX()+3*w/20+dx)*zoom), (int)((getY()+17*h/20+dy)*zoom), (int)((getX()+17*w/20+dx)*zoom), (int)((getY()+3*h/20+dy)*zoom));			
+	
+	}
+	
+	public override void Draw(Graphics g,int dx,int dy,float zoom)
+	{
+		Brush brs = getBrush(dx,dy,zoom);
+		Pen pen = new Pen(Màu_Bút_Vẽ, scaledPenWidth(zoom));
+			pen.DashStyle = this.Chọn_Kiểu_Đường_Vẽ;
+			if(Selected)
+			{
+				pen.Color = Color.Red;
+				pen.Color = Trasparency(pen.Color,120);
+				pen.Width = pen.Width + 1;
+			}
+
+			
+		GraphicsPath gp = new GraphicsPath();
+		//đường chính
+			int w = getX1()-getX();
+			int h = getY1()-getY();
+			gp.AddLine((int)((getX()+3*w/20+dx)*zoom), (int)((getY()+3*h/20+dy)*zoom), (int)((getX()+17*w/20+dx)*zoom), (int)((getY()+17*h/20+dy)*zoom));			
+			gp.AddEllipse((float)(int)((getX()+dx)*zoom), (float)(int)((getY()+dy)*zoom), (float)(w*zoom), (float)(h*zoom));			
+			gp.AddLine((int)((getX()+3*w/20+dx)*zoom), (int)((getY()+17*h/20+dy)*zoom), (int)((getX()+17*w/20+dx)*zoom), (int)((getY()+3*h/20+dy)*zoom));			
+			
+			// Rotation in degrees about the box centre, applied last.
+			Matrix m = new Matrix();
+			m.RotateAt(this.Góc_Quay,new PointF((this.X + dx + (this.X1-this.X)/2)*zoom,(this.Y + dy + (this.Y1-this.Y)/2)*zoom));
+			gp.Transform(m);
+			// When filled, the outline is drawn only if Hiện_Đường_Vẽ is set.
+			if(this.Tô_Màu)
+			{
+				g.FillPath(brs,gp);
+				if (this.Hiện_Đường_Vẽ)
+					g.DrawPath(pen,gp);
+			}
+			else
+				g.DrawPath(pen,gp);
+			gp.Dispose();
+			pen.Dispose();
+			if(brs != null)
+				brs.Dispose();
+	}
+}
+}
