@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Word;
 using PowerPointApp = Microsoft.Office.Interop.PowerPoint.Application;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;
-using dohoagiaoan.Properties;
 using System.Drawing.Drawing2D;
 using System.IO.Compression;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Functionality;
 using System.Data.SqlClient;
 using Microsoft.Office.Interop.PowerPoint;
 using System.IO;

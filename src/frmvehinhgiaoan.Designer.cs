@@ -350,7 +350,6 @@ namespace dohoagiaoan
         private System.Diagnostics.Process myProcess;
         private System.Windows.Forms.SaveFileDialog saveduongdangoi;
         private string strketnoi;
-        private System.ComponentModel.IContainer components;
 
         protected override void Dispose(bool disposing)
         {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AxOfficeViewer;
-using Soangiaoan.formgiaoan;
 using Soangiaoan;  
 namespace dohoagiaoan
 {
