@@ -133,6 +133,7 @@ namespace dohoagiaoan
 		}
 	}
 	
+	[Serializable]
 	public class Vatchuyendongtrongdientruong1 : Ele
 	{
 		public Vatchuyendongtrongdientruong1(int x, int y, int x1, int y1): base()
@@ -437,6 +438,7 @@ namespace dohoagiaoan
 	/// This variant draws the cylinder as two arcs inside the path, so its outline rotates and
 	/// fills together with the axles.
 	/// </summary>
+	[Serializable]
 	public class Trucxoaytru1 : Ele
 	{
 		int _startAng;

@@ -7,6 +7,7 @@ namespace dohoagiaoan
     /// <summary>
     /// Cucam class, subclasses Ele
     /// </summary> 
+    [System.Serializable]
     public class Cucam : Ele
     {
         private int _startAng;

@@ -7,6 +7,7 @@ namespace dohoagiaoan
     /// <summary>
     /// Cucduong class, subclasses Ele
     /// </summary> 
+    [System.Serializable]
     public class Cucduong : Ele
     {
         private int _startAng;

@@ -9,6 +9,7 @@ namespace dohoagiaoan
     /// Coil shape: a lead line, a row of overlapping 300-degree arcs as the turns, and a second
     /// lead line, all inside the X,Y to X1,Y1 box.
     /// </summary>
+    [Serializable]
     public class Cuonday : Ele
     {
         private int _startAng = 0;
@@ -58,13 +59,13 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// The cast means ele must be a Rect or a subclass of it, otherwise it throws
+        /// The cast means ele must be a Cuonday or a subclass of it, otherwise it throws
         /// InvalidCastException.
         /// </summary>
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((Rect)ele).Góc_Quay;
+            Góc_Quay = ((Cuonday)ele).Góc_Quay;
 
         }
         public override void Select()

@@ -9,6 +9,7 @@ namespace dohoagiaoan
     /// Variable coil: the same drawing as the plain coil, plus an arrow across the coil at 45
     /// degrees.
     /// </summary>
+    [Serializable]
     public class Cuondaybt : Ele
     {
         private int _startAng = 0;
@@ -55,13 +56,13 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// The cast means ele must be a Rect or a subclass of it, otherwise it throws
+        /// The cast means ele must be a Cuondaybt or a subclass of it, otherwise it throws
         /// InvalidCastException.
         /// </summary>
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((Rect)ele).Góc_Quay;
+            Góc_Quay = ((Cuondaybt)ele).Góc_Quay;
 
         }
         public override void Select()

@@ -77,7 +77,7 @@ public class Batgiac : Ele
 	{
         copyStdProp(ele, this);
 
-		Góc_Quay = ((Rect)ele).Góc_Quay;
+		Góc_Quay = ((Batgiac)ele).Góc_Quay;
 	}
 	public override void Select()
 	{

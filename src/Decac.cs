@@ -8,6 +8,7 @@ namespace dohoagiaoan
     /// <summary>
     /// X and Y hold the plane's width and height, X1 and Y1 stay 0, and K is the tick spacing.
     /// </summary>
+    [Serializable]
     class Decac : Ele
     {
         private int _startAng;

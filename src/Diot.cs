@@ -11,6 +11,7 @@ namespace dohoagiaoan
     /// Diode symbol: a horizontal lead, a triangle from 2/5 to 3/5 of the width, a bar at 3/5, and
     /// a lead to the right edge.
     /// </summary>
+    [System.Serializable]
     public class Diot : Ele
     {
         private int _startAng, _lenAng;
@@ -80,7 +81,7 @@ namespace dohoagiaoan
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((dohoagiaoan.Rect)ele).Góc_Quay;
+            Góc_Quay = ((Diot)ele).Góc_Quay;
         }
 
 

@@ -8,6 +8,7 @@ namespace dohoagiaoan
     /// Connection terminal: a small circle with a wire line 28 units long hanging down. The box
     /// corner X1,Y1 sets only the rotation centre.
     /// </summary>
+    [System.Serializable]
     public class Ketnoi : Ele
     {
         private int _startAng = 0;
@@ -54,13 +55,13 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// The cast means ele must be a Rect or a subclass of it, otherwise it throws
+        /// The cast means ele must be a Ketnoi or a subclass of it, otherwise it throws
         /// InvalidCastException.
         /// </summary>
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((Rect)ele).Góc_Quay;
+            Góc_Quay = ((Ketnoi)ele).Góc_Quay;
 
         }
         public override void Select()

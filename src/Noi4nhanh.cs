@@ -9,6 +9,7 @@ namespace dohoagiaoan
     /// <summary>
     /// Noi4nhanh class, subclasses Ele
     /// </summary> 
+    [System.Serializable]
     public class Noi4nhanh : Ele
     {
         /// <summary>

@@ -12,6 +12,7 @@ namespace dohoagiaoan
     /// Variable capacitor symbol. The lead, two plates and diagonal arrow are built from integer
     /// fractions of the bounding box, so thin boxes round coarsely.
     /// </summary>
+    [Serializable]
     public class Tudienbt : Ele
     {
 
@@ -85,7 +86,7 @@ namespace dohoagiaoan
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((dohoagiaoan.Rect)ele).Góc_Quay;
+            Góc_Quay = ((Tudienbt)ele).Góc_Quay;
         }
 
 

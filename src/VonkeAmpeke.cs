@@ -10,6 +10,7 @@ namespace dohoagiaoan
     /// <summary>
     /// Voltmeter symbol: an ellipse filling the box with a V drawn inside.
     /// </summary>
+    [System.Serializable]
     public class Vonke : Ele
     {
         private int _startAng, _lenAng;
@@ -79,7 +80,7 @@ namespace dohoagiaoan
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((dohoagiaoan.Rect)ele).Góc_Quay;
+            Góc_Quay = ((Vonke)ele).Góc_Quay;
         }
 
 
@@ -156,6 +157,7 @@ namespace dohoagiaoan
     /// <summary>
     /// Ammeter symbol: an ellipse filling the box with an A drawn inside.
     /// </summary>
+    [System.Serializable]
     public class Ampe : Ele
     {
         private int _startAng, _lenAng;
@@ -224,7 +226,7 @@ namespace dohoagiaoan
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((dohoagiaoan.Rect)ele).Góc_Quay;
+            Góc_Quay = ((Ampe)ele).Góc_Quay;
         }
 
 

@@ -8,6 +8,7 @@ namespace dohoagiaoan
 /// Variable resistor symbol: a wire, a body rectangle and a wire, with a slider that bends above
 /// the box and ends in a downward arrow.
 /// </summary>
+[Serializable]
 public class Bientro:Ele	//Số 1
 {
 	public Bientro(int x,int y,int x1,int y1)
@@ -60,7 +61,7 @@ public class Bientro:Ele	//Số 1
 	public override void CopyFrom(Ele ele)
 	{
 		copyStdProp(ele,this);
-		Góc_Quay=((Rect)ele).Góc_Quay;
+		Góc_Quay=((Bientro)ele).Góc_Quay;
 	}
 	
 	/// <summary>

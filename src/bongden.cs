@@ -6,6 +6,7 @@ namespace dohoagiaoan
 /// <summary>
 /// Lamp symbol: an ellipse filling the box, crossed by two diagonals.
 /// </summary>
+[System.Serializable]
 public class Bongden:Ele	//Số 5
 {
 	public Bongden(int x,int y,int x1,int y1)
@@ -57,7 +58,7 @@ public class Bongden:Ele	//Số 5
 	public override void CopyFrom(Ele ele)
 	{
 		copyStdProp(ele,this);
-		Góc_Quay=((Rect)ele).Góc_Quay;
+		Góc_Quay=((Bongden)ele).Góc_Quay;
 	}
 	
 	public override void Select()

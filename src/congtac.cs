@@ -7,6 +7,7 @@ namespace dohoagiaoan
 /// Switch symbol: a left wire, a lever raised toward the top edge and a right wire, with a gap
 /// between them.
 /// </summary>
+[System.Serializable]
 public class Congtac:Ele	//Số 3
 {
 	public Congtac(int x,int y,int x1,int y1)
@@ -58,7 +59,7 @@ public class Congtac:Ele	//Số 3
 	public override void CopyFrom(Ele ele)
 	{
 		copyStdProp(ele,this);
-		Góc_Quay=((Rect)ele).Góc_Quay;
+		Góc_Quay=((Congtac)ele).Góc_Quay;
 	}
 	
 	public override void Select()

@@ -46,9 +46,7 @@ namespace dohoagiaoan {
     }
     public override void CopyFrom(Ele ele) {
       copyStdProp(ele, this);
-      // The cast to Rect throws InvalidCastException when ele is a DuongtronNT or any other
-      // non-Rect element.
-      Góc_Quay=((Rect)ele).Góc_Quay;
+      Góc_Quay=((DuongtronNT)ele).Góc_Quay;
     }
     public override void Select() {
       // Select snapshots the current state into undoEle through Copy before any edit begins.
@@ -109,6 +107,7 @@ namespace dohoagiaoan {
     }
   }
 
+  [Serializable]
   public class Cautri : Ele {
     int _startAng;
     int _lenAng;
@@ -198,6 +197,7 @@ namespace dohoagiaoan {
 	
     }
   }
+  [Serializable]
   public class Dientro : Ele {
     int _startAng;
     int _lenAng;
@@ -283,6 +283,7 @@ namespace dohoagiaoan {
 	
     }
   }
+  [Serializable]
   public class Dientrobt : Ele {
     int _startAng;
     int _lenAng;
@@ -429,6 +430,7 @@ namespace dohoagiaoan {
 	
     }
   }
+[Serializable]
 public class Tudien : Ele {
     int _startAng;
     int _lenAng;
@@ -472,7 +474,7 @@ public class Tudien : Ele {
     }
     public override void CopyFrom(Ele ele) {
       copyStdProp(ele, this);
-      Góc_Quay=((Rect)ele).Góc_Quay;
+      Góc_Quay=((Tudien)ele).Góc_Quay;
     }
     public override void Select() {
       undoEle=this.Copy();

@@ -114,9 +114,7 @@ namespace dohoagiaoan
 
 
     
-    /// <summary>
-    /// Unlike the other figures, this class has no [Serializable] attribute.
-    /// </summary>
+    [Serializable]
     public class hinhhopt1 : Ele
     {
         public hinhhopt1(int x, int y, int x1, int y1)

@@ -8,6 +8,7 @@ namespace dohoagiaoan
     /// Bar magnet: the full rectangle plus its left half, whose shared edge marks the pole
     /// boundary.
     /// </summary>
+    [System.Serializable]
     public class namchamhcn : Ele
     {
         private int _startAng = 0;
@@ -54,13 +55,13 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// The cast means ele must be a Rect or a subclass of it, otherwise it throws
+        /// The cast means ele must be a namchamhcn or a subclass of it, otherwise it throws
         /// InvalidCastException.
         /// </summary>
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            Góc_Quay = ((Rect)ele).Góc_Quay;
+            Góc_Quay = ((namchamhcn)ele).Góc_Quay;
 
         }
         public override void Select()

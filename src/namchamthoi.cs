@@ -8,6 +8,7 @@ namespace dohoagiaoan
     /// Diamond magnet: four lines join the box edge midpoints, and a vertical line through the
     /// centre splits the two poles.
     /// </summary>
+    [System.Serializable]
     public class namchamthoi : Ele
     {
         private int _startAng = 0;
@@ -54,12 +55,12 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// The cast means ele must be a Rect or a subclass of it, otherwise it throws
+        /// The cast means ele must be a namchamthoi or a subclass of it, otherwise it throws
         /// InvalidCastException.
         /// </summary>
         public override void CopyFrom(Ele ele)
         {
-            copyStdProp(ele, this); Góc_Quay = ((Rect)ele).Góc_Quay;
+            copyStdProp(ele, this); Góc_Quay = ((namchamthoi)ele).Góc_Quay;
 
         }
         public override void Select()

@@ -6,6 +6,7 @@ namespace dohoagiaoan
 /// <summary>
 /// Power source symbol: two wires meeting two parallel plates.
 /// </summary>
+[System.Serializable]
 public class Nguonvao:Ele	//Số 2
 {
 	public Nguonvao(int x,int y,int x1,int y1)
@@ -57,7 +58,7 @@ public class Nguonvao:Ele	//Số 2
 	public override void CopyFrom(Ele ele)
 	{
 		copyStdProp(ele,this);
-		Góc_Quay=((Rect)ele).Góc_Quay;
+		Góc_Quay=((Nguonvao)ele).Góc_Quay;
 	}
 	
 	public override void Select()

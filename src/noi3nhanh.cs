@@ -7,6 +7,7 @@ namespace dohoagiaoan
 /// Three-way junction: a horizontal wire along the bottom edge, a vertical wire from the top edge
 /// down to its middle, and a dot where they meet.
 /// </summary>
+[System.Serializable]
 public class Noi3nhanh:Ele	//Số 4
 {
 	public Noi3nhanh(int x,int y,int x1,int y1)
@@ -58,7 +59,7 @@ public class Noi3nhanh:Ele	//Số 4
 	public override void CopyFrom(Ele ele)
 	{
 		copyStdProp(ele,this);
-		Góc_Quay=((Rect)ele).Góc_Quay;
+		Góc_Quay=((Noi3nhanh)ele).Góc_Quay;
 	}
 	
 	public override void Select()

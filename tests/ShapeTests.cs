@@ -1,0 +1,111 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using Xunit;
+
+namespace dohoagiaoan.Tests
+{
+    public class ShapeTests
+    {
+        [Fact]
+        public void ShapesOfEveryFamilyDrawOntoABitmap()
+        {
+            Ele[] shapes =
+            {
+                new Rect(10, 10, 210, 160), new Batgiac(10, 10, 210, 160), new Duongtron(100, 100, 150, 100), new Decac(300, 200, 20),
+                new Hinh12mats(10, 10, 210, 160), new hinhnons(10, 10, 210, 160), new hinhchop(10, 10, 210, 160),
+                new Dongdoc(10, 10, 210, 160), new Cuonday(10, 10, 210, 160), new namchamthoi(10, 10, 210, 160),
+                new Ongtruyenchatlongtron(10, 10, 210, 160), new Hinhpheu(10, 10, 210, 160),
+                new Bientro(10, 10, 210, 160), new Bongden(10, 10, 210, 160), new Ampe(10, 10, 210, 160), new Dientro(10, 10, 210, 160),
+                new Linea(10, 10, 200, 120), new Polygonm(10, 10, 100, 100, new ArrayList { new PointWr(0, 0), new PointWr(80, 10), new PointWr(40, 90) }),
+            };
+            using (Bitmap bmp = new Bitmap(400, 400))
+            using (Graphics g = Graphics.FromImage(bmp))
+                foreach (Ele e in shapes)
+                {
+                    e.Tô_Màu = true;
+                    e.Draw(g, 5, 5, 1.5f);
+                    e.Selected = false;
+                    e.Draw(g, 0, 0, 1f);
+                }
+            // Default pen: an unselected rectangle's outline is opaque black.
+            using (Bitmap bmp = new Bitmap(100, 100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                Rect r = new Rect(10, 10, 0, 0);
+                r.Selected = false;
+                r.Draw(g, 0, 0, 1f);
+                Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 50).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FillBrushIsNullUnlessFilled()
+        {
+            Rect r = new Rect(0, 0, 0, 0);
+            Assert.Null(r.getBrush(0, 0, 1f));
+            r.Tô_Màu = true;
+            using (Brush b = r.getBrush(0, 0, 1f))
+                Assert.Equal(Color.FromArgb(255, r.Chọn_Màu_Tô), ((SolidBrush)b).Color);
+        }
+
+        [Fact]
+        public void MoveIsRelativeToTheLastEndMoveRedim()
+        {
+            Rect r = new Rect(10, 20, 0, 0);
+            r.move(5, 5);
+            r.move(7, -3);
+            Assert.Equal(new[] { 17, 17, 217, 217 }, new[] { r.getX(), r.getY(), r.getX1(), r.getY1() });
+            r.endMoveRedim();
+            r.move(1, 1);
+            Assert.Equal(18, r.getX());
+        }
+
+        [Fact]
+        public void HitTestFollowsTheBoxOrTheLine()
+        {
+            Rect r = new Rect(10, 10, 210, 160);
+            Assert.True(r.contains(100, 100));
+            Assert.False(r.contains(5, 100));
+            GraphicsPath gp = new GraphicsPath();
+            r.AddGp(gp, 0, 0, 1f);
+            Assert.True(gp.IsVisible(100, 100));
+            Linea l = new Linea(0, 0, 100, 100);
+            Assert.True(l.contains(50, 51));
+            Assert.False(l.contains(50, 80));
+        }
+
+        [Fact]
+        public void UndoSnapshotRestoresAMendedShape()
+        {
+            Bongden b = new Bongden(10, 10, 210, 160);
+            b.Select();
+            b.Góc_Quay = 45;
+            b.Màu_Bút_Vẽ = Color.Blue;
+            b.move(30, 0);
+            b.CopyFrom(b.undoEle);
+            Assert.Equal(0, b.Góc_Quay);
+            Assert.Equal(Color.Black.ToArgb(), b.Màu_Bút_Vẽ.ToArgb());
+            Assert.Equal(10, b.getX());
+        }
+
+        [Fact]
+        public void MendedShapeSurvivesBinaryFormatter()
+        {
+            Cuonday c = new Cuonday(10, 10, 210, 160);
+            c.Góc_Quay = 30;
+            c.Chọn_Kiểu_Đường_Vẽ = DashStyle.Dot;
+            BinaryFormatter f = new BinaryFormatter();
+            MemoryStream ms = new MemoryStream();
+            f.Serialize(ms, c);
+            ms.Position = 0;
+            Cuonday d = (Cuonday)f.Deserialize(ms);
+            Assert.Equal(30, d.Góc_Quay);
+            Assert.Equal(DashStyle.Dot, d.Chọn_Kiểu_Đường_Vẽ);
+            Assert.Equal(c.getX1(), d.getX1());
+        }
+    }
+}
