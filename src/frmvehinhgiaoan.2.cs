@@ -374,7 +374,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem31.Name = "toolStripMenuItem31";
             this.toolStripMenuItem31.Size = new global::System.Drawing.Size(129, 20);
             this.toolStripMenuItem31.Text = "&Thao tác với hình vẽ ";
-            this.toolStripMenuItem31.Click += new global::System.EventHandler(this.toolStripMenuItem31_Click_1);
+            this.toolStripMenuItem31.Click += new global::System.EventHandler(this.toolStripMenuItem31_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -671,7 +671,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem30.Size = new global::System.Drawing.Size(226, 22);
             this.toolStripMenuItem30.Text = "Tạo nhóm đối tượng";
             this.toolStripMenuItem30.ToolTipText = "Group";
-            this.toolStripMenuItem30.Click += new global::System.EventHandler(this.toolSatripMenuItem30_Click);
+            this.toolStripMenuItem30.Click += new global::System.EventHandler(this.toolStripMenuItem30_Click);
             // 
             // tonghopobjectdeGroupButton1
             // 

@@ -213,6 +213,9 @@ namespace dohoagiaoan
             this.toolStripvonke.Checked = false;
             this.toolStripdiot.Checked = false;
             this.toanselectButton.Checked = false;
+            this.toanLineButton1.Checked = false;
+            this.toanRRectButton1.Checked = false;
+            this.toanCircButton1.Checked = false;
             this.toanngugiacButton1.Checked = false;
             this.toanImagebutton1.Checked = false;
             this.toanArcButton1.Checked = false;
@@ -307,6 +310,7 @@ namespace dohoagiaoan
             this.Vatlymaydienthebutton2.Checked = false;
             this.VatlyCuontucambutton2.Checked = false;
             this.VatlyTutruongcuanamchambutton2.Checked = false;
+            this.Vatlyquandayvongbutton2.Checked = false;
 
             this.monhoaongnghiemButton1.Checked = false;
             this.monhoaongnghiemconhanhButton1.Checked = false;
@@ -326,7 +330,7 @@ namespace dohoagiaoan
             this.monhoaongkhihoahochinhLtronButton1.Checked = false;
             this.monhoaongkhihoahochinhUbodayButton1.Checked = false;
             this.monhoaongkhihoahocthangthatdauButton1.Checked = false;
-            this.monhoaongkhihoahocthangthatdauButton1.Checked = false;
+            this.monhoaongkhihoahochinhLnguoctrongocButton1.Checked = false;
             this.monhoaongkhihoahochinhLnguocvuongButton1.Checked = false;
             this.monhoaongCaosuButton1.Checked = false;
             this.monhoaongCaosunuahinhtronButton1.Checked = false;
@@ -337,6 +341,7 @@ namespace dohoagiaoan
             this.monhoahocOngtrclongvuongnguocButton1.Checked = false;
             this.monhoahocOngtrclongvuongxuoiButton1.Checked = false;
             this.monhoahocOngtrclongvuongButton1.Checked = false;
+            this.monhoahocOngngungtuButton1.Checked = false;
 
 
             this.TonghopPolygonButton2.Checked = false;
@@ -875,7 +880,7 @@ namespace dohoagiaoan
         private void trởLạiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.vectShapes1.Undo();
-            this.trởLạiToolStripMenuItem.Enabled = this.vectShapes1.RedoEnabled();
+            this.tiếnLênToolStripMenuItem.Enabled = this.vectShapes1.RedoEnabled();
             this.trởLạiToolStripMenuItem.Enabled = this.vectShapes1.UndoEnabled();
         }
 
@@ -883,7 +888,7 @@ namespace dohoagiaoan
         {
             this.vectShapes1.Redo();
             this.tiếnLênToolStripMenuItem.Enabled = this.vectShapes1.RedoEnabled();
-            this.tiếnLênToolStripMenuItem.Enabled = this.vectShapes1.UndoEnabled();
+            this.trởLạiToolStripMenuItem.Enabled = this.vectShapes1.UndoEnabled();
         }
 
         private void saoChépToolStripMenuItem_Click(object sender, EventArgs e)

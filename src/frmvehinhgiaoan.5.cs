@@ -108,9 +108,7 @@ namespace dohoagiaoan
         private void monhoaongkhihoahochinhLnguoctrongocButton1_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            // This handler checks monhoaongkhihoahocthangthatdauButton1, not a button named after
-            // its own handler.
-            monhoaongkhihoahocthangthatdauButton1.Checked = true;
+            monhoaongkhihoahochinhLnguoctrongocButton1.Checked = true;
             vectShapes1.Option = "HH_ONGKHIHLNGUONTG";
             HienvectShapes();
         }
@@ -507,13 +505,12 @@ namespace dohoagiaoan
 
 
         /// <summary>
-        /// All circuit-part buttons check toanbaduongtrongiaonhaubutton1 instead of their own
-        /// button, while each sets its own tool code.
+        /// Each circuit-part button checks itself and sets its own tool code.
         /// </summary>
         private void toolStripdiot_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripdiot.Checked = true;
             vectShapes1.Option = "Diot";
             HienvectShapes();
         }
@@ -521,7 +518,7 @@ namespace dohoagiaoan
         private void toolStripvonke_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripvonke.Checked = true;
             vectShapes1.Option = "Vonke";
             HienvectShapes();
         }
@@ -529,7 +526,7 @@ namespace dohoagiaoan
         private void toolStripAmpeke_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripAmpeke.Checked = true;
             vectShapes1.Option = "Ampeke";
             HienvectShapes();
         }
@@ -537,7 +534,7 @@ namespace dohoagiaoan
         private void toolStripDientro_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripDientro.Checked = true;
             vectShapes1.Option = "Dientro";
             HienvectShapes();
         }
@@ -545,7 +542,7 @@ namespace dohoagiaoan
         private void toolstripcautri_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolstripcautri.Checked = true;
             vectShapes1.Option = "Cautri";
             HienvectShapes();
         }
@@ -553,7 +550,7 @@ namespace dohoagiaoan
         private void toolStripDientrobt_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripDientrobt.Checked = true;
             vectShapes1.Option = "Dientrobt";
             HienvectShapes();
         }
@@ -561,7 +558,7 @@ namespace dohoagiaoan
         private void toolStripCuonday_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripCuonday.Checked = true;
             vectShapes1.Option = "Cuonday";
             HienvectShapes();
         }
@@ -569,7 +566,7 @@ namespace dohoagiaoan
         private void toolStripCuoncambt_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripCuoncambt.Checked = true;
             vectShapes1.Option = "Cuondaybt";
             HienvectShapes();
         }
@@ -577,7 +574,7 @@ namespace dohoagiaoan
         private void toolStripNamchamthoi_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripNamchamthoi.Checked = true;
             vectShapes1.Option = "Namchamthoi";
             HienvectShapes();
         }
@@ -585,7 +582,7 @@ namespace dohoagiaoan
         private void toolStripnamchamcn_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripnamchamcn.Checked = true;
             vectShapes1.Option = "Namchamhcn";
             HienvectShapes();
         }
@@ -593,7 +590,7 @@ namespace dohoagiaoan
         private void toolStripTudienbt_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripTudienbt.Checked = true;
             vectShapes1.Option = "Tudienbienthien";
             HienvectShapes();
         }
@@ -601,7 +598,7 @@ namespace dohoagiaoan
         private void toolStripBientro_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripBientro.Checked = true;
             vectShapes1.Option = "Bientro";
             HienvectShapes();
         }
@@ -609,7 +606,7 @@ namespace dohoagiaoan
         private void toolStripNguonvao_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripNguonvao.Checked = true;
             vectShapes1.Option = "Nguonvao";
             HienvectShapes();
         }
@@ -617,7 +614,7 @@ namespace dohoagiaoan
         private void toolStripCongtac_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripCongtac.Checked = true;
             vectShapes1.Option = "Congtac";
             HienvectShapes();
         }
@@ -625,7 +622,7 @@ namespace dohoagiaoan
         private void toolStripBongden_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripBongden.Checked = true;
             vectShapes1.Option = "Bongden";
             HienvectShapes();
         }
@@ -633,7 +630,7 @@ namespace dohoagiaoan
         private void toolStripNoibanhanh_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripNoibanhanh.Checked = true;
             vectShapes1.Option = "Noi3nhanh";
             HienvectShapes();
         }
@@ -641,7 +638,7 @@ namespace dohoagiaoan
         private void toolStripNoibonnhanh_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripNoibonnhanh.Checked = true;
             vectShapes1.Option = "Noi4nhanh";
             HienvectShapes();
         }
@@ -649,7 +646,7 @@ namespace dohoagiaoan
         private void toolStripTudien_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripTudien.Checked = true;
             vectShapes1.Option = "Tudien";
             HienvectShapes();
         }
@@ -657,7 +654,7 @@ namespace dohoagiaoan
         private void toolStripCucduong_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripCucduong.Checked = true;
             vectShapes1.Option = "Cucduong";
             HienvectShapes();
         }
@@ -665,7 +662,7 @@ namespace dohoagiaoan
         private void toolStripCucam_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
+            toolStripCucam.Checked = true;
             vectShapes1.Option = "Cucam";
             HienvectShapes();
         }
@@ -677,7 +674,6 @@ namespace dohoagiaoan
         private void toolStripButton2_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
             vectShapes1.Option = "Rectcut";
             HienvectShapes();
         }
@@ -746,7 +742,6 @@ namespace dohoagiaoan
         private void cmdchonkhunganh_Click(object sender, System.EventArgs e)
         {
             DeleteSelectAll();
-            toanbaduongtrongiaonhaubutton1.Checked = true;
             vectShapes1.Option = "Rectcut";
             HienvectShapes();
         }
@@ -1102,11 +1097,10 @@ namespace dohoagiaoan
         private void toolStripUndo_Click(object sender, System.EventArgs e)
         {
             vectShapes1.Undo();
-            // Each control is assigned twice; the second assignment decides the final state.
-            trởLạiToolStripMenuItem.Enabled = vectShapes1.RedoEnabled();
+            tiếnLênToolStripMenuItem.Enabled = vectShapes1.RedoEnabled();
             trởLạiToolStripMenuItem.Enabled = vectShapes1.UndoEnabled();
 
-            toolStripUndo.Enabled = vectShapes1.RedoEnabled();
+            toolStripTieptheo.Enabled = vectShapes1.RedoEnabled();
             toolStripUndo.Enabled = vectShapes1.UndoEnabled();
             
         }
@@ -1114,12 +1108,11 @@ namespace dohoagiaoan
         private void toolStripTieptheo_Click(object sender, System.EventArgs e)
         {
             vectShapes1.Redo();
-            // Here too the later assignment decides the final enabled state.
             tiếnLênToolStripMenuItem.Enabled = vectShapes1.RedoEnabled();
-            tiếnLênToolStripMenuItem.Enabled = vectShapes1.UndoEnabled();
+            trởLạiToolStripMenuItem.Enabled = vectShapes1.UndoEnabled();
 
             toolStripTieptheo.Enabled = vectShapes1.RedoEnabled();
-            toolStripTieptheo.Enabled = vectShapes1.UndoEnabled();
+            toolStripUndo.Enabled = vectShapes1.UndoEnabled();
         }
 
         /// <summary>

@@ -143,6 +143,10 @@ namespace dohoagiaoan
 			else if (axOfficeViewer1.DocumentName != null && mabaigiang != 0)
 			{
 				axOfficeViewer1.Save();
+				if (tenfiledaco != "")
+				{
+					updatebaigiang(mabaigiang);
+				}
 			}
 			else
 			{
@@ -194,7 +198,7 @@ namespace dohoagiaoan
 			loaddulieuvaolistview(cmb_khoilop.Text, cmb_monhoc.Text, cmb_chuyendeanh.Text);
 		}
 
-		private void loaddulieuvaolistviewbaigiang(string tenmon, string tenphan)
+		public void loaddulieuvaolistview_baigiang(string khoilop, string tenmon, string tenphan)
 		{
 			listView_baihoc.Items.Clear();
 			OleDbConnection oleDbConnection = new OleDbConnection(strcon);
@@ -346,7 +350,7 @@ namespace dohoagiaoan
 			}
 		}
 
-		private void laydulievaocmb3(string tenmon)
+		public void Laydulieuintocmb_congcuve(string khoilop, string tenmon)
 		{
 			OleDbConnection oleDbConnection = new OleDbConnection(strcon);
 			string selectCommandText = "Select * from tblphan where (Tenmon= ?)";
@@ -404,7 +408,7 @@ namespace dohoagiaoan
             Frmthuvienanh frmthuvienanh = new Frmthuvienanh();
             strtenkhoilop = cmb_khoilop.Text;
             strtenmonhoc = cmb_monhoc.Text;
-            strtenchuyende = cmb_chuyendeanh.Text;
+            strtenchuyendeanh = cmb_chuyendeanh.Text;
             frmthuvienanh.textBox1.Text = dlg.FileName;
             string fileName = dlg.FileName;
             char[] separator = new char[1]
@@ -510,6 +514,7 @@ namespace dohoagiaoan
                 MessageBox.Show("Bạn cần chọn bài giang để gán chỉ mục");
                 return;
             }
+            frmchimucbaigiang.mabaichimuc = mabaigiang;
             frmchimucbaigiang.addnew = true;
             frmchimucbaigiang frmChimuc = new frmchimucbaigiang();
             frmChimuc.ShowDialog();

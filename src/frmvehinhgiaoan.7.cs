@@ -207,9 +207,8 @@ namespace dohoagiaoan
         protected void updatebaigiang(int mabaigiancu)
         {
             OleDbConnection mycon = new OleDbConnection(strcon);
-            // The deck path is relative to the program folder, matching where the open file was
-            // written.
-            FileStream fs = new FileStream(System.Windows.Forms.Application.StartupPath + "\\" + tenfiledaco, FileMode.Open);
+            // The deck is read from the same relative path it was extracted to and opened from.
+            FileStream fs = new FileStream(tenfiledaco, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             byte[] data = new byte[fs.Length];
             fs.Read(data, 0, (int)fs.Length);
             // The content is bound to the positional "?" placeholder, and the lesson id is part of
@@ -427,7 +426,6 @@ namespace dohoagiaoan
             if (groupBoxvec.Visible == true)
             {
                 DeleteSelectAll();
-                toanbaduongtrongiaonhaubutton1.Checked = true;
                 vectShapes1.Option = "Rectcut";
                 HienvectShapes();
             }

@@ -104,8 +104,11 @@ namespace PowerPoint
         /// <summary>Reads the picture file at once (callers delete or overwrite it right after).</summary>
         public Shape AddPicture(string FileName, Microsoft.Office.Core.MsoTriState LinkToFile, Microsoft.Office.Core.MsoTriState SaveWithDocument, float Left, float Top, float Width, float Height)
         {
-            Shape s = new Shape { Data = File.ReadAllBytes(FileName), Left = Left, Top = Top, Width = Width, Height = Height };
-            Image check = s.Image; // not a picture: throws here, as Office does
+            // Read the way the callers wrote it, by System.Drawing: under Mono with MONO_IOMAP, File.*
+            // turns backslashes into "/" but Image.Save and new Bitmap(path) take the path as it is.
+            MemoryStream m = new MemoryStream();
+            using (Bitmap b = new Bitmap(FileName)) b.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            Shape s = new Shape { Data = m.ToArray(), Left = Left, Top = Top, Width = Width, Height = Height };
             List.Add(s);
             owner.OnChanged();
             return s;

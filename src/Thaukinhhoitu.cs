@@ -1,0 +1,99 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace dohoagiaoan
+{
+    /// <summary>
+    /// A converging (biconvex) lens: two curves bowing out to the left and right edges of the box
+    /// and meeting in points at the top and bottom middle.
+    /// </summary>
+    [Serializable]
+    public class Thaukinhhoitu : Ele
+    {
+        /// <summary>
+        /// x1 and y1 are ignored: like Thaukinhphanky the lens box is 50 wide and 300 tall.
+        /// </summary>
+        public Thaukinhhoitu(int x, int y, int x1, int y1)
+        {
+            x1 = x + 50;
+            X = x; Y = y; X1 = x1; Y1 = y + 6 * (x1 - x);
+            Selected = true;
+            endMoveRedim();
+            Góc_Quay = 0;
+            rot = true;
+        }
+
+        [Category("Định nghĩa đối tượng"), Description("Thấu kính hội tụ")]
+        public string Kiểu_đối_tượng
+        {
+            get { return "Thấu kính hội tụ"; }
+        }
+
+        [Category("Định nghĩa đối tượng"), Description("Rotation angle")]
+        public int Góc_Quay
+        {
+            get { return _rotation; }
+            set { _rotation = value; }
+        }
+
+        public override Ele Copy()
+        {
+            Thaukinhhoitu ret = new Thaukinhhoitu(X, Y, X1, Y1);
+            ret.CopyFrom(this);
+            return ret;
+        }
+
+        public override void CopyFrom(Ele ele)
+        {
+            copyStdProp(ele, this);
+            Góc_Quay = ((Thaukinhhoitu)ele).Góc_Quay;
+        }
+
+        public override void Select()
+        {
+            undoEle = Copy();
+        }
+
+        public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
+        {
+            // Control points a sixth of the width outside the box make each curve just reach
+            // its edge at mid-height.
+            gp.AddBezier(diem(0.5f, 0, dx, dy, zoom), diem(-1 / 6f, 0.25f, dx, dy, zoom), diem(-1 / 6f, 0.75f, dx, dy, zoom), diem(0.5f, 1, dx, dy, zoom));
+            gp.AddBezier(diem(0.5f, 1, dx, dy, zoom), diem(7 / 6f, 0.75f, dx, dy, zoom), diem(7 / 6f, 0.25f, dx, dy, zoom), diem(0.5f, 0, dx, dy, zoom));
+            gp.CloseFigure();
+        }
+
+        public override void Draw(Graphics g, int dx, int dy, float zoom)
+        {
+            Brush br = getBrush(dx, dy, zoom);
+            Pen pen = new Pen(Màu_Bút_Vẽ, scaledPenWidth(zoom));
+            pen.DashStyle = Chọn_Kiểu_Đường_Vẽ;
+            if (Selected)
+            {
+                pen.Color = Trasparency(Color.Red, 120);
+                pen.Width++;
+            }
+            GraphicsPath gp = new GraphicsPath();
+            AddGp(gp, dx, dy, zoom);
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            gp.Transform(m);
+            if (Tô_Màu)
+            {
+                g.FillPath(br, gp);
+                if (Hiện_Đường_Vẽ) g.DrawPath(pen, gp);
+            }
+            else g.DrawPath(pen, gp);
+            gp.Dispose();
+            pen.Dispose();
+            if (br != null) br.Dispose();
+        }
+
+        PointF diem(float fx, float fy, int dx, int dy, float zoom)
+        {
+            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
+        }
+    }
+}
