@@ -245,7 +245,7 @@ namespace dohoagiaoan
 			Image image = Image.FromStream(memoryStream);
 			// The image is written to a temporary file because AddPicture takes a path. The file
 			// is deleted after insertion.
-			string text = Application.StartupPath + "\\thu" + listViewItem.SubItems[0].Text + ".jpg";
+			string text = Path.Combine(Application.StartupPath, "thu" + listViewItem.SubItems[0].Text + ".jpg");
 			image.Save(text);
 			chenanh(text);
 			File.Delete(text);

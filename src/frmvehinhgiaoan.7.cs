@@ -446,7 +446,7 @@ namespace dohoagiaoan
                 groupBoxedraw.Show();
                 Bitmap bitmap1 = new Bitmap(expPlotter.Width, expPlotter.Height);
                 bitmap1 = expPlotter.GetGraphBitmap();
-                string filecu = System.Windows.Forms.Application.StartupPath + "\\tmp.bmp";
+                string filecu = Path.Combine(System.Windows.Forms.Application.StartupPath, "tmp.bmp");
                 bitmap1.Save(filecu);
 
                 // The picture goes into the slide selected in the active PowerPoint window at left
@@ -466,7 +466,7 @@ namespace dohoagiaoan
                     // This call runs before the drawing is saved to tmp.bmp by saveBmp.
                     vectShapes1.secondoPiano();
 
-                    string filecu = System.Windows.Forms.Application.StartupPath + "\\tmp.bmp";
+                    string filecu = Path.Combine(System.Windows.Forms.Application.StartupPath, "tmp.bmp");
 
                     vectShapes1.saveBmp(filecu);
 
@@ -481,7 +481,7 @@ namespace dohoagiaoan
                         Graphics gm = Graphics.FromImage(bm);
                         gm.Clear(System.Drawing.Color.Transparent);
                         gm.DrawImage(istockm, new System.Drawing.Rectangle(0, 0, Rectcut.width, Rectcut.height), new System.Drawing.Rectangle(Rectcut.xhcn + 2, Rectcut.yhcn + 2, Rectcut.width - 4, Rectcut.height - 4), System.Drawing.GraphicsUnit.Pixel);
-                        string filemoi = System.Windows.Forms.Application.StartupPath + "\\tmp1.Bmp";
+                        string filemoi = Path.Combine(System.Windows.Forms.Application.StartupPath, "tmp1.Bmp");
                         bm.Save(filemoi);
                         objApp.ActiveWindow.Selection.SlideRange.Shapes.AddPicture(filemoi, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoTrue, 150, 150, 500, 350);
                     }
