@@ -32,7 +32,7 @@ namespace dohoagiaoan
             Nhóm_Các_Đối_Tượng = true;
             Selected = true;
             rot = true;
-            endMoveRedim();
+            base.endMoveRedim();
         }
 
         [Category("Định nghĩa đối tượng"), Description("Nhóm các đối tượng")]
@@ -51,8 +51,7 @@ namespace dohoagiaoan
         public override void endMoveRedim()
         {
             base.endMoveRedim();
-            if (objs != null)
-                foreach (Ele e in objs) e.endMoveRedim();
+            foreach (Ele e in objs) e.endMoveRedim();
         }
 
         public override void move(int x, int y)

@@ -160,6 +160,19 @@ namespace dohoagiaoan.Tests
         }
 
         [Fact]
+        public void SeveralSelectedMoveByTheWholeDrag()
+        {
+            vectShapes v = canvas();
+            v.s.addEllipse(50, 50, 150, 150, Color.Black, Color.White, 1f, false);
+            v.s.addEllipse(200, 50, 250, 150, Color.Black, Color.White, 1f, false);
+            v.SelectAll();
+            mouse(v, "Down", 100, 100); mouse(v, "Move", 110, 100); mouse(v, "Move", 130, 100); mouse(v, "Up", 130, 100);
+            Assert.IsType<AbSel>(v.s.sRec);
+            Assert.Equal(80, el(v, 0).getX());
+            Assert.Equal(230, el(v, 1).getX());
+        }
+
+        [Fact]
         public void CopyAndDeleteAreUndoable()
         {
             vectShapes v = canvas();
