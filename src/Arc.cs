@@ -13,8 +13,9 @@ namespace dohoagiaoan
     public class Arc : Ele
     {
         /// <summary>
-        /// The dragged box is kept; a click or a drag under 20 units gives a 200 by 200 box at
-        /// (x, y). Like the other arc shapes it starts with the 0 to 90 degree quarter.
+        /// The dragged box is kept; one under 20 units wide or tall (or dragged up or left) becomes
+        /// a 200 by 200 box at (x, y). Like the other arc shapes it starts with the 0 to 90 degree
+        /// quarter.
         /// </summary>
         public Arc(int x, int y, int x1, int y1)
         {

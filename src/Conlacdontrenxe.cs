@@ -105,15 +105,5 @@ namespace dohoagiaoan
             pen.Dispose();
             if (br != null) br.Dispose();
         }
-
-        PointF diem(float fx, float fy, int dx, int dy, float zoom)
-        {
-            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
-        }
-
-        RectangleF khung(float fx, float fy, float fw, float fh, int dx, int dy, float zoom)
-        {
-            return new RectangleF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom, fw * (X1 - X) * zoom, fh * (Y1 - Y) * zoom);
-        }
     }
 }

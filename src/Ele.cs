@@ -39,10 +39,6 @@ namespace dohoagiaoan
         private Color _endColor = Color.White;
         private int _endAlpha = 255;
 
-        public Ele()
-        {
-        }
-
         [Category("Các thuộc tính vẽ đối tượng"), Description("Màu bút vẽ")]
         public Color Màu_Bút_Vẽ { get { return _penColor; } set { _penColor = value; } }
         [Category("Các thuộc tính vẽ đối tượng"), Description("Độ rộng đường vẽ")]
@@ -110,8 +106,8 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// Copies the box (with its move baseline), the line flag and every style setting; the
-        /// rotation is copied separately by the caller.
+        /// Copies the box (with its move baseline and group zoom), the line flag and every style
+        /// setting; the rotation is copied separately by the caller.
         /// </summary>
         public void copyStdProp(Ele from, Ele to)
         {
@@ -180,6 +176,18 @@ namespace dohoagiaoan
         {
             double a = deg * Math.PI / 180;
             return new PointF((float)(p.X * Math.Cos(a) - p.Y * Math.Sin(a)), (float)(p.X * Math.Sin(a) + p.Y * Math.Cos(a)));
+        }
+
+        /// <summary>Screen point at the fractions (fx, fy) of the box.</summary>
+        protected PointF diem(float fx, float fy, int dx, int dy, float zoom)
+        {
+            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
+        }
+
+        /// <summary>Screen rectangle at the fractions (fx, fy) of the box, fw by fh of its size.</summary>
+        protected RectangleF khung(float fx, float fy, float fw, float fh, int dx, int dy, float zoom)
+        {
+            return new RectangleF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom, fw * (X1 - X) * zoom, fh * (Y1 - Y) * zoom);
         }
 
         public virtual void Draw(Graphics g, int dx, int dy, float zoom)

@@ -1,8 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Data;
-using System.Data.OleDb;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace dohoagiaoan
@@ -17,13 +13,12 @@ namespace dohoagiaoan
     {
         private Label lbl_Monhoc;
         private Label label1;
-        protected ListBox listBox_Chuyende;
-        protected TextBox txt_Tenchuyende;
+        private ListBox listBox_Chuyende;
+        private TextBox txt_Tenchuyende;
         private Button btt_Them;
         private Button btt_Sua;
         private Button btt_Xoa;
         private Button btt_Thoat;
-        protected string strcon = "Provider= Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\Anhsoangiaoan.mdb";
         /// <summary>
         /// Table and id/name columns edited. The SQL is built from these fixed names; every value
         /// is a parameter.
@@ -175,36 +170,11 @@ namespace dohoagiaoan
             napdanhsach();
         }
 
-        /// <summary>
-        /// Runs one query; the values bind to the ? markers in order.
-        /// </summary>
-        protected DataTable laybang(string sql, params object[] giatri)
-        {
-            OleDbConnection cn = new OleDbConnection(strcon);
-            OleDbCommand pg = new OleDbCommand(sql, cn);
-            foreach (object gt in giatri)
-            {
-                pg.Parameters.AddWithValue("?", gt);
-            }
-            cn.Open();
-            DataTable data = new DataTable();
-            if (sql.StartsWith("SELECT"))
-            {
-                new OleDbDataAdapter(pg).Fill(data);
-            }
-            else
-            {
-                pg.ExecuteNonQuery();
-            }
-            cn.Close();
-            return data;
-        }
-
         void napdanhsach()
         {
             listBox_Chuyende.DisplayMember = cotten;
             listBox_Chuyende.ValueMember = cotma;
-            listBox_Chuyende.DataSource = laybang("SELECT " + cotma + ", " + cotten + " FROM " + bang + " WHERE (Tenmon=?) AND (Tenkhoilop=?)", frmvehinhgiaoan.strtenmonhoc ?? "", frmvehinhgiaoan.strtenkhoilop ?? "");
+            listBox_Chuyende.DataSource = Processpublic.laybang("SELECT " + cotma + ", " + cotten + " FROM " + bang + " WHERE (Tenmon=?) AND (Tenkhoilop=?)", frmvehinhgiaoan.strtenmonhoc ?? "", frmvehinhgiaoan.strtenkhoilop ?? "");
             txt_Tenchuyende.Text = listBox_Chuyende.Text;
         }
 
@@ -213,16 +183,11 @@ namespace dohoagiaoan
             txt_Tenchuyende.Text = listBox_Chuyende.Text;
         }
 
-        /// <summary>
-        /// A name must be given and must not already be a topic of this subject and grade, since
-        /// the topic is later looked up by its name.
-        /// </summary>
         bool tenhople()
         {
-            string ten = txt_Tenchuyende.Text.Trim();
-            if (ten == "" || laybang("SELECT " + cotma + " FROM " + bang + " WHERE (" + cotten + "=?) AND (Tenmon=?) AND (Tenkhoilop=?)", ten, frmvehinhgiaoan.strtenmonhoc ?? "", frmvehinhgiaoan.strtenkhoilop ?? "").Rows.Count > 0)
+            if (txt_Tenchuyende.Text.Trim() == "")
             {
-                MessageBox.Show("Bạn cần nhập tên chuyên đề chưa có");
+                MessageBox.Show("Bạn cần nhập tên chuyên đề");
                 return false;
             }
             return true;
@@ -234,13 +199,13 @@ namespace dohoagiaoan
             {
                 return;
             }
-            DataTable mon = laybang("SELECT tblMonhoc.Mamon FROM tblKhoilop INNER JOIN tblMonhoc ON tblKhoilop.Makhoilop = tblMonhoc.MaKhoilop WHERE (tblKhoilop.Tenkhoilop=?) AND (tblMonhoc.Tenmon=?)", frmvehinhgiaoan.strtenkhoilop ?? "", frmvehinhgiaoan.strtenmonhoc ?? "");
-            if (mon.Rows.Count == 0)
+            int mamon = Processpublic.laymamon(frmvehinhgiaoan.strtenkhoilop, frmvehinhgiaoan.strtenmonhoc);
+            if (mamon == 0)
             {
                 MessageBox.Show("Bạn cần chọn khối lớp và môn học");
                 return;
             }
-            laybang("INSERT INTO " + bang + " (" + cotten + ", Mamon, Tenmon, Tenkhoilop) VALUES (?,?,?,?)", txt_Tenchuyende.Text.Trim(), Convert.ToInt32(mon.Rows[0][0]), frmvehinhgiaoan.strtenmonhoc, frmvehinhgiaoan.strtenkhoilop);
+            Processpublic.laybang("INSERT INTO " + bang + " (" + cotten + ", Mamon, Tenmon, Tenkhoilop) VALUES (?,?,?,?)", txt_Tenchuyende.Text.Trim(), mamon, frmvehinhgiaoan.strtenmonhoc, frmvehinhgiaoan.strtenkhoilop);
             napdanhsach();
         }
 
@@ -256,15 +221,7 @@ namespace dohoagiaoan
 
         protected virtual void doiten(int ma, string tencu, string tenmoi)
         {
-            laybang("UPDATE " + bang + " SET " + cotten + "=? WHERE " + cotma + "=?", tenmoi, ma);
-        }
-
-        /// <summary>
-        /// True when something is still filed under the topic, which then may not be deleted.
-        /// </summary>
-        protected virtual bool condulieu(int ma, string ten)
-        {
-            return laybang("SELECT Mabaigiang FROM tblBaihoc WHERE Machuyende=?", ma).Rows.Count > 0;
+            Processpublic.laybang("UPDATE " + bang + " SET " + cotten + "=? WHERE " + cotma + "=?", tenmoi, ma);
         }
 
         private void btt_Xoa_Click(object sender, EventArgs e)
@@ -273,13 +230,7 @@ namespace dohoagiaoan
             {
                 return;
             }
-            int ma = Convert.ToInt32(listBox_Chuyende.SelectedValue);
-            if (condulieu(ma, listBox_Chuyende.Text))
-            {
-                MessageBox.Show("Chuyên đề còn dữ liệu, không xóa được");
-                return;
-            }
-            laybang("DELETE FROM " + bang + " WHERE " + cotma + "=?", ma);
+            Processpublic.laybang("DELETE FROM " + bang + " WHERE " + cotma + "=?", Convert.ToInt32(listBox_Chuyende.SelectedValue));
             napdanhsach();
         }
     }

@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -185,15 +183,7 @@ namespace dohoagiaoan
         /// </summary>
         int laymachuyende()
         {
-            OleDbConnection cn = new OleDbConnection(strcon);
-            OleDbCommand pg = new OleDbCommand("SELECT Machuyende FROM tblChuyende WHERE (TenChuyenDe=?) AND (Tenmon=?)", cn);
-            pg.Parameters.AddWithValue("?", frmvehinhgiaoan.strtenchuyende ?? "");
-            pg.Parameters.AddWithValue("?", frmvehinhgiaoan.strtenmonhoc ?? "");
-            cn.Open();
-            OleDbDataAdapter da = new OleDbDataAdapter(pg);
-            DataTable data = new DataTable();
-            da.Fill(data);
-            cn.Close();
+            DataTable data = Processpublic.laybang("SELECT Machuyende FROM tblChuyende WHERE (TenChuyenDe=?) AND (Tenmon=?)", frmvehinhgiaoan.strtenchuyende ?? "", frmvehinhgiaoan.strtenmonhoc ?? "");
             return data.Rows.Count > 0 ? Convert.ToInt32(data.Rows[0][0]) : 0;
         }
 

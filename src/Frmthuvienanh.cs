@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;

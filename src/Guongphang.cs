@@ -56,11 +56,6 @@ namespace dohoagiaoan
             undoEle = Copy();
         }
 
-        public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
-        {
-            gp.AddRectangle(new RectangleF((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom));
-        }
-
         public override void Draw(Graphics g, int dx, int dy, float zoom)
         {
             Pen pen = new Pen(Màu_Bút_Vẽ, scaledPenWidth(zoom));

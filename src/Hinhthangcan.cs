@@ -40,8 +40,7 @@ namespace dohoagiaoan
         public override Ele Copy()
         {
             Hinhthangcan ret = new Hinhthangcan(X, Y, X1, Y1);
-            copyStdProp(this, ret);
-            ret.Góc_Quay = Góc_Quay;
+            ret.CopyFrom(this);
             return ret;
         }
 
@@ -58,7 +57,12 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            gp.AddPolygon(dinh(dx, dy, zoom));
+            float w = X1 - X;
+            gp.AddPolygon(new PointF[] {
+                new PointF((X + w / 5 + dx) * zoom, (Y + dy) * zoom),
+                new PointF((X + 4 * w / 5 + dx) * zoom, (Y + dy) * zoom),
+                new PointF((X1 + dx) * zoom, (Y1 + dy) * zoom),
+                new PointF((X + dx) * zoom, (Y1 + dy) * zoom) });
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
@@ -72,7 +76,7 @@ namespace dohoagiaoan
                 pen.Width++;
             }
             GraphicsPath gp = new GraphicsPath();
-            gp.AddPolygon(dinh(dx, dy, zoom));
+            AddGp(gp, dx, dy, zoom);
             Matrix m = new Matrix();
             m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
             gp.Transform(m);
@@ -85,16 +89,6 @@ namespace dohoagiaoan
             gp.Dispose();
             pen.Dispose();
             if (br != null) br.Dispose();
-        }
-
-        PointF[] dinh(int dx, int dy, float zoom)
-        {
-            float w = X1 - X;
-            return new PointF[] {
-                new PointF((X + w / 5 + dx) * zoom, (Y + dy) * zoom),
-                new PointF((X + 4 * w / 5 + dx) * zoom, (Y + dy) * zoom),
-                new PointF((X1 + dx) * zoom, (Y1 + dy) * zoom),
-                new PointF((X + dx) * zoom, (Y1 + dy) * zoom) };
         }
     }
 }

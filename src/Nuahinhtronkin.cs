@@ -41,8 +41,7 @@ namespace dohoagiaoan
         public override Ele Copy()
         {
             Nuahinhtronkin ret = new Nuahinhtronkin(X, Y, X1, Y1);
-            copyStdProp(this, ret);
-            ret.Góc_Quay = Góc_Quay;
+            ret.CopyFrom(this);
             return ret;
         }
 

@@ -19,7 +19,7 @@ namespace dohoagiaoan
         /// <summary>
         /// Runs one statement; the values bind to the ? markers in order. A SELECT returns its rows.
         /// </summary>
-        private static DataTable laybang(string sql, params object[] giatri)
+        internal static DataTable laybang(string sql, params object[] giatri)
         {
             OleDbConnection cn = new OleDbConnection(strcon);
             OleDbCommand pg = new OleDbCommand(sql, cn);
@@ -39,6 +39,15 @@ namespace dohoagiaoan
             }
             cn.Close();
             return data;
+        }
+
+        /// <summary>
+        /// Subject id (tblMonhoc.Mamon) of a subject of a grade, 0 when there is none.
+        /// </summary>
+        public static int laymamon(string khoilop, string tenmon)
+        {
+            DataTable data = laybang("SELECT tblMonhoc.Mamon FROM tblKhoilop INNER JOIN tblMonhoc ON tblKhoilop.Makhoilop = tblMonhoc.MaKhoilop WHERE (tblKhoilop.Tenkhoilop=?) AND (tblMonhoc.Tenmon=?)", khoilop ?? "", tenmon ?? "");
+            return data.Rows.Count > 0 ? Convert.ToInt32(data.Rows[0][0]) : 0;
         }
 
         /// <summary>

@@ -13,8 +13,8 @@ namespace dohoagiaoan
     public class RRect : Ele
     {
         /// <summary>
-        /// The dragged box is kept; a click or a drag under 20 units gives a 200 by 100 box at
-        /// (x, y).
+        /// The dragged box is kept; one under 20 units wide or tall (or dragged up or left) becomes
+        /// a 200 by 100 box at (x, y).
         /// </summary>
         public RRect(int x, int y, int x1, int y1)
         {
@@ -46,8 +46,7 @@ namespace dohoagiaoan
         public override Ele Copy()
         {
             RRect ret = new RRect(X, Y, X1, Y1);
-            copyStdProp(this, ret);
-            ret.Góc_Quay = Góc_Quay;
+            ret.CopyFrom(this);
             return ret;
         }
 

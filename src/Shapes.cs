@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
@@ -130,21 +129,18 @@ namespace dohoagiaoan
         /// <summary>Topmost element whose hit outline (AddGp) holds the model point (x, y).</summary>
         public Ele hitTest(int x, int y)
         {
-            Pen p = new Pen(Color.Black, 6);
-            try
-            {
+            using (Pen p = new Pen(Color.Black, 6))
                 for (int i = List.Count - 1; i >= 0; i--)
                 {
                     Ele e = (Ele)List[i];
-                    GraphicsPath gp = new GraphicsPath(FillMode.Winding);
-                    e.AddGp(gp, 0, 0, 1f);
-                    bool hit = gp.PointCount > 0 ? gp.IsVisible(x, y) || gp.IsOutlineVisible(x, y, p) : e.contains(x, y);
-                    gp.Dispose();
-                    if (hit) return e;
+                    using (GraphicsPath gp = new GraphicsPath(FillMode.Winding))
+                    {
+                        e.AddGp(gp, 0, 0, 1f);
+                        if (gp.PointCount > 0 ? gp.IsVisible(x, y) || gp.IsOutlineVisible(x, y, p) : e.contains(x, y))
+                            return e;
+                    }
                 }
-                return null;
-            }
-            finally { p.Dispose(); }
+            return null;
         }
 
         /// <summary>Selects the elements whose box lies inside r (model units).</summary>

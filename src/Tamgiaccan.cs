@@ -41,8 +41,7 @@ namespace dohoagiaoan
         public override Ele Copy()
         {
             Tamgiaccan ret = new Tamgiaccan(X, Y, X1, Y1);
-            copyStdProp(this, ret);
-            ret.Góc_Quay = Góc_Quay;
+            ret.CopyFrom(this);
             return ret;
         }
 
@@ -98,11 +97,6 @@ namespace dohoagiaoan
             gp.Dispose();
             pen.Dispose();
             if (br != null) br.Dispose();
-        }
-
-        PointF diem(float fx, float fy, int dx, int dy, float zoom)
-        {
-            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
         }
     }
 }

@@ -76,8 +76,8 @@ namespace dohoagiaoan
             }
             GraphicsPath gp = new GraphicsPath();
             AddGp(gp, dx, dy, zoom);
-            // Field line k leaves the N end, bows out k/9 of the width past the ends and k/6 of
-            // the height above (or below) the axis, and comes back into the S end.
+            // Field line k leaves the N end and comes back into the S end; its control points lie
+            // k/9 of the width past the ends and k/6 of the height above (or below) the axis.
             GraphicsPath tu = new GraphicsPath();
             for (int k = 1; k <= 3; k++)
                 for (int s = -1; s <= 1; s += 2)
@@ -119,11 +119,6 @@ namespace dohoagiaoan
             gp.Dispose();
             pen.Dispose();
             if (br != null) br.Dispose();
-        }
-
-        PointF diem(float fx, float fy, int dx, int dy, float zoom)
-        {
-            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
         }
     }
 }

@@ -88,10 +88,5 @@ namespace dohoagiaoan
             pen.Dispose();
             if (br != null) br.Dispose();
         }
-
-        RectangleF khung(float fx, float fy, float fw, float fh, int dx, int dy, float zoom)
-        {
-            return new RectangleF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom, fw * (X1 - X) * zoom, fh * (Y1 - Y) * zoom);
-        }
     }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace dohoagiaoan
@@ -128,13 +126,7 @@ namespace dohoagiaoan
         private void frmGiaoanlenlop_Load(object sender, EventArgs e)
         {
             lbl_Tenbai.Text = frmvehinhgiaoan.tenbaihoc + "   -   Môn: " + frmvehinhgiaoan.tenmon;
-            OleDbConnection cn = new OleDbConnection(strcon);
-            OleDbCommand pg = new OleDbCommand("SELECT * FROM tblGiaoan WHERE Mabaigiang=?", cn);
-            pg.Parameters.Add("?", OleDbType.Integer).Value = Processpublic.mabaigiangga;
-            cn.Open();
-            DataTable data = new DataTable();
-            new OleDbDataAdapter(pg).Fill(data);
-            cn.Close();
+            DataTable data = new Processpublic().dulieugiaoanll(Processpublic.mabaigiangga);
             if (data.Rows.Count == 0)
             {
                 MessageBox.Show("Bạn cần chọn bài giảng");

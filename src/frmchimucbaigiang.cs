@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace dohoagiaoan
@@ -149,21 +147,15 @@ namespace dohoagiaoan
             {
                 return;
             }
-            OleDbConnection cn = new OleDbConnection(strcon);
-            OleDbCommand pg = new OleDbCommand("SELECT Tenmuc, Trangchimucdau FROM tblChimuc WHERE Mamuctrongbai=?", cn);
-            pg.Parameters.Add("?", OleDbType.Integer).Value = masuatencmuc;
-            cn.Open();
-            DataTable data = new DataTable();
-            new OleDbDataAdapter(pg).Fill(data);
-            cn.Close();
+            DataTable data = new Processpublic().loadchimuc_(masuatencmuc);
             if (data.Rows.Count == 0)
             {
                 MessageBox.Show("Bạn cần chọn mục cần sửa");
                 this.Close();
                 return;
             }
-            txt_Tenmuc.Text = data.Rows[0][0].ToString();
-            num_Trang.Value = Math.Max(1, Convert.ToInt32(data.Rows[0][1]));
+            txt_Tenmuc.Text = data.Rows[0]["Tenmuc"].ToString();
+            num_Trang.Value = Math.Max(1, Convert.ToInt32(data.Rows[0]["Trangchimucdau"]));
         }
 
         private void btt_Dongy_Click(object sender, EventArgs e)

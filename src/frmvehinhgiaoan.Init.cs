@@ -4,9 +4,10 @@ namespace dohoagiaoan
     {
         /// <summary>
         /// Designer part 1: creates every control, lays out what the later parts leave alone (the
-        /// group boxes, the lesson and image lists, the canvas, the viewer, the plotter, the
-        /// circuit toolbar and the context menus), wires their handlers, and then runs Parts 2-5,
-        /// which set up the rest and resume layout. Part 2 continues mid-toolStripBientro.
+        /// group boxes, the lesson and image lists, the index tree, the canvas and property grid, the
+        /// viewer, the plotter, the circuit and biology toolbars and the context menus), wires their
+        /// handlers, and then runs Parts 2-5, which set up the rest and resume layout. Part 2
+        /// continues mid-toolStripBientro.
         /// </summary>
         private void InitializeComponent()
         {

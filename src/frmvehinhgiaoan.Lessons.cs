@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using System.IO.Compression;
@@ -48,15 +47,8 @@ namespace dohoagiaoan
         /// </summary>
         private void toolStripMenuItem_capnhaptuongtac_Click(object sender, EventArgs e)
         {
-            OleDbConnection mycon = new OleDbConnection(strcon);
-            OleDbCommand com = new OleDbCommand("SELECT tblMonhoc.Mamon FROM tblKhoilop INNER JOIN tblMonhoc ON tblKhoilop.Makhoilop = tblMonhoc.MaKhoilop WHERE (tblKhoilop.Tenkhoilop=?) AND (tblMonhoc.Tenmon=?)", mycon);
-            com.Parameters.AddWithValue("?", cmb_khoilop.Text);
-            com.Parameters.AddWithValue("?", cmb_monhoc.Text);
-            mycon.Open();
-            DataTable bangmon = new DataTable();
-            new OleDbDataAdapter(com).Fill(bangmon);
-            mycon.Close();
-            if (bangmon.Rows.Count == 0)
+            int mamon = Processpublic.laymamon(cmb_khoilop.Text, cmb_monhoc.Text);
+            if (mamon == 0)
             {
                 MessageBox.Show("Bạn cần chọn khối lớp và môn học");
                 return;
@@ -74,11 +66,9 @@ namespace dohoagiaoan
             hop.StartPosition = FormStartPosition.CenterParent;
             hop.ClientSize = new System.Drawing.Size(380, 110);
             TextBox txtten = new TextBox();
-            txtten.Name = "txtten";
             txtten.Bounds = new System.Drawing.Rectangle(12, 12, 356, 23);
             txtten.Text = Path.GetFileNameWithoutExtension(dialog.FileName);
             ComboBox cmbkieu = new ComboBox();
-            cmbkieu.Name = "cmbkieu";
             cmbkieu.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbkieu.Bounds = new System.Drawing.Rectangle(12, 42, 356, 23);
             cmbkieu.Items.AddRange(new object[] { "Bài giải mẫu & Bài tập", "Mô phỏng", "Trò chơi" });
@@ -98,12 +88,13 @@ namespace dohoagiaoan
             {
                 return;
             }
-            com = new OleDbCommand("INSERT INTO tbldangmauhoi (Tendangmauhoi, Tenfile, filebinary, kieumophong, Mamon) VALUES (?,?,?,?,?)", mycon);
+            OleDbConnection mycon = new OleDbConnection(strcon);
+            OleDbCommand com = new OleDbCommand("INSERT INTO tbldangmauhoi (Tendangmauhoi, Tenfile, filebinary, kieumophong, Mamon) VALUES (?,?,?,?,?)", mycon);
             com.Parameters.Add("?", OleDbType.VarWChar).Value = txtten.Text.Trim();
             com.Parameters.Add("?", OleDbType.VarWChar).Value = Path.GetFileName(dialog.FileName);
             com.Parameters.Add("?", OleDbType.Binary).Value = File.ReadAllBytes(dialog.FileName);
             com.Parameters.Add("?", OleDbType.Integer).Value = cmbkieu.SelectedIndex;
-            com.Parameters.Add("?", OleDbType.Integer).Value = Convert.ToInt32(bangmon.Rows[0][0]);
+            com.Parameters.Add("?", OleDbType.Integer).Value = mamon;
             mycon.Open();
             com.ExecuteNonQuery();
             mycon.Close();

@@ -12,7 +12,7 @@ namespace dohoagiaoan
         public static bool kiemtrahien;
         /// <summary>Lesson id the practice form lists and attaches activities for.</summary>
         public static int malaydamau;
-        /// <summary>File kind handed to Frmquanlybaigiang.</summary>
+        /// <summary>File kind of a new lesson (0, a PowerPoint show); nothing reads it.</summary>
         public static int sokieufile;
         // Grade, subject and topics handed to the library and topic dialogs.
         public static string strtenkhoilop;

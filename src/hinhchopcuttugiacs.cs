@@ -84,10 +84,5 @@ namespace dohoagiaoan
             gp.Dispose();
             pen.Dispose();
         }
-
-        PointF diem(float fx, float fy, int dx, int dy, float zoom)
-        {
-            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
-        }
     }
 }

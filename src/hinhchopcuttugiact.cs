@@ -100,10 +100,5 @@ namespace dohoagiaoan
             pen.Dispose();
             if (br != null) br.Dispose();
         }
-
-        PointF diem(float fx, float fy, int dx, int dy, float zoom)
-        {
-            return new PointF((X + fx * (X1 - X) + dx) * zoom, (Y + fy * (Y1 - Y) + dy) * zoom);
-        }
     }
 }

@@ -64,8 +64,6 @@ namespace dohoagiaoan
         public Color CreationFillColor { get { return fillColor; } set { fillColor = value; } }
         [Category("Bản vẽ"), Description("Độ rộng đường vẽ của hình mới")]
         public float CreationPenWidth { get { return penWidth; } set { penWidth = value; } }
-        [Category("Bản vẽ"), Description("Tô màu hình mới")]
-        public bool CreationFilled { get { return filled; } set { filled = value; } }
         [Category("Bản vẽ"), Description("Tỉ lệ phóng to thu nhỏ")]
         public float Zoom { get { return zoom; } set { zoom = value; Invalidate(); } }
         [Category("Bản vẽ"), Description("Khoảng cách lưới, 0 là không có lưới")]

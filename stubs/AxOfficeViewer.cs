@@ -35,7 +35,7 @@ namespace AxOfficeViewer
 
         public bool Menubar { get { return menubar.Visible; } set { menubar.Visible = value; } }
         public string DocumentFullName { get { return fullName; } }
-        public string DocumentName { get { return fullName == null ? null : fullName.Split('\\', '/')[fullName.Split('\\', '/').Length - 1]; } }
+        public string DocumentName { get { return fullName == null ? null : Path.GetFileName(fullName.Replace('\\', '/')); } }
 
         public void BeginInit() { }
         public void EndInit() { }

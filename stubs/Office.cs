@@ -10,12 +10,12 @@ using System.IO;
 
 namespace Microsoft.Office.Core
 {
-    public enum MsoTriState { msoTrue = -1, msoFalse = 0 }
+    public enum MsoTriState { msoTrue = -1 }
 }
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    public interface Application : global::PowerPoint._Application { }
+    public interface Application { }
 }
 
 namespace Microsoft.Office.Interop.Word { }
@@ -66,12 +66,9 @@ namespace PowerPoint
         public int Count { get { return List.Count; } }
     }
 
-    public interface _Slide
-    {
-        Shapes Shapes { get; }
-    }
+    public interface _Slide { }
 
-    public class Slide : _Slide
+    public class Slide
     {
         readonly Shapes shapes;
         internal Slide(Presentation owner) { shapes = new Shapes(owner); }
@@ -102,16 +99,14 @@ namespace PowerPoint
         public int Count { get { return List.Count; } }
 
         /// <summary>Reads the picture file at once (callers delete or overwrite it right after).</summary>
-        public Shape AddPicture(string FileName, Microsoft.Office.Core.MsoTriState LinkToFile, Microsoft.Office.Core.MsoTriState SaveWithDocument, float Left, float Top, float Width, float Height)
+        public void AddPicture(string FileName, Microsoft.Office.Core.MsoTriState LinkToFile, Microsoft.Office.Core.MsoTriState SaveWithDocument, float Left, float Top, float Width, float Height)
         {
             // Read the way the callers wrote it, by System.Drawing: under Mono with MONO_IOMAP, File.*
             // turns backslashes into "/" but Image.Save and new Bitmap(path) take the path as it is.
             MemoryStream m = new MemoryStream();
             using (Bitmap b = new Bitmap(FileName)) b.Save(m, System.Drawing.Imaging.ImageFormat.Png);
-            Shape s = new Shape { Data = m.ToArray(), Left = Left, Top = Top, Width = Width, Height = Height };
-            List.Add(s);
+            List.Add(new Shape { Data = m.ToArray(), Left = Left, Top = Top, Width = Width, Height = Height });
             owner.OnChanged();
-            return s;
         }
     }
 

@@ -66,13 +66,13 @@ namespace System.Data.OleDb
     {
         public string CommandText { get; set; }
         public CommandType CommandType { get; set; }
-        public OleDbConnection Connection { get; set; }
+        private readonly OleDbConnection ketnoi;
         public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             CommandText = cmdText;
-            Connection = connection;
+            ketnoi = connection;
         }
 
         internal SqliteCommand Lenhsqlite()
@@ -82,7 +82,7 @@ namespace System.Data.OleDb
             string sql = Regex.Replace(CommandText, @"'[^']*'|\?|@\w+", m => m.Value[0] == '\'' ? m.Value : "@p" + n++);
             sql = Regex.Replace(sql, @"^\s*Delete\s+\*\s+from\b", "DELETE FROM", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bRight\s*\(([^(),]+),\s*(\d+)\s*\)", "(substr($1,-$2) COLLATE NOCASE)", RegexOptions.IgnoreCase);
-            SqliteCommand lenh = new SqliteCommand(sql, Connection.cn);
+            SqliteCommand lenh = new SqliteCommand(sql, ketnoi.cn);
             for (int i = 0; i < n && i < Parameters.Count; i++)
             {
                 object giatri = Parameters[i].Value;
@@ -108,7 +108,7 @@ namespace System.Data.OleDb
         public void Dispose() { }
     }
 
-    public class OleDbDataReader : IDisposable
+    public class OleDbDataReader
     {
         private readonly SqliteDataReader dr;
         internal OleDbDataReader(SqliteDataReader dr) { this.dr = dr; }
@@ -122,7 +122,6 @@ namespace System.Data.OleDb
         }
 
         public void Close() { dr.Close(); }
-        public void Dispose() { dr.Dispose(); }
     }
 
     public class OleDbDataAdapter

@@ -4,46 +4,20 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using Xunit;
+using static dohoagiaoan.Tests.TestDb;
 
 namespace dohoagiaoan.Tests
 {
     /// <summary>The form's database loaders and the Jet SQL they send, each test on a database new from the schema.</summary>
     public class DatabaseTests
     {
-        static readonly string tepcsdl = Path.Combine(Application.StartupPath, "Anhsoangiaoan.mdb");
-
         public DatabaseTests()
         {
             TestDb.Fresh();
             // The program's first query creates the database from the schema.
             Processpublic.dulieubg("0");
-        }
-
-        static DataTable Q(string sql, params object[] giatri)
-        {
-            using (SqliteConnection cn = new SqliteConnection("Data Source=" + tepcsdl))
-            using (SqliteCommand pg = new SqliteCommand(sql, cn))
-            {
-                foreach (object gt in giatri)
-                    pg.Parameters.Add(new SqliteParameter { Value = gt });
-                DataTable data = new DataTable();
-                new SqliteDataAdapter(pg).Fill(data);
-                return data;
-            }
-        }
-
-        static T F<T>(object f, string ten)
-        {
-            return (T)f.GetType().GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        static void Goi(object f, string ten, params object[] thamso)
-        {
-            f.GetType().GetMethod(ten, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, thamso);
         }
 
         static int Baihoc(string ten, string tenfile, int machuyende, byte[] noidung)

@@ -7,41 +7,19 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using Xunit;
+using static dohoagiaoan.Tests.TestDb;
 
 namespace dohoagiaoan.Tests
 {
     /// <summary>The lesson dialogs, opened with the statics the main window sets, on a database new from the schema.</summary>
     public class DialogTests
     {
-        static readonly string tepcsdl = Path.Combine(Application.StartupPath, "Anhsoangiaoan.mdb");
-
         public DialogTests()
         {
             TestDb.Fresh();
             Processpublic.dulieubg("0");
         }
-
-        static DataTable Q(string sql, params object[] giatri)
-        {
-            using (SqliteConnection cn = new SqliteConnection("Data Source=" + tepcsdl))
-            using (SqliteCommand pg = new SqliteCommand(sql, cn))
-            {
-                foreach (object gt in giatri)
-                    pg.Parameters.Add(new SqliteParameter { Value = gt });
-                DataTable data = new DataTable();
-                new SqliteDataAdapter(pg).Fill(data);
-                return data;
-            }
-        }
-
-        static FieldInfo Truong(Type t, string ten)
-        {
-            return t.GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance) ?? Truong(t.BaseType, ten);
-        }
-
-        static T F<T>(object f, string ten) { return (T)Truong(f.GetType(), ten).GetValue(f); }
 
         static void Bam(Form f, string nut) { F<Button>(f, nut).PerformClick(); }
 

@@ -1,31 +1,17 @@
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static dohoagiaoan.Tests.TestDb;
 
 namespace dohoagiaoan.Tests
 {
     /// <summary>The main window built as Program.Main builds it, against the seeded database.</summary>
     public class MainWindowTests
     {
-        static T F<T>(frmvehinhgiaoan f, string ten)
-        {
-            return (T)typeof(frmvehinhgiaoan).GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        static frmvehinhgiaoan moCuaSo()
-        {
-            TestDb.Fresh();
-            frmvehinhgiaoan f = new frmvehinhgiaoan();
-            f.Show();
-            return f;
-        }
-
         [Fact]
         public void StartFillsListsAndEveryToolSectionShowsItsToolbar()
         {
-            using (frmvehinhgiaoan f = moCuaSo())
+            using (frmvehinhgiaoan f = MoCuaSo())
             {
                 ComboBox khoi = F<ComboBox>(f, "cmb_khoilop"), mon = F<ComboBox>(f, "cmb_monhoc");
                 Assert.Equal("Lớp 6", khoi.Text);
@@ -51,7 +37,7 @@ namespace dohoagiaoan.Tests
         [Fact]
         public void PickingAGradeReloadsItsSubjectsAndTools()
         {
-            using (frmvehinhgiaoan f = moCuaSo())
+            using (frmvehinhgiaoan f = MoCuaSo())
             {
                 ComboBox khoi = F<ComboBox>(f, "cmb_khoilop"), mon = F<ComboBox>(f, "cmb_monhoc");
                 khoi.SelectedIndex = khoi.Items.IndexOf("Lớp 10");

@@ -1,43 +1,16 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using Xunit;
+using static dohoagiaoan.Tests.TestDb;
 
 namespace dohoagiaoan.Tests
 {
     /// <summary>The lesson deck in the Office viewer (stand-in), driven through the main window's handlers.</summary>
     public class OfficeTests
     {
-        static readonly string tepcsdl = Path.Combine(Application.StartupPath, "Anhsoangiaoan.mdb");
-
-        static object F(frmvehinhgiaoan f, string ten)
-        {
-            return typeof(frmvehinhgiaoan).GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        static void Goi(frmvehinhgiaoan f, string ten, params object[] thamso)
-        {
-            typeof(frmvehinhgiaoan).GetMethod(ten, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, thamso);
-        }
-
-        static DataTable Q(string sql, params object[] giatri)
-        {
-            using (SqliteConnection cn = new SqliteConnection("Data Source=" + tepcsdl))
-            using (SqliteCommand pg = new SqliteCommand(sql, cn))
-            {
-                foreach (object gt in giatri)
-                    pg.Parameters.Add(new SqliteParameter { Value = gt });
-                DataTable data = new DataTable();
-                new SqliteDataAdapter(pg).Fill(data);
-                return data;
-            }
-        }
-
         static ListViewItem Chon(ListView ds, params string[] cot)
         {
             ListViewItem item = new ListViewItem(cot);
@@ -52,7 +25,7 @@ namespace dohoagiaoan.Tests
         [Fact]
         public void NewDeckTakesALibraryPicture()
         {
-            using (frmvehinhgiaoan f = PlotterTests.MoCuaSo())
+            using (frmvehinhgiaoan f = MoCuaSo())
             {
                 Goi(f, "MenuItemnotailieumoi_Click", null, EventArgs.Empty);
                 Assert.Null(((AxOfficeViewer.AxOfficeViewer)F(f, "axOfficeViewer1")).DocumentFullName);
@@ -73,7 +46,7 @@ namespace dohoagiaoan.Tests
         [Fact]
         public void LessonDeckOpensJumpsTakesTheGraphAndIsStoredBack()
         {
-            using (frmvehinhgiaoan f = PlotterTests.MoCuaSo())
+            using (frmvehinhgiaoan f = MoCuaSo())
             {
                 AxOfficeViewer.AxOfficeViewer v = (AxOfficeViewer.AxOfficeViewer)F(f, "axOfficeViewer1");
                 // The deck is made the user's way: a new deck, and "Trang mới" twice in the Office tools.

@@ -2,33 +2,20 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static dohoagiaoan.Tests.TestDb;
 
 namespace dohoagiaoan.Tests
 {
     public class PlotterTests
     {
-        static object F(frmvehinhgiaoan f, string ten)
-        {
-            return typeof(frmvehinhgiaoan).GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
         static void Goi(frmvehinhgiaoan f, string ten)
         {
             typeof(frmvehinhgiaoan).GetMethod(ten, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
-
-        internal static frmvehinhgiaoan MoCuaSo()
-        {
-            TestDb.Fresh();
-            frmvehinhgiaoan f = new frmvehinhgiaoan();
-            f.Show();
-            return f;
         }
 
         // "Vẽ đồ thị" for each function kind of comboham: the texts it plots and the last one's value at x;

@@ -1,9 +1,8 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static dohoagiaoan.Tests.TestDb;
 
 namespace dohoagiaoan.Tests
 {
@@ -74,11 +73,6 @@ namespace dohoagiaoan.Tests
             "Vatlythaukinhphankybutton1 Thaukinhphanky", "Vatlytkhtumotmatphangbutton1 Thaukinhhoitumotmatphang",
             "vatlythaukinhhoitudongianbutton1 thaukinhhoitudongian", "vatlythaukinhphankydongianbutton1 thaukinhphankydongian",
         };
-
-        static object F(frmvehinhgiaoan f, string ten)
-        {
-            return typeof(frmvehinhgiaoan).GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f);
-        }
 
         static void mouse(vectShapes v, string what, int x, int y)
         {
