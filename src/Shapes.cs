@@ -21,6 +21,8 @@ namespace dohoagiaoan
         // Undo list: buffObj nodes whose elem is the ArrayList of buffEle of one step; undoHead
         // is an empty node, undoCur the last step done.
         [NonSerialized] buffObj undoHead, undoCur;
+        // Copies of the last cut, for pasting.
+        [NonSerialized] ArrayList cutList;
 
         public void addEllipse(int x, int y, int x1, int y1, Color pen, Color fill, float penW, bool filled)
         {
@@ -190,6 +192,33 @@ namespace dohoagiaoan
             }
             addUndo(recs);
             setFrame();
+        }
+
+        /// <summary>Keeps copies of the selection for pasting and removes it (one undo step).</summary>
+        public void cutSelected()
+        {
+            cutList = new ArrayList();
+            foreach (Ele e in selectedList())
+            {
+                Ele c = snapshot(e);
+                if (c != null) cutList.Add(c);
+            }
+            rmSelected();
+        }
+
+        /// <summary>Adds copies of the last cut, offset as cpSelected places its copies, as the selection.</summary>
+        public void pasteCut()
+        {
+            if (cutList == null || cutList.Count == 0) return;
+            ArrayList news = new ArrayList();
+            foreach (Ele e in cutList)
+            {
+                Ele c = snapshot(e);
+                c.move(10, 10);
+                c.endMoveRedim();
+                news.Add(c);
+            }
+            addCreated((Ele[])news.ToArray(typeof(Ele)));
         }
 
         public void groupSelected()

@@ -132,8 +132,7 @@ namespace dohoagiaoan {
     public int Góc_Quay { get { return _rotation;  } set { _rotation=value;  } }
 
     public override Ele Copy() {
-      // Copy builds a Rect, not an instance of this class, so Select stores a Rect in undoEle.
-      Rect r=new Rect(X,Y,X1,Y1);
+      Cautri r=new Cautri(X,Y,X1,Y1);
       r.Màu_Bút_Vẽ=Màu_Bút_Vẽ;
       r.Độ_Rộng_Đường_Vẽ=Độ_Rộng_Đường_Vẽ;
       r.Chọn_Màu_Tô=Chọn_Màu_Tô;
@@ -147,9 +146,7 @@ namespace dohoagiaoan {
     }
     public override void CopyFrom(Ele ele) {
       copyStdProp(ele, this);
-      // The cast to Rect throws InvalidCastException unless ele is a Rect; Copy returns a Rect, so
-      // an undo copy taken by Select passes this cast.
-      Góc_Quay=((Rect)ele).Góc_Quay;
+      Góc_Quay=((Cautri)ele).Góc_Quay;
     }
     public override void Select() {
       undoEle=this.Copy();
@@ -225,7 +222,7 @@ namespace dohoagiaoan {
     }
 
     public override Ele Copy() {
-      Rect r=new Rect(X,Y,X1,Y1);
+      Dientro r=new Dientro(X,Y,X1,Y1);
       r.Màu_Bút_Vẽ=Màu_Bút_Vẽ;
       r.Độ_Rộng_Đường_Vẽ=Độ_Rộng_Đường_Vẽ;
       r.Chọn_Màu_Tô=Chọn_Màu_Tô;
@@ -240,7 +237,7 @@ namespace dohoagiaoan {
         
     public override void CopyFrom(Ele ele) {
       copyStdProp(ele, this);
-      Góc_Quay=((Rect)ele).Góc_Quay;
+      Góc_Quay=((Dientro)ele).Góc_Quay;
     }
     public override void Select() {
       undoEle=this.Copy();
@@ -311,7 +308,7 @@ namespace dohoagiaoan {
     }
 
     public override Ele Copy() {
-      Rect r=new Rect(X,Y,X1,Y1);
+      Dientrobt r=new Dientrobt(X,Y,X1,Y1);
       r.Màu_Bút_Vẽ=Màu_Bút_Vẽ;
       r.Độ_Rộng_Đường_Vẽ=Độ_Rộng_Đường_Vẽ;
       r.Chọn_Màu_Tô=Chọn_Màu_Tô;
@@ -325,7 +322,7 @@ namespace dohoagiaoan {
     }
     public override void CopyFrom(Ele ele) {
       copyStdProp(ele, this);
-      Góc_Quay=((Rect)ele).Góc_Quay;
+      Góc_Quay=((Dientrobt)ele).Góc_Quay;
     }
     public override void Select() {
       undoEle=this.Copy();

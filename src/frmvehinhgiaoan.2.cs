@@ -473,6 +473,7 @@ namespace dohoagiaoan
             this.dánToolStripMenuItem.Name = "dánToolStripMenuItem";
             this.dánToolStripMenuItem.Size = new global::System.Drawing.Size(200, 22);
             this.dánToolStripMenuItem.Text = "&Dán";
+            this.dánToolStripMenuItem.Click += new global::System.EventHandler(this.dánToolStripMenuItem_Click);
             // 
             // chọnToolStripMenuItem
             // 
@@ -490,6 +491,7 @@ namespace dohoagiaoan
             this.chọnTấtCảToolStripMenuItem.Name = "chọnTấtCảToolStripMenuItem";
             this.chọnTấtCảToolStripMenuItem.Size = new global::System.Drawing.Size(200, 22);
             this.chọnTấtCảToolStripMenuItem.Text = "&Chọn tất cả";
+            this.chọnTấtCảToolStripMenuItem.Click += new global::System.EventHandler(this.chọnTấtCảToolStripMenuItem_Click);
             // 
             // xóaToolStripMenuItem
             // 
@@ -737,6 +739,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem35.Name = "toolStripMenuItem35";
             this.toolStripMenuItem35.Size = new global::System.Drawing.Size(89, 22);
             this.toolStripMenuItem35.Text = "1";
+            this.toolStripMenuItem35.Click += new global::System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // toolStripMenuItem36
             // 
@@ -745,6 +748,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem36.Name = "toolStripMenuItem36";
             this.toolStripMenuItem36.Size = new global::System.Drawing.Size(89, 22);
             this.toolStripMenuItem36.Text = "1.5";
+            this.toolStripMenuItem36.Click += new global::System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // toolStripMenuItem37
             // 
@@ -753,6 +757,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem37.Name = "toolStripMenuItem37";
             this.toolStripMenuItem37.Size = new global::System.Drawing.Size(89, 22);
             this.toolStripMenuItem37.Text = "2";
+            this.toolStripMenuItem37.Click += new global::System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // toolStripMenuItem38
             // 
@@ -761,6 +766,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem38.Name = "toolStripMenuItem38";
             this.toolStripMenuItem38.Size = new global::System.Drawing.Size(89, 22);
             this.toolStripMenuItem38.Text = "3";
+            this.toolStripMenuItem38.Click += new global::System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // toolStripMenuItem39
             // 
@@ -769,6 +775,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem39.Name = "toolStripMenuItem39";
             this.toolStripMenuItem39.Size = new global::System.Drawing.Size(89, 22);
             this.toolStripMenuItem39.Text = "4";
+            this.toolStripMenuItem39.Click += new global::System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // toolStripMenuItem40
             // 
@@ -777,6 +784,7 @@ namespace dohoagiaoan
             this.toolStripMenuItem40.Name = "toolStripMenuItem40";
             this.toolStripMenuItem40.Size = new global::System.Drawing.Size(89, 22);
             this.toolStripMenuItem40.Text = "5";
+            this.toolStripMenuItem40.Click += new global::System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // đổMàuToolStripMenuItem
             // 
@@ -796,6 +804,8 @@ namespace dohoagiaoan
             this.bậtTôMàuToolStripMenuItem.Name = "bậtTôMàuToolStripMenuItem";
             this.bậtTôMàuToolStripMenuItem.Size = new global::System.Drawing.Size(132, 22);
             this.bậtTôMàuToolStripMenuItem.Text = "&Bật tô màu";
+            this.bậtTôMàuToolStripMenuItem.CheckOnClick = true;
+            this.bậtTôMàuToolStripMenuItem.Click += new global::System.EventHandler(this.bậtTôMàuToolStripMenuItem_Click);
             // 
             // chọnMàuToolStripMenuItem
             // 
@@ -804,6 +814,7 @@ namespace dohoagiaoan
             this.chọnMàuToolStripMenuItem.Name = "chọnMàuToolStripMenuItem";
             this.chọnMàuToolStripMenuItem.Size = new global::System.Drawing.Size(132, 22);
             this.chọnMàuToolStripMenuItem.Text = "&Chọn màu";
+            this.chọnMàuToolStripMenuItem.Click += new global::System.EventHandler(this.chọnMàuToolStripMenuItem_Click);
             // 
             // fontToolStripMenuItem
             // 
@@ -812,6 +823,7 @@ namespace dohoagiaoan
             this.fontToolStripMenuItem.Name = "fontToolStripMenuItem";
             this.fontToolStripMenuItem.Size = new global::System.Drawing.Size(148, 22);
             this.fontToolStripMenuItem.Text = "2Font ";
+            this.fontToolStripMenuItem.Click += new global::System.EventHandler(this.tonghop2fontButton1_Click);
             // 
             // backToolStripMenuItem
             // 

@@ -898,6 +898,7 @@ namespace dohoagiaoan
 
         private void cắtToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.vectShapes1.cutSelected();
         }
 
         /// <summary>
@@ -958,6 +959,7 @@ namespace dohoagiaoan
 
         private void chọnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.toanselectButton_Click(sender, e);
         }
     }
 }

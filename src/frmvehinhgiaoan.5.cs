@@ -990,7 +990,7 @@ namespace dohoagiaoan
 
         private void toolStripButton4_Click(object sender, System.EventArgs e)
         {
-            
+            btt_xoadothi_Click(sender, e);
         }
 
         private void toolStripMofile_Click(object sender, System.EventArgs e)

@@ -728,7 +728,7 @@ namespace dohoagiaoan
             if (duongdansautao.ToString().Substring(duongdansautao.Length - 3, 3) == "exe")
             {
                 myProcess = new Process();
-                myProcess.StartInfo.FileName = duongdansautao.Replace(".exe", "");
+                myProcess.StartInfo.FileName = duongdansautao;
                 myProcess.Start();
             }
             else

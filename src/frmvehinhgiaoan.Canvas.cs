@@ -1,10 +1,12 @@
 using System;
+using System.Globalization;
+using System.Windows.Forms;
 
 namespace dohoagiaoan
 {
     /// <summary>
     /// Canvas menu items wired in Part 2 whose handlers were missing: «2Back», «Phóng to»,
-    /// «Thu nhỏ» and the «0.5» pen width.
+    /// «Thu nhỏ», the pen widths, «Chọn tất cả» and «Dán».
     /// </summary>
     public partial class frmvehinhgiaoan
     {
@@ -27,6 +29,23 @@ namespace dohoagiaoan
         private void toolStripMenuItem10_Click(object sender, EventArgs e)
         {
             this.vectShapes1.setPenWidth(0.5f);
+        }
+
+        /// <summary>Pen widths «1» to «5»: the width is the item's text.</summary>
+        private void toolStripMenuItem35_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            this.vectShapes1.setPenWidth(Convert.ToSingle(item.Text, CultureInfo.InvariantCulture));
+        }
+
+        private void chọnTấtCảToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.vectShapes1.SelectAll();
+        }
+
+        private void dánToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.vectShapes1.pasteCut();
         }
     }
 }

@@ -106,7 +106,7 @@ namespace dohoagiaoan
                 // Hình không gian.
                 case "HaiduongcatnhauKG": return new Ele[] { new HaiduongcatnhauKG(x, y, x1, y1) };
                 case "HaiduongssKG": return new Ele[] { new HaiduongssKG(x, y, x1, y1) };
-                case "Lineasau": return new Ele[] { new Lineasau(x, y, x1, y1) };
+                case "Lineasau": return new Ele[] { new Lineasau(x, y, x1, y1), new Lineatruoc(x, y, x1, y1) };
                 case "haidpbssvoi1duong": return new Ele[] { new haidpbssvoi1duong(x, y, x1, y1) };
                 case "Duongthangsvoi1mp": return new Ele[] { new Duongthangsvoi1mps(x, y, x1, y1), new Duongthangsvoi1mp(x, y, x1, y1) };
                 case "Giaotuyen3mp2": return new Ele[] { new Giaotuyen3mp2s(x, y, x1, y1), new Giaotuyen3mp2t(x, y, x1, y1) };

@@ -520,6 +520,8 @@ namespace dohoagiaoan
         public void secondoPiano() { s.toFront(false); Invalidate(); }
         public void rmSelected() { s.rmSelected(); changed(); }
         public void cpSelected() { s.cpSelected(); changed(); }
+        public void cutSelected() { s.cutSelected(); changed(); }
+        public void pasteCut() { s.pasteCut(); changed(); }
         public void groupSelected() { s.groupSelected(); changed(); }
         public void deGroupSelected() { s.deGroupSelected(); changed(); }
         public void Undo() { s.Undo(); changed(); }

@@ -83,7 +83,7 @@ namespace AxOfficeViewer
             }
         }
 
-        public void SlideShowPlay(bool a, bool b, bool c, bool d) { slideShow = true; Invalidate(); }
+        public void SlideShowPlay(bool a, bool b, bool c, bool d) { slideShow = true; Focus(); Invalidate(); }
         public void SlideShowExit() { slideShow = false; Invalidate(); }
         public void SlideGotoFirst() { GotoSlide(1); }
         public void SlideGotoLast() { if (doc != null) GotoSlide(doc.Slides.Count); }
@@ -95,6 +95,25 @@ namespace AxOfficeViewer
         {
             if (doc != null)
                 app.ActiveWindow.Selection.SlideRange.Shapes.AddPicture(path, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoTrue, 150, 150, 500, 350);
+        }
+
+        // As the viewer's slide show: a click, Space, Right, Down or PageDown goes to the next slide,
+        // Left, Up or PageUp to the previous one; outside the show only PageDown and PageUp do.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            if (slideShow) SlideGotoNext();
+        }
+
+        protected override bool IsInputKey(Keys k) { return slideShow || base.IsInputKey(k); }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            Keys k = e.KeyCode;
+            if (k == Keys.PageDown || slideShow && (k == Keys.Space || k == Keys.Right || k == Keys.Down)) SlideGotoNext();
+            else if (k == Keys.PageUp || slideShow && (k == Keys.Left || k == Keys.Up)) SlideGotoPrevious();
         }
 
         void GotoSlide(int i)

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -173,7 +174,7 @@ namespace dohoagiaoan.Tests
         }
 
         [Fact]
-        public void CopyAndDeleteAreUndoable()
+        public void CopyCutPasteAndDeleteAreUndoable()
         {
             vectShapes v = canvas();
             v.s.addEllipse(50, 50, 150, 150, Color.Black, Color.White, 1f, false);
@@ -186,6 +187,22 @@ namespace dohoagiaoan.Tests
             Assert.Single(v.s.List);
             v.Undo();
             Assert.Equal(2, v.s.List.Count);
+            v.pasteCut();                       // nothing cut yet
+            Assert.Equal(2, v.s.List.Count);
+            // Cut keeps copies; each paste adds new ones, offset as the copies are, as the selection.
+            v.SelectAll();
+            v.cutSelected();
+            Assert.Empty(v.s.List);
+            v.pasteCut();
+            v.pasteCut();
+            Assert.Equal(new[] { 60, 70, 60, 70 }, v.s.List.Cast<Ele>().Select(e => e.getX()));
+            Assert.Equal(new[] { false, false, true, true }, v.s.List.Cast<Ele>().Select(e => e.Selected));
+            Assert.NotSame(el(v, 0), el(v, 2));
+            v.Undo();
+            v.Undo();
+            Assert.Empty(v.s.List);
+            v.Undo();
+            Assert.Equal(new[] { 50, 60 }, v.s.List.Cast<Ele>().Select(e => e.getX()).OrderBy(x => x));
         }
 
         [Fact]

@@ -1,10 +1,13 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.CSharp;
 using Xunit;
 using static dohoagiaoan.Tests.TestDb;
 
@@ -130,6 +133,23 @@ namespace dohoagiaoan.Tests
                 Assert.Empty(ds.Items);
             }
             Assert.Equal(0, pp.cactuongtactheobai(ma).Rows.Count);
+
+            // In the slide show, the button of an attached program starts the file extracted for it.
+            string exe = Path.Combine(Path.GetTempPath(), "danhdau.exe"), dau = Path.Combine(Path.GetTempPath(), "danhdau.txt");
+            File.Delete(dau);
+            CompilerParameters ts = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
+            Assert.False(new CSharpCodeProvider().CompileAssemblyFromSource(ts, "class P { static void Main() { System.IO.File.WriteAllText(@\"" + dau + "\", \"da chay\"); } }").Errors.HasErrors);
+            Q("INSERT INTO tbldangmauhoi (Tendangmauhoi, Tenfile, filebinary, kieumophong) VALUES ('Đánh dấu', 'danhdau.exe', ?, 1)", File.ReadAllBytes(exe));
+            Q("INSERT INTO tbldangmauhoichitiet (Madangmauhoi, Mabaihoc, Kieutuongtac) VALUES ((SELECT max(Madangmauhoi) FROM tbldangmauhoi), ?, 1)", ma);
+            using (frmvehinhgiaoan f = new frmvehinhgiaoan())
+            {
+                f.Show();
+                Truong(typeof(frmvehinhgiaoan), "mabaigiang").SetValue(f, ma);
+                Goi(f, "goitrinhchieu");
+                Assert.Single(F<Panel>(f, "panel1").Controls.OfType<Button>(), b => b.Name.StartsWith("_")).PerformClick();
+                Assert.True(F<Process>(f, "myProcess").WaitForExit(30000));
+                Assert.Equal("da chay", File.ReadAllText(dau));
+            }
         }
     }
 }

@@ -41,7 +41,8 @@ namespace dohoagiaoan.Tests
                 Assert.Equal(texts.Split('|'), ds.Select(e => e.ExpressionText));
                 Assert.All(ds, e => Assert.True(e.IsValid));
                 Assert.Equal(y, ds.Last().Evaluate(x), 9);
-                Goi(f, "btt_xoadothi_Click");
+                // "Xóa đồ thị" of the left panel, or of the toolbar.
+                Goi(f, kieu < 2 ? "btt_xoadothi_Click" : "toolStripButton4_Click");
                 Assert.Empty(ds);
             }
         }

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
@@ -38,6 +39,22 @@ namespace dohoagiaoan.Tests
                 r.Selected = false;
                 r.Draw(g, 0, 0, 1f);
                 Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 50).ToArgb());
+            }
+            // Line through a plane: solid in front of the plane (up to the centre) and past its far
+            // edge, dotted behind it; the plane's near edge is at 2/7 of the width.
+            using (Bitmap bmp = new Bitmap(200, 200))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                foreach (Ele e in new Ele[] { new Lineasau(0, 0, 0, 0), new Lineatruoc(0, 0, 0, 0) })
+                {
+                    e.Selected = false;
+                    e.Draw(g, 0, 0, 1f);
+                }
+                byte[] tren = Enumerable.Range(0, 200).Select(x => bmp.GetPixel(x, 100).A).ToArray();
+                Assert.All(tren.Take(100).Concat(tren.Skip(172)), a => Assert.Equal(255, a));
+                Assert.Contains((byte)0, tren.Skip(101).Take(70));
+                Assert.Contains((byte)255, tren.Skip(101).Take(70));
+                Assert.Equal(255, bmp.GetPixel(57, 150).A);
             }
         }
 
@@ -89,6 +106,15 @@ namespace dohoagiaoan.Tests
             Assert.Equal(0, b.Góc_Quay);
             Assert.Equal(Color.Black.ToArgb(), b.Màu_Bút_Vẽ.ToArgb());
             Assert.Equal(10, b.getX());
+            // A fuse, a resistor and a variable resistor copy as their own kind, and undo takes them back.
+            foreach (Ele e in new Ele[] { new Cautri(10, 10, 110, 40), new Dientro(10, 10, 110, 40), new Dientrobt(10, 10, 110, 40) })
+            {
+                e.Select();
+                e.move(30, 0);
+                Assert.IsType(e.GetType(), e.Copy());
+                e.CopyFrom(e.undoEle);
+                Assert.Equal(10, e.getX());
+            }
         }
 
         [Fact]

@@ -46,7 +46,7 @@ namespace dohoagiaoan.Tests
             "toanduongtamgiacchanluadtronButton1 Tamgiacchannuadtron", "toanduongtrontieptuyenbutton1 Hinhtrontieptuyen",
             "toanduongtronvaRvgocttbutton1 DuongronRvuonggocchtgiac", "toannuahinhtrongkinbutton1 Nuahinhtronkin",
             "toanphantuhinhtronkinButton1 phantuhinhtronkin",
-            "toanHaiduongcatnhautKGbutton1 HaiduongcatnhauKG", "toanhaiduongsstkhonggianButton1 HaiduongssKG", "toanduongcatmpbutton1 Lineasau",
+            "toanHaiduongcatnhautKGbutton1 HaiduongcatnhauKG", "toanhaiduongsstkhonggianButton1 HaiduongssKG", "toanduongcatmpbutton1 Lineasau Lineatruoc",
             "toanduongthangssvoi1mpgbutton1 Duongthangsvoi1mps Duongthangsvoi1mp", "toanhaidpbssvoi1duongbutton1 haidpbssvoi1duong",
             "toangiaotuyentmp2button1 Giaotuyen3mp2s Giaotuyen3mp2t", "toangiaotuyentmpbutton1 Giaotuyen3mpt Giaotuyen3mps",
             "toanhinhhopButton1 hinhhops hinhhopt hinhhopt1", "toannangtrutamgiacButton1 nangtrutamgiacs nangtrutamgiac nangtrutamgiact1",
