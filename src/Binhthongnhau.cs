@@ -48,12 +48,18 @@ namespace dohoagiaoan {
 		}
 		
 		public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom) {
-			// A 5 × 5 square at the top-right corner, (X1 − 5, Y).
+			// The whole box, offset, zoomed and rotated as in Draw.
 			Rectangle r2 = new Rectangle(
-				new Point(getX1() - 5, getY()), 
-				new Size(5, 5)
+				new Point((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom)), 
+				new Size((int)((getX1() - getX()) * zoom), (int)((getY1() - getY()) * zoom))
 			);
-			gp.AddRectangle(r2);
+			GraphicsPath p2 = new GraphicsPath();
+			p2.AddRectangle(r2);
+			Matrix m2 = new Matrix();
+			m2.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			p2.Transform(m2);
+			gp.AddPath(p2, false);
+			p2.Dispose();
 		}
 		
 		public override void Draw(Graphics g, int dx, int dy, float zoom) {
