@@ -74,6 +74,13 @@ namespace dohoagiaoan
 			}
 			
 			GraphicsPath path = new GraphicsPath();
+            Matrix mMouseMove = new Matrix();
+            // Pivot is the centre of the bounding box in screen space; (X1-X)/2 and (Y1-Y)/2 are
+            // integer halves taken before zoom, so an odd width puts the pivot half a unit left of
+            // centre.
+            mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(mMouseMove);
 			
 			// All sizes use integer division before zoom, so with width 300 and height 100 the
 			// plate is 200 wide and 100/40 = 2 units thick; a height under 40 gives zero-thickness
@@ -99,8 +106,7 @@ namespace dohoagiaoan
 			g.DrawArc(mypen, (int)((X - (X1-X) + dx) * zoom), (int)((Y - (Y1-Y)/2 + dy) * zoom), (2 * (X1-X)) * zoom, (Y1-Y) * zoom, 90, -90);
 			g.DrawLine(mypen, new Point ((int)((X + (X1-X) - 4 + dx) * zoom), (int)((Y + 3 + dy) * zoom)), new Point ((int)((X1 + dx) * zoom),(int) ((Y + dy) * zoom)));
 			g.DrawLine(mypen, new Point ((int)((X1 + dx) * zoom), (int)((Y + dy) * zoom)), new Point ((int)((X1 +3 + dx) * zoom), (int)((Y+3+ dy) * zoom)));
-			// This small circle is the only path member, so it alone is filled, outlined and
-			// rotated.
+			// This small circle is the only path member, so it alone is filled and outlined.
 			path.AddEllipse(((int)((X + dx) * zoom)), ((int)((Y + ((Y1-Y)/2) - 3 + dy) * zoom)), (6 * zoom), (6 * zoom));
 			// With width 300 the arrow body runs 30 units right from X, 5 below the vertical
 			// middle; the two lines after it form its head.
@@ -108,15 +114,8 @@ namespace dohoagiaoan
 			g.DrawLine(mypen, new Point((int)((X + ((X1-X)/10) - 5 + dx) * zoom), (int)((Y + ((Y1-Y)/2) + 2 + dy) * zoom)), new Point((int)((X + ((X1-X)/10) + dx) * zoom), (int)((Y + ((Y1-Y)/2) + 5 + dy) * zoom)));
 			g.DrawLine(mypen, new Point((int)((X + ((X1-X)/10) - 5 + dx) * zoom), (int)((Y + ((Y1-Y)/2) + 8 + dy) * zoom)), new Point((int)((X + ((X1-X)/10) + dx) * zoom), (int)((Y + ((Y1-Y)/2) + 5 + dy) * zoom)));
 
-			
+			g.Restore(gs);
             
-            Matrix mMouseMove = new Matrix();
-            // Pivot is the centre of the bounding box in screen space; (X1-X)/2 and (Y1-Y)/2 are
-            // integer halves taken before zoom, so an odd width puts the pivot half a unit left of
-            // centre.
-            mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
-            // Only the shapes added to path are rotated; everything drawn straight on g above
-            // stays unrotated whatever Góc_Quay is.
             path.Transform(mMouseMove);
 			
             if (Tô_Màu)
@@ -197,13 +196,15 @@ namespace dohoagiaoan
 			}
 			
 			GraphicsPath path = new GraphicsPath();
-			// The line runs along the vertical middle of the box; path stays empty, so the
-			// rotation, fill and path drawing after it paint nothing.
-			g.DrawLine(mypen, new Point((int)((X + dx) * zoom), (int)((Y+((Y1-Y)/2) + dy) * zoom)), new Point((int)((X1 + dx) * zoom),(int)((Y+((Y1-Y)/2) + dy) * zoom)));
-			
-            
             Matrix mMouseMove = new Matrix();
             mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(mMouseMove);
+			// The line runs along the vertical middle of the box and turns with the graphics
+			// transform; path stays empty, so the fill and path drawing after it paint nothing.
+			g.DrawLine(mypen, new Point((int)((X + dx) * zoom), (int)((Y+((Y1-Y)/2) + dy) * zoom)), new Point((int)((X1 + dx) * zoom),(int)((Y+((Y1-Y)/2) + dy) * zoom)));
+			g.Restore(gs);
+            
             path.Transform(mMouseMove);
 			
             if (Tô_Màu)
@@ -283,6 +284,10 @@ namespace dohoagiaoan
 			// transformer is drawn two units wider than its set width.
 			mypen.Width = mypen.Width + 1;
 			GraphicsPath path = new GraphicsPath();
+            Matrix mMouseMove = new Matrix();
+            mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(mMouseMove);
 			// The vertical line through the middle is the core between the two windings.
 			g.DrawLine(mypen, new Point((int)((X + ((X1-X)/2) + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X + ((X1-X)/2) + dx) * zoom),(int)((Y1 + dy) * zoom)));
 			int t = 0;
@@ -308,10 +313,8 @@ namespace dohoagiaoan
 			// Two statements share this line: the lower right lead at the end of its winding and a
 			// second lead at its start.
 			g.DrawLine(mypen, new Point((int)((X + (11.5*(X1-X)/17) + dx) * zoom), (int)((Y+((Y1-Y)/2)-((Y1-Y)/19) + t/2 + dy) * zoom)), new Point((int)((X1 + dx) * zoom),  (int)((Y+((Y1-Y)/2)-((Y1-Y)/19) + t/2 + dy) * zoom)));g.DrawLine(mypen, new Point((int)((X + (11.5*(X1-X)/17) + dx) * zoom), (int)((Y+((Y1-Y)/2)-((Y1-Y)/19) + dy) * zoom)), new Point((int)((X1 + dx) * zoom),  (int)((Y+((Y1-Y)/2)-((Y1-Y)/19) + dy) * zoom)));
-			
+			g.Restore(gs);
             
-            Matrix mMouseMove = new Matrix();
-            mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
             path.Transform(mMouseMove);
 			
             if (Tô_Màu)
@@ -403,11 +406,16 @@ namespace dohoagiaoan
 				mypen.Width = mypen.Width + 1;
 			}
 			GraphicsPath path = new GraphicsPath();
+			Matrix mMouseMove = new Matrix();
+            mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(mMouseMove);
 			// The ellipse is the cylinder's top face, a third of the height tall, starting one
-			// sixth down; dx and dy are also added to its size.
-			g.DrawEllipse(mypen, (int)((getX()+dx) * zoom), (int)((getY() + ((getY1()-getY())/6) + dy) * zoom), (int)((getX1()-getX()+dx) * zoom), ((getY1()-getY())/6*2+dy) * zoom);
+			// sixth down.
+			g.DrawEllipse(mypen, (int)((getX()+dx) * zoom), (int)((getY() + ((getY1()-getY())/6) + dy) * zoom), (int)((getX1()-getX()) * zoom), ((getY1()-getY())/6*2) * zoom);
     		// The left side line covers heights from one third to four sixths.
     		g.DrawLine(mypen, new Point((int)((getX() + dx)*zoom), (int)((getY() + ((getY1()-getY())/3) + dy) * zoom)), new Point((int)((getX() + dx) * zoom), (int)((getY()+4*(getY1()-getY())/6 + dy) * zoom)));
+			g.Restore(gs);
 			
 			// R1 is the upper axle stub; its height (a third of the box) is not multiplied by
 			// zoom, unlike its width and R2's height.
@@ -415,10 +423,7 @@ namespace dohoagiaoan
 			path.AddRectangle( R1);
 			Rectangle R2 = new Rectangle(new Point((int)((getX() + (4.5*(getX1()-getX())/10) + dx) * zoom), (int)((getY() + (5*(getY1()-getY())/6) + dy) * zoom)), new Size((int)(((getX1()-getX())/10) * zoom), ((int)(((getY1()-getY())/6) * zoom))));
 			path.AddRectangle( R2);
-			// Only the two axle rectangles are in path, so only they turn with Góc_Quay and take
-			// the fill.
-			Matrix mMouseMove = new Matrix();
-            mMouseMove.RotateAt((float)Góc_Quay, new PointF((X + dx + ((X1 - X) / 2)) * zoom, ((Y + dy) * zoom) + (((Y1 - Y) / 2) * zoom)));
+			// Only the two axle rectangles are in path, so only they take the fill.
             path.Transform(mMouseMove);
 			
             if (Tô_Màu)
@@ -514,8 +519,8 @@ namespace dohoagiaoan
 			// The upper arc goes from 180 back by 178 degrees and the lower one from 0 forward by
 			// 182, so together they cover a little over a full turn with some overlap. Both are
 			// joined into one figure with the rectangles after them.
-			path.AddArc((int)((getX() + dx) * zoom), (int)((getY() + ((getY1()-getY())/6) + dy) * zoom),(int)((getX1()-getX()+dx) * zoom), (int)(((getY1()-getY())/6*2+dy) * zoom) , 180, -178 );
-			path.AddArc((int)((getX() + dx) * zoom), (int)((getY() + ((getY1()-getY())/2) + dy) * zoom),(int)((getX1()-getX()+dx) * zoom), (int)((2*(getY1()-getY())/6+dy) * zoom) , 0, 182);
+			path.AddArc((int)((getX() + dx) * zoom), (int)((getY() + ((getY1()-getY())/6) + dy) * zoom),(int)((getX1()-getX()) * zoom), (int)(((getY1()-getY())/6*2) * zoom) , 180, -178 );
+			path.AddArc((int)((getX() + dx) * zoom), (int)((getY() + ((getY1()-getY())/2) + dy) * zoom),(int)((getX1()-getX()) * zoom), (int)((2*(getY1()-getY())/6) * zoom) , 0, 182);
 			Rectangle R1 = new Rectangle(new Point((int)((getX() + (4.5*(getX1()-getX())/10) + dx) * zoom), (int)((getY() + dy) * zoom)), new Size((int)(((getX1()-getX())/10) * zoom), ((getY1()-getY())/3)));
 			path.AddRectangle( R1);
 			Rectangle R2 = new Rectangle(new Point((int)((getX() + (4.5*(getX1()-getX())/10) + dx) * zoom), (int)((getY() + (5*(getY1()-getY())/6) + dy) * zoom)), new Size((int)(((getX1()-getX())/10) * zoom), ((int)(((getY1()-getY())/6) * zoom))));
