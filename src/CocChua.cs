@@ -100,6 +100,10 @@ namespace dohoagiaoan
             }
 
             GraphicsPath gp = new GraphicsPath();
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
             // The walls stop 10 above the bottom. The corner arcs close the gap between the walls
             // and the base.
             g.DrawLine(newp, new Point((int)((getX() + 5 + dx) * zoom), (int)((getY() + 5 + dy) * zoom)), new Point((int)((getX() + 5 + dx) * zoom), (int)((getY1() - 10 + dy) * zoom)));
@@ -116,11 +120,8 @@ namespace dohoagiaoan
 
 
            
-            Matrix m = new Matrix();
-            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
-            
-            // gp is still empty here, so the rotation has no effect. The liquid added below is
-            // never rotated.
+            // gp is still empty here, so this transform has no effect. The rotation comes from
+            // the graphics transform, which also applies to the liquid added below.
             gp.Transform(m);
             if (this.Tô_Màu)
             {
@@ -141,6 +142,8 @@ namespace dohoagiaoan
             else
                 g.DrawPath(newp, gp);
             gp.Dispose();
+            g.Restore(gs);
+            m.Dispose();
 
             newp.Dispose();
 
