@@ -66,12 +66,14 @@ namespace dohoagiaoan
             copy.sonoUnaLinea = this.sonoUnaLinea;
             copy.Góc_Quay = this.Góc_Quay;
             copy.Hiện_Đường_Vẽ = this.Hiện_Đường_Vẽ;
+            copy.Chứa_Dung_Dịch = this.Chứa_Dung_Dịch;
             return copy;
         }
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
                 this.Góc_Quay = ((Lodungdungdichkieuthuong)ele).Góc_Quay;
+                this.Chứa_Dung_Dịch = ((Lodungdungdichkieuthuong)ele).Chứa_Dung_Dịch;
 
         }
         public override void Select()
@@ -284,6 +286,10 @@ namespace dohoagiaoan
            gp.AddLine(new Point((int)((getX() + 15 + dx) * zoom), (int)((getY1() + dy) * zoom)), new Point((int)((getX1() - 15 + dx) * zoom), (int)((getY1() + dy) * zoom)));
            gp.AddArc((X + 5 + dx) * zoom, (Y1 - 20 + dy) * zoom, 20 * zoom, 20 * zoom, 90f, 90f);
             int j;
+            Matrix ma = new Matrix();
+            ma.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(ma);
             // Liquid hatching in the lower half. Rows every 10 units, each with a dash pair 8
             // apart and the second dash offset 3 across and 5 down.
             for (j = (getY1() - getY()) / 2; j <= (getY1() - getY() - 5); j += 10)
@@ -295,8 +301,7 @@ namespace dohoagiaoan
                     g.DrawLine(myPen, (int)((getX() + i + 3 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom), (int)((getX() + i + 8 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom));
                 }
             }
-            Matrix ma = new Matrix();
-            ma.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            g.Restore(gs);
             gp.Transform(ma);
             if (Tô_Màu)
             {
@@ -305,6 +310,8 @@ namespace dohoagiaoan
                 // The fill covers the first hatching, so it is drawn again in red on top. Without
                 // this redraw the liquid would vanish when fill is on.
                 myPen.Color = Color.Red;
+                gs = g.Save();
+                g.MultiplyTransform(ma);
                 for (j = (getY1() - getY()) / 2; j <= (getY1() - getY() - 5); j += 10)
                 {
                     g.DrawLine(myPen, (int)((getX1() - 5 + dx) * zoom), (int)((getY() + j + dy) * zoom), (int)((getX1() - 10 + dx) * zoom), (int)((getY() + j + dy) * zoom));
@@ -314,6 +321,7 @@ namespace dohoagiaoan
                         g.DrawLine(myPen, (int)((getX() + i + 3 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom), (int)((getX() + i + 8 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom));
                     }
                 }
+                g.Restore(gs);
             }
             else g.DrawPath(myPen, gp);
             gp.Dispose();
