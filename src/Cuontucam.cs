@@ -88,6 +88,10 @@ namespace dohoagiaoan
             // the other shapes.
             p.Width += 1;
             GraphicsPath gp = new GraphicsPath();
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
             // Straight lead along the top edge, from X to X1 at height Y.
             g.DrawLine(p, new Point((int)((X + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X1 + dx) * zoom), (int)((Y + dy) * zoom)));
             // Step is one fifth of the width (46). Since i < 232 - 46 = 186, the loop draws turns
@@ -98,8 +102,7 @@ namespace dohoagiaoan
                 // turns hang as humps 5 units below the lead.
                 g.DrawArc(p, (int)((X + i + dx) * zoom), (int)((Y + 5 + dy) * zoom), (int)((((X1 - X) / 5)) * zoom), (int)(((Y1 - Y)) * zoom), 180, 180);
             }
-            Matrix m = new Matrix();
-            m.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
+            g.Restore(gs);
 
             gp.Transform(m);
 
