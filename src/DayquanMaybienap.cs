@@ -95,11 +95,16 @@ namespace dohoagiaoan
                 myPen.Width = myPen.Width + 1;
             }
             GraphicsPath gp = new GraphicsPath();
+            Matrix ma = new Matrix();
+
+            ma.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(ma);
             int j, j1 = 0;
             // Each coil turn sits one tenth of the height below the last. With a height of 142 the
             // step is 14, and j runs 14, 28 and so on while it stays below 142 - 28 = 114. A
-            // height under 10 makes the step 0 and the loop never ends.
-            for (j = (Y1 - Y) / 10; j < (Y1 - Y) - 2 * (Y1 - Y) / 10; j = j + (Y1 - Y) / 10)
+            // height under 10 makes the step 0, and then no turns are drawn.
+            for (j = (Y1 - Y) / 10; (Y1 - Y) / 10 != 0 && j < (Y1 - Y) - 2 * (Y1 - Y) / 10; j = j + (Y1 - Y) / 10)
             {
                 g.DrawCurve(myPen, new Point[] {new Point((int)((X +(X1-X)/7+ dx) * zoom), (int)((Y + j + dy) * zoom)),
                     new Point((int)(( X + (X1-X)/ 7 + dx) * zoom), (int)((Y + (Y1-Y)/40 + j + dy) * zoom)),
@@ -117,12 +122,9 @@ namespace dohoagiaoan
                 }
 
             }
-            // Only gp is rotated. The curves above go straight to g and are not turned by
-            // Góc_Quay. gp gets no figures here, so the fill and the outline below have nothing to
-            // draw.
-            Matrix ma = new Matrix();
-
-            ma.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            g.Restore(gs);
+            // The curves above are drawn under the same rotation as gp. gp gets no figures here,
+            // so the fill and the outline below have nothing to draw.
             gp.Transform(ma);
             if (Tô_Màu)
             {
