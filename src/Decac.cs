@@ -60,12 +60,12 @@ namespace dohoagiaoan
 
         }
         /// <summary>
-        /// Returns a Rect built from (0, 0, X, Y), not a Decac, so the undo snapshot taken in
-        /// Select is a Rect.
+        /// Returns a Decac built from (X, Y, K), so the undo snapshot taken in
+        /// Select is a Decac.
         /// </summary>
         public override Ele Copy()
         {
-            Rect r = new Rect(0, 0, X, Y);
+            Decac r = new Decac(X, Y, K);
             r.Màu_Bút_Vẽ = Màu_Bút_Vẽ;
             r.Độ_Rộng_Đường_Vẽ = Độ_Rộng_Đường_Vẽ;
             r.Chọn_Màu_Tô = Chọn_Màu_Tô;
@@ -81,8 +81,8 @@ namespace dohoagiaoan
         public override void CopyFrom(Ele ele)
         {
             copyStdProp(ele, this);
-            // The cast expects a Rect, so passing a Decac throws InvalidCastException.
-            Góc_Quay = ((Rect)ele).Góc_Quay;
+            // The cast expects a Decac.
+            Góc_Quay = ((Decac)ele).Góc_Quay;
         }
 
 
@@ -144,11 +144,6 @@ namespace dohoagiaoan
                 addtexttam(g, font, Convert.ToString(so), xmax / 2 + 10, yden - 8, k, myPen);
             }
             
-            //ve duong mui ten
-            g.DrawLine(myPen, xmax - 20, ymax / 2, xmax - 25, ymax / 2 + 5);
-            g.DrawLine(myPen, xmax - 20, ymax / 2, xmax - 25, ymax / 2 - 5);
-            g.DrawLine(myPen, xmax / 2, 0, xmax / 2 - 5, 5);
-            g.DrawLine(myPen, xmax / 2, 0, xmax / 2 + 5, 5);
             addtexttam(g, font, "X", xmax - 30, ymax / 2 - 20, k, myPen);
             addtexttam(g, font, "Y", xmax / 2 - 10, 3, k, myPen);
             return;
@@ -196,18 +191,20 @@ namespace dohoagiaoan
             GraphicsPath gp = new GraphicsPath();
            
 
-            // The arrow heads use unzoomed coordinates while the axis lines are scaled by zoom,
-            // and dx and dy are applied to neither.
-            g.DrawLine(myPen, getX() - 20, getY() / 2, getX() - 25, getY() / 2 + 5);
-            g.DrawLine(myPen, getX() - 20, getY() / 2, getX() - 25, getY() / 2 - 5);
-            g.DrawLine(myPen, getX() / 2, 0, getX() / 2 - 5, 5);
-            g.DrawLine(myPen, getX() / 2, 0, getX() / 2 + 5, 5);
+            // The arrow heads and axis lines are scaled by zoom and shifted by dx and dy.
+            GraphicsState state = g.Save();
+            g.TranslateTransform(dx * zoom, dy * zoom);
+            g.DrawLine(myPen, (getX() - 20) * zoom, (getY() / 2) * zoom, (getX() - 25) * zoom, (getY() / 2 + 5) * zoom);
+            g.DrawLine(myPen, (getX() - 20) * zoom, (getY() / 2) * zoom, (getX() - 25) * zoom, (getY() / 2 - 5) * zoom);
+            g.DrawLine(myPen, (getX() / 2) * zoom, 0, (getX() / 2 - 5) * zoom, 5 * zoom);
+            g.DrawLine(myPen, (getX() / 2) * zoom, 0, (getX() / 2 + 5) * zoom, 5 * zoom);
             g.DrawLine(myPen, (getX() / 2) * zoom, 0, (getX() / 2) * zoom, getY() * zoom);
             g.DrawLine(myPen, 0, (getY() / 2) * zoom, (getX() - 25) * zoom, (getY() / 2) * zoom);
 
 
             // Ticks and labels get the zoomed extent but the unzoomed spacing K.
             vehetructoado(g, (int)(getX() * zoom), (int)(getY() * zoom), myPen, getK());
+            g.Restore(state);
 
             // Everything above is drawn straight onto g, and gp holds no figure. The rotation,
             // fill and outline below therefore leave the plane unchanged.
