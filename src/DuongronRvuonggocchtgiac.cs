@@ -67,9 +67,17 @@ namespace dohoagiaoan
         }
         public override void AddGp(System.Drawing.Drawing2D.GraphicsPath gp, int dx, int dy, float zoom)
         {
-            // The hit path is an ellipse inside the X..X1, Y..Y1 box, not the circle that Draw
-            // renders around the centre.
-            gp.AddEllipse((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom);
+            // The hit path is the circle that Draw renders around the centre (X, Y) with radius r,
+            // and the triangle on the tangent, turned the same way as in Draw.
+            float r = (float)Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2));
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+            tmp.AddPolygon(new PointF[] { new PointF((X + dx) * zoom, (Y + dy) * zoom), new PointF((X - r + dx) * zoom, (Y + r + dy) * zoom), new PointF((X + r + dx) * zoom, (Y + r + dy) * zoom) });
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            tmp.Transform(m);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
          }
 
 
