@@ -117,8 +117,14 @@ namespace dohoagiaoan
                                     new Point((int)((getX() + 10 * (getX1() - getX()) / 12 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom)));
 
 
+			Matrix m = new Matrix();
+			// gp turns through gp.Transform below, the parts drawn straight on g through the
+			// graphics transform set here.
+			m.RotateAt(Góc_Quay,new PointF((X+dx+(X1-X)/2)*zoom,(Y+dy+(Y1-Y)/2)*zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(m);
             // The plane's top face runs from Y to Y+h/2, with the top edge moved right by one
-            // twelfth. It is drawn directly on g, so it is neither rotated nor filled.
+            // twelfth. It is drawn directly on g under gp's rotation, so it turns but is not filled.
             g.DrawPolygon(p, new Point[] {new Point((int)((getX() + (getX1() - getX()) / 12 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)),
 										 new Point((int)((getX() + 2*(getX1()-getX())/12+dx)*zoom),(int)((getY()+dy)*zoom)),
 								 new Point((int)((getX()+11*(getX1()-getX())/12+dx)*zoom),(int)((getY()+dy)*zoom)),
@@ -137,17 +143,15 @@ namespace dohoagiaoan
 								 new Point((int)((getX()+1.5*(getX1()-getX())/12+dx)*zoom),(int)((getY()+(getY1()-getY())/4+dy)*zoom)),
 								 new Point((int)((getX()+(getX1()-getX())/12+dx)*zoom),(int)((getY()+(getY1()-getY())/2+dy)*zoom))
 							 });
-			// Drawn directly, so it is not rotated along with gp.
+			// Drawn directly under the same rotation as gp.
 			g.DrawLine(p, new Point((int)((getX() + dx) * zoom), (int)((getY() + (getY1() - getY()) / 4 + dy) * zoom)),
                                     new Point((int)((getX() + (getX1() - getX()) / 12 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
+			g.Restore(gs);
             gp.AddLine(new Point((int)((getX() + (getX1() - getX()) / 12 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)),
                                     new Point((int)((getX() + 10 * (getX1() - getX()) / 12 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
 
 			
 			//Quay doi tuong
-			Matrix m = new Matrix();
-			// Only what is in gp turns. The parts drawn straight on g keep their unrotated place.
-			m.RotateAt(Góc_Quay,new PointF((X+dx+(X1-X)/2)*zoom,(Y+dy+(Y1-Y)/2)*zoom));
             gp.Transform(m);
 			//-------------Neu co to mau thi to---------------------
 			if (Tô_Màu)
