@@ -61,8 +61,8 @@ namespace dohoagiaoan {
 			undoEle = Copy();
 		}
 		public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom) {
-			gp.AddLine( new Point((int) ((getX() + 7 * (getX1()- getX()) / 8 + dx) * zoom),(int) ( ( getY()+ (getY1() - getY()) / 2 + dy) * zoom)), new Point((int) ((getX()+ 1.5 * (getX1()- getX()) / 18 +dx )* zoom),(int) ( ( getY()+ (getY1() -getY()) / 2 + dy) * zoom)));
-			gp.AddLine( new Point((int) ((getX()+ 7 * (getX1()- getX()) / 8 +dx )*zoom),(int) ( ( getY()+ (getY1() -getY()) / 2 + dy) * zoom)), new Point((int) ((getX()+17.3 * (getX1()- getX()) / 18 + dx) * zoom),(int) ( ( getY()+  (getY1()- getY()) / 6 + dy) * zoom)));
+			gp.AddLine(new Point((int) ((getX()+ 3 * (getX1()- getX()) / 4 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)), new Point((int) ((getX() + 1.6 * (getX1()- getX()) / 12 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)));
+			gp.AddLine(new Point((int) ((getX()+ 3 * (getX1()- getX()) / 4 +dx )* zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)), new Point((int) ((getX()+10 * (getX1()- getX()) / 12 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 2 + dy) * zoom)));
 
 		}
 		public override void Draw(Graphics g,int dx,int dy,float zoom) {
@@ -77,12 +77,15 @@ namespace dohoagiaoan {
 				p.Width = p.Width + 1.0F;
 			}
 			GraphicsPath gp = new GraphicsPath();
-			g.DrawLine(p,new Point((int) ((getX()+ 3 * (getX1()- getX()) / 4 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)), new Point((int) ((getX() + 1.6 * (getX1()- getX()) / 12 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)));
-			g.DrawLine(p,new Point((int) ((getX()+ 3 * (getX1()- getX()) / 4 +dx )* zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)), new Point((int) ((getX()+10 * (getX1()- getX()) / 12 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 2 + dy) * zoom)));
 			Matrix m = new Matrix();
 			// Rotates about the centre of the bounding box, scaled by the same zoom and offset as
 			// the drawn points.
 			m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(m);
+			g.DrawLine(p,new Point((int) ((getX()+ 3 * (getX1()- getX()) / 4 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)), new Point((int) ((getX() + 1.6 * (getX1()- getX()) / 12 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)));
+			g.DrawLine(p,new Point((int) ((getX()+ 3 * (getX1()- getX()) / 4 +dx )* zoom),(int) ( ( getY()+ (getY1()- getY()) / 4 + dy) * zoom)), new Point((int) ((getX()+10 * (getX1()- getX()) / 12 + dx) * zoom),(int) ( ( getY()+ (getY1()- getY()) / 2 + dy) * zoom)));
+			g.Restore(gs);
 			gp.Transform(m);
 			if(Tô_Màu){
 				g.FillPath(b,gp);
