@@ -78,9 +78,15 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            // AddGp uses (X, Y) as the corner of a box sized X1-X by Y1-Y, while Draw uses (X, Y)
-            // as the centre.
-            gp.AddEllipse((X + dx) * zoom,(Y + dy) * zoom, (X1 - X) * zoom,(Y1 - Y) * zoom);
+            // Same circle and rotation as Draw: centred on (X, Y) with radius to (X1, Y1).
+            float r = (float)Math.Sqrt(Math.Pow(X1 - X, 2) + Math.Pow(Y1 - Y, 2));
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+            Matrix objmatrix = new Matrix();
+            objmatrix.RotateAt(Góc_Quay, (new PointF((((X + dx)+(X1-X)/2) * zoom), ((Y + dy)+(Y1-Y)/2) * zoom)));
+            tmp.Transform(objmatrix);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
