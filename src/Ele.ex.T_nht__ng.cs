@@ -575,13 +575,13 @@ namespace dohoagiaoan
         {
             GraphicsPath gp1 = gp;
             Point[] pts = new Point[6];
-            // This hit-test hexagon uses different heights from the one Draw builds, so the
-            // clickable area does not follow the drawn outline exactly.
-            pts[0] = new Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom));
-            pts[1] = new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom));
-            pts[2] = new Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom));
-            pts[3] = new Point((int)((getX() + 3 * (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom));
-            pts[4] = new Point((int)((getX1() + dx) * zoom), (int)((getY1() + dy) * zoom));
+            // This hit-test hexagon uses the same heights as the one Draw builds, so the
+            // clickable area follows the drawn outline.
+            pts[0] = new Point((int)((getX() + dx) * zoom), (int)((getY() + 4 * (getY1() - getY()) / 6 + dy) * zoom));
+            pts[1] = new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + dy) * zoom));
+            pts[2] = new Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom));
+            pts[3] = new Point((int)((getX() + 3 * (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + dy) * zoom));
+            pts[4] = new Point((int)((getX1() + dx) * zoom), (int)((getY() + 4 * (getY1() - getY()) / 6 + dy) * zoom));
             pts[5] = new Point((int)((getX() + 3 * (getX1() - getX()) / 6 + dx) * zoom), (int)((getY1() + dy) * zoom));
             gp1.AddPolygon(pts);
         }
