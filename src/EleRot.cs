@@ -89,11 +89,17 @@ namespace dohoagiaoan
                 p.Width += 1;
             }
             GraphicsPath egp = new GraphicsPath();
+            Matrix myMatrix = new Matrix();
+            // egp is rotated about the centre of the zoomed bounding box; the lines and
+            // rectangle drawn directly on g below are drawn under the same rotation.
+            myMatrix.RotateAt(this.Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(myMatrix);
             // Teeth are spaced 10 units apart across the width, so a 100-wide pulley gets 11 of
             // them (i = 0 to 100).
             for (int i = 0; i <= this.X1 - this.X; i += 10)
             {
-                g.DrawLine(p, (int)((this.X + i + dx) * zoom), (int)((this.Y + dy) * zoom), (int)((this.X + dx) * zoom) + i + 5, (int)((this.Y + dy - 10) * zoom));
+                g.DrawLine(p, (int)((this.X + i + dx) * zoom), (int)((this.Y + dy) * zoom), (int)((this.X + i + 5 + dx) * zoom), (int)((this.Y + dy - 10) * zoom));
             }
             
             // Coordinates use integer division before zoom. With the default height of 300 the
@@ -105,6 +111,7 @@ namespace dohoagiaoan
             g.DrawLine(p, (int)((this.X + (this.X1 - this.X) / 2 + dx) * zoom), (int)((this.Y + dy) * zoom), (int)((this.X + (this.X1 - this.X) / 2 + dx) * zoom), (int)((this.Y + (this.Y1 - this.Y) / 3 + dy) * zoom));
             g.DrawLine(p, (int)((this.X + dx) * zoom), (int)((this.Y + dy) * zoom), (int)((this.X1 + dx) * zoom), (int)((this.Y + dy) * zoom));
             g.DrawRectangle(p, (int)((this.X - (this.X1 - this.X) / 10 + dx) * zoom), (int)((this.Y + 11 * (this.Y1 - this.Y) / 12 + dy) * zoom), (int)((this.X1 - this.X) / 5 * zoom), (int)((this.Y1 - this.Y) / 10 * zoom));
+            g.Restore(gs);
             // Hook triangle hangs off the right edge. Its tip sits 22/30 of the height down and
             // its base is 2/3 down, spanning one tenth of the width. For a 100 by 300 shape that
             // is y+220, y+200 and x1±10.
@@ -112,15 +119,12 @@ namespace dohoagiaoan
                 new Point((int)((this.X1 + dx) * zoom),(int)((this.Y+22*(this.Y1-this.Y)/30+dy) * zoom)), 
                 new Point((int)((this.X1-2*(this.X1-this.X)/20+dx) * zoom), (int)((this.Y+2*(this.Y1-this.Y)/3+dy) * zoom)), 
                 new Point((int)((this.X1+2*(this.X1-this.X)/20+dx) * zoom), (int)((this.Y+2*(this.Y1-this.Y)/3+dy) * zoom))});
-            Matrix myMatrix = new Matrix();
-            // Only egp is rotated about the centre of the zoomed bounding box; the lines and
-            // rectangle drawn directly on g above stay unrotated.
-            myMatrix.RotateAt(this.Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
             egp.Transform(myMatrix);
             // When filling is on, the outline is drawn only if Hiện_Đường_Vẽ is set; otherwise it
             // is always drawn.
             if (this.Tô_Màu)
             {
+                g.FillPath(brush1, egp);
                 if (this.Hiện_Đường_Vẽ)
                     g.DrawPath(p, egp);
             }
