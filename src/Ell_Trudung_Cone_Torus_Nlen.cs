@@ -172,7 +172,7 @@ new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1
             p.DashStyle = Chọn_Kiểu_Đường_Vẽ;
             if (Selected) { p.Color = Color.Red; p.Color = Trasparency(p.Color, 120); p.Width += 1; }
             GraphicsPath gp = new GraphicsPath();
-            gp.AddEllipse((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom), (int)((getX1() - getX() + dx) * zoom), ((getY1() - getY()) / 6 * 2 + dy) * zoom);
+            gp.AddEllipse((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom), (int)((getX1() - getX()) * zoom), ((getY1() - getY()) / 6 * 2) * zoom);
             gp.AddLine(new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom)),
    new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom)));
             //xoay
@@ -286,7 +286,7 @@ new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1
             // This is the bottom arc of the base. Its box starts 4H/6 below the top and is 2H/6
             // tall, so the arc bottoms out near Y1. With H = 200 the box spans 133 to 199, because
             // integer division drops the remainders.
-            gp.AddArc((int)((getX() + dx) * zoom), (int)((getY() + 4 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom), 0, 180);
+            gp.AddArc((int)((getX() + dx) * zoom), (int)((getY() + 4 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom), 0, 180);
             // No rotation is applied here. The constructor never sets rot, and a new Matrix is the
             // identity, so the path keeps its place.
             Matrix myMatrix = new Matrix();
@@ -494,7 +494,7 @@ new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1
                 p.Color = Color.Red; p.Color = Trasparency(p.Color, 120); p.Width += 1;
             }
             GraphicsPath gp = new GraphicsPath();
-            gp.AddArc((int)((getX() + dx) * zoom), (int)((getY() + 4 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom), 0, -180);
+            gp.AddArc((int)((getX() + dx) * zoom), (int)((getY() + 4 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom), 0, -180);
 
             Matrix myMatrix = new Matrix();
             gp.Transform(myMatrix);
@@ -564,9 +564,18 @@ new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom) {
             Pen p1 = new Pen(Màu_Bút_Vẽ, scaledPenWidth(zoom));
             p1.DashStyle = Chọn_Kiểu_Đường_Vẽ;
-            // Adds the upper half of the base ellipse, using the same box as the arc drawn in
-            // Draw.
-            gp.AddArc((X + dx) * zoom, (getY() + 2 * (getY1() - getY()) / 3 + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) / 3 * zoom, 0, -180);
+            // The outline Draw draws, turned the same way as in Draw.
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddLine(new System.Drawing.Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + dy) * zoom)),
+           new System.Drawing.Point((int)((getX() + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom)));
+            tmp.AddLine(new System.Drawing.Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + dy) * zoom)),
+          new System.Drawing.Point((int)((getX1() + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom)));
+            tmp.AddArc((X + dx) * zoom, (getY() + 2 * (getY1() - getY()) / 3 + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) / 3 * zoom, 0, 180);
+            Matrix myMatrix = new Matrix();
+            myMatrix.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
+            tmp.Transform(myMatrix);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom) {
