@@ -580,6 +580,7 @@ namespace dohoagiaoan
             OleDbDataAdapter da = new OleDbDataAdapter(pg);
             DataTable dh = new DataTable();
             da.Fill(dh);
+            cn.Close();
             int i = 0;
             while (i <= dh.Rows.Count - 1)
             {
@@ -608,6 +609,7 @@ namespace dohoagiaoan
             OleDbDataAdapter da = new OleDbDataAdapter(pg);
             DataTable dh = new DataTable();
             da.Fill(dh);
+            cn.Close();
             int i = 0;
             while (i <= dh.Rows.Count - 1)
             {
@@ -635,6 +637,7 @@ namespace dohoagiaoan
             OleDbDataAdapter da = new OleDbDataAdapter(pg);
             DataTable dh = new DataTable();
             da.Fill(dh);
+            cn.Close();
             int i = 0;
             while (i <= dh.Rows.Count - 1)
             {
@@ -661,6 +664,7 @@ namespace dohoagiaoan
             OleDbDataAdapter da = new OleDbDataAdapter(pg);
             DataTable dh = new DataTable();
             da.Fill(dh);
+            cn.Close();
             int i = 0;
             while (i <= dh.Rows.Count - 1)
             {
