@@ -123,17 +123,21 @@ namespace dohoagiaoan
                      new Point((int)((getX() + (getX1() - getX()) / 8 + dx) * zoom), (int)((getY1() + dy) * zoom)),
                     new Point((int)((getX() + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom))
                     } );
-              // Vertical line at x = 192 from 1/6 to 5/6 of the height, drawn on g directly and so
-              // never rotated with the polygons.
-              g.DrawLine(penColor, new Point((int)((getX() + 38.4 * (getX1() - getX()) / 40 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom)), 
+              // Vertical line at x = 192 from 1/6 to 5/6 of the height, rotated with the polygons.
+              GraphicsPath lines = new GraphicsPath();
+              lines.AddLine(new Point((int)((getX() + 38.4 * (getX1() - getX()) / 40 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom)), 
                     new Point((int)((getX() + 38.4 * (getX1() - getX()) / 40 + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom)));
-              // Shared-edge line drawn directly on g, also outside the rotation applied to gp.
-              g.DrawLine(penColor, new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)), 
+              // Shared-edge line, also rotated with gp.
+              lines.StartFigure();
+              lines.AddLine(new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)), 
                     new Point((int)((getX() + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom))); 
               Matrix m = new Matrix();
             m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
-            // Only the polygons turn; the two lines above stay fixed when Góc_Quay is non-zero.
+            // The polygons and the two lines turn together.
             gp.Transform(m);
+            lines.Transform(m);
+            g.DrawPath(penColor, lines);
+            lines.Dispose();
             if (Tô_Màu)
             {
                 g.FillPath(fillColor, gp);
