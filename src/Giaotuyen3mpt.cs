@@ -100,15 +100,17 @@ namespace dohoagiaoan
 
             GraphicsPath gp = new GraphicsPath();
 
-            // These lines are drawn straight on g, not added to gp, so the rotation below never
-            // applies to them.
-            g.DrawLine(penColor, new Point((int)((getX() + 7 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)), new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
-            g.DrawLine(penColor, new Point((int)((getX() + (38.4 * (getX1() - getX()) / 40) + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom)), new Point((int)((getX() + (7 * (getX1() - getX()) / 8) + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
-            g.DrawLine(penColor, new Point((int)((getX() + (38.4 * (getX1() - getX()) / 40) + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom)), new Point((int)((getX() + (7 * (getX1() - getX()) / 8) + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
+            // These lines are added to gp as separate figures, so the rotation below applies to
+            // them.
+            gp.AddLine(new Point((int)((getX() + 7 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)), new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
+            gp.StartFigure();
+            gp.AddLine(new Point((int)((getX() + (38.4 * (getX1() - getX()) / 40) + dx) * zoom), (int)((getY() + (getY1() - getY()) / 6 + dy) * zoom)), new Point((int)((getX() + (7 * (getX1() - getX()) / 8) + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
+            gp.StartFigure();
+            gp.AddLine(new Point((int)((getX() + (38.4 * (getX1() - getX()) / 40) + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 6 + dy) * zoom)), new Point((int)((getX() + (7 * (getX1() - getX()) / 8) + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)));
             Matrix m = new Matrix();
             m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
-            // gp is still empty here, so the transform and the fill or draw that follow produce
-            // nothing visible.
+            // gp holds the three segments here, so the transform rotates them before the fill or
+            // draw that follow.
             gp.Transform(m);
 
             if (Tô_Màu)
