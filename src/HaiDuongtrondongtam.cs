@@ -69,9 +69,16 @@ namespace dohoagiaoan {
 		#region override default methods
 		public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
 		{
-			// The hit-test path is a plain ellipse inscribed in the box. It does not match the
-			// circles drawn in Draw.
-			gp.AddEllipse((X + dx) * zoom, (Y  + dy) * zoom, (X1 - X ) * zoom, (Y1 - Y  ) * zoom);
+			// The hit-test path is the outer circle drawn in Draw, rotated the same way.
+			float r = (float)Math.Sqrt(Math.Pow(X1-X,2)+Math.Pow(Y1-Y,2));
+			using (GraphicsPath cp = new GraphicsPath())
+			using (Matrix m = new Matrix())
+			{
+				cp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+				m.RotateAt(Góc_Quay,new PointF((X + dx + (X1-X)/2)*zoom,(Y + dy + (Y1-Y)/2)*zoom));
+				cp.Transform(m);
+				gp.AddPath(cp, false);
+			}
 		}
 
 		public override void Draw(Graphics g, int dx, int dy, float zoom)
