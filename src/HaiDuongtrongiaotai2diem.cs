@@ -77,7 +77,15 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            gp.AddEllipse((float)(X + dx) * zoom, (float)(Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom);
+            GraphicsPath p = new GraphicsPath();
+            p.AddEllipse((int)((X - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) + dx) * (float)(zoom)), (int)((Y - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) + dy) * (float)(zoom)), 2 * (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))), 2 * (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))));
+            p.AddEllipse((int)((X - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2))/2 + dx) * (float)(zoom)), (int)((Y - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) /2 + dy) * (float)(zoom)), (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))), (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))));
+            Matrix mx = new Matrix();
+            mx.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            p.Transform(mx);
+            gp.AddPath(p, false);
+            mx.Dispose();
+            p.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
