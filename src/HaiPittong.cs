@@ -102,9 +102,10 @@ namespace dohoagiaoan
 			}
 
 			GraphicsPath gp1 = new GraphicsPath();
+			GraphicsPath gp2 = new GraphicsPath();
 			// Left cylinder, open on its right side. Its walls are (X1 - X)/60 = 3 wide and (Y1 -
 			// Y)/20 = 3 thick at the default size, both from integer division.
-			g.DrawPolygon(p,
+			gp2.AddPolygon(
 				new Point[] { 
 								new Point((int)((getX() + 2 *(X1 - X)/5 +dx)*zoom), (int)((getY() + (Y1 - Y)/20+dy)*zoom)),
 								new Point((int)((getX() + 2 *(X1 - X)/5 +dx)*zoom),(int)( (getY()+dy)*zoom)),
@@ -120,7 +121,7 @@ namespace dohoagiaoan
 
 			// Right cylinder, mirrored and smaller. It spans 10/40 to 30/40 of the height, so with
 			// a height of 66 it runs from 16 to 49, with walls 1 unit thick.
-			g.DrawPolygon(p,
+			gp2.AddPolygon(
 				new Point[] { 
 								new Point((int)((getX() + 4*(X1 - X)/5 +dx)*zoom), (int)((getY() + 11*(Y1 - Y)/40+dy)*zoom)),
 								new Point((int)((getX() + 4*(X1 - X)/5 +dx)*zoom),(int)( (getY() + 10*(Y1 - Y)/40+dy)*zoom)),
@@ -134,8 +135,8 @@ namespace dohoagiaoan
 								new Point((int)((getX1() -(X1 - X)/120 + dx)*zoom), (int)((getY() + 11*(Y1 - Y)/40+dy)*zoom))
 							});
 
-			// Only the piston heads are added to gp1. Rotation and fill apply to them alone. The
-			// cylinders and the rod are drawn straight onto g and stay unrotated and unfilled.
+			// Only the piston heads are added to gp1, and fill applies to them alone. The
+			// cylinders and the rod go into gp2, which turns with gp1 but stays unfilled.
 			gp1.AddPolygon(	new Point[] { 
 								new Point((int)((getX() + 4 * (X1 - X)/15 +dx) * zoom), (int)((getY() + (Y1 - Y)/20+dy)*zoom)),
 								new Point((int)((getX() + 4 * (X1 - X)/15 +dx) * zoom),(int)( (getY1() - (Y1 - Y)/20+dy)*zoom)),
@@ -152,7 +153,7 @@ namespace dohoagiaoan
 							});
 			// The connecting rod runs between the two heads at mid-height. 19.5*(Y1 - Y)/40 is
 			// computed in double, so it is not truncated until the cast.
-			g.DrawPolygon(p,
+			gp2.AddPolygon(
 				new Point[] { 
 								new Point((int)((getX() + 4 * (X1 - X)/15 +dx) * zoom), (int)((getY() + 19.5*(Y1 - Y)/40+dy)*zoom)),
 								new Point((int)((getX() + 4 * (X1 - X)/15 +dx) * zoom),(int)( (getY1() - 19.5*(Y1 - Y)/40+dy)*zoom)),
@@ -167,6 +168,8 @@ namespace dohoagiaoan
             // Y = 0 with zoom 1 turns about (100, 33).
             myMatrix.RotateAt(this.Góc_Quay, new PointF((X + dx+(X1-X)/2) * zoom, (Y + dy + (Y1-Y)/2) * zoom));
             gp1.Transform(myMatrix);
+            gp2.Transform(myMatrix);
+            g.DrawPath(p, gp2);
 
 			if (Tô_Màu)
 			{
@@ -177,6 +180,7 @@ namespace dohoagiaoan
 				g.DrawPath(p, gp1);
 
 			gp1.Dispose();
+			gp2.Dispose();
 			p.Dispose();
 			if (b != null) b.Dispose();
 		}
