@@ -74,6 +74,8 @@ namespace dohoagiaoan
         /// </summary>
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
+            GraphicsPath outer = gp;
+            gp = new GraphicsPath();
             GraphicsPath path = gp;
             int i, j, k;
             Rectangle rt_lo1;
@@ -82,9 +84,9 @@ namespace dohoagiaoan
             Point[] pCS = { new Point((int)((getX1() + dx) * zoom), (int)((getY() + (Y1 - Y) / 3 + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY1() + dy) * zoom)), new Point((int)((getX() + dx) * zoom), (int)((getY1() + dy) * zoom)) };
             path.AddPolygon(pCS);
             // The step is (X1-X)/45 in integer division, 6 at the default width. A width under 45
-            // makes it zero and the loop never ends.
+            // would make it zero, so the step is at least 1.
             i = 0; k = 0; j = X1 - X; 
-            for (i = 0; i < j - (X1 - X) / 45; i += (X1 - X) / 45)
+            for (i = 0; i < j - (X1 - X) / 45; i += Math.Max(1, (X1 - X) / 45))
             {
                 gp.AddLine((int)((X + i + dx) * zoom), (Y1 + 10 + dy) * zoom, (X + i + 10 + dx) * zoom, (Y1 + dy) * zoom);
                 // Only steps strictly between about a third (106) and two thirds (200) of the
@@ -114,11 +116,18 @@ namespace dohoagiaoan
             gp.AddLine(new Point((int)((X1 + 8 + dx) * zoom), (int)((Y + (Y1 - Y) / 3 - 5 + dy) * zoom)), new Point((int)((X1 + 8 + dx) * zoom), (int)((Y + 2 * (Y1 - Y) / 3 + dy) * zoom)));
             rt_lo1 = new Rectangle(new Point((int)((getX1() + 1 + dx) * zoom), (int)((getY() + 2 * (Y1 - Y) / 3 + dy) * zoom)), new Size((int)(16 * zoom), (int)(20 * zoom)));
              gp.AddRectangle(rt_lo1);
+            using (Matrix hitMatrix = new Matrix())
+            {
+                hitMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+                gp.Transform(hitMatrix);
+            }
+            outer.AddPath(gp, false);
+            gp.Dispose();
         }
        
         /// <summary>
-        /// The lines go straight to g, unrotated. Only the rectangle is added to gp, so only it is
-        /// rotated, filled and outlined with the path logic below.
+        /// The lines go straight to g under a rotated transform. Only the rectangle is added to gp,
+        /// so only it is rotated, filled and outlined with the path logic below.
         /// </summary>
         public override void Draw(Graphics g, int dx, int dy, float zoom)
         {
@@ -136,12 +145,18 @@ namespace dohoagiaoan
                 pen.Width = pen.Width + (float)1.0;
             }
             GraphicsPath gp = new GraphicsPath();
+            GraphicsState gs = g.Save();
+            using (Matrix lineMatrix = new Matrix())
+            {
+                lineMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+                g.MultiplyTransform(lineMatrix);
+            }
             {
                 g.DrawLine(pen, new Point((int)((getX() + dx) * zoom), (int)((getY() + (Y1 - Y) / 3 - 10 + dy) * zoom)), new Point((int)((getX() + dx) * zoom), (int)((getY1() - 10 + dy) * zoom)));
                 int i = 0; int j; int k = 0; j = X1 - X;
-                // Same stepping as AddGp. A width under 45 gives a zero step and the loop never
-                // ends.
-                for (i = 0; i < j - (X1 - X) / 45; i += (X1 - X) / 45)
+                // Same stepping as AddGp. A width under 45 would give a zero step, so the step is
+                // at least 1.
+                for (i = 0; i < j - (X1 - X) / 45; i += Math.Max(1, (X1 - X) / 45))
                 {
                     g.DrawLine(pen, (int)((X + i + dx) * zoom), (Y1 + 10 + dy) * zoom, (X + i + 10 + dx) * zoom, (Y1 + dy) * zoom);
                     if (i > (X1 - X) / 3 + (X1 - X) / 45 && i < 2 * j / 3)
@@ -164,6 +179,7 @@ namespace dohoagiaoan
                 Rectangle rt_lo1 = new Rectangle(new Point((int)((getX1() + 1 + dx) * zoom), (int)((getY() + 2 * (Y1 - Y) / 3 + dy) * zoom)), new Size((int)(16 * zoom), (int)(20 * zoom)));
                 gp.AddRectangle(rt_lo1);
             }
+            g.Restore(gs);
            
             // Rotation is about the centre of the bounding box in screen units, with the angle in
             // degrees.
