@@ -82,13 +82,13 @@ namespace dohoagiaoan
         public override void AddGp(System.Drawing.Drawing2D.GraphicsPath gp, int dx, int dy, float zoom)
         {   
             gp.AddEllipse((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom),
-                              (int)((getX1() - getX() + dx) * zoom), (getY1() - getY() + dy) * zoom);
+                              (int)((getX1() - getX()) * zoom), (getY1() - getY()) * zoom);
                       // Equator arc: its box starts 2/6 of the height down and is 2/6 tall.
                       // Sweeping 0 to 180 degrees clockwise in screen coordinates draws the lower
                       // half. For a 200 by 200 box, 2*200/6 truncates to 66, so the box spans y+66
                       // to y+132 and the curve dips from y+99 to y+132.
                       gp.AddArc((int)((getX() + dx) * zoom),
-                      (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom), 0, 180);
+                      (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom), 0, 180);
         }
 
         public override void Draw(System.Drawing.Graphics g, int dx, int dy, float zoom)
@@ -105,17 +105,19 @@ namespace dohoagiaoan
                }
             GraphicsPath gp = new GraphicsPath(); 
             gp.AddEllipse((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom),
-                              (int)((getX1() - getX() + dx) * zoom), (getY1() - getY() + dy) * zoom);
-            // The equator arc is drawn straight to the Graphics and never added to gp. The
-            // rotation applied to gp below does not turn it, so only the outline turns with
-            // Góc_Quay.
-            g.DrawArc(p, (int)((getX() + dx) * zoom),
-                      (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom),(int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom), 0, 180);
+                              (int)((getX1() - getX()) * zoom), (getY1() - getY()) * zoom);
            Matrix m = new Matrix();
             // The rotation pivot is the centre of the bounding box in zoomed canvas coordinates.
             // With X=0, X1=200, Y=0, Y1=200, dx=dy=0 and zoom 1 it is (100, 100). (X1-X)/2 is
             // integer division done before scaling.
             m.RotateAt((float)Góc_Quay, new PointF(((X + dx+(X1-X)/2) * zoom), ((Y + dy+(Y1-Y)/2) * zoom)));
+            // The equator arc is drawn straight to the Graphics and never added to gp, so it is
+            // drawn under the same rotation as gp.
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
+            g.DrawArc(p, (int)((getX() + dx) * zoom),
+                      (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom),(int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom), 0, 180);
+            g.Restore(gs);
             gp.Transform(m);
             if (Tô_Màu)
             {
@@ -123,7 +125,10 @@ namespace dohoagiaoan
                 if (Hiện_Đường_Vẽ) g.DrawPath(p, gp);
                 // The equator arc is drawn again after the fill because FillPath paints over the
                 // earlier DrawArc call. Without this second call a filled sphere shows no equator.
-                g.DrawArc(p, (int)((getX() + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom), 0, 180);
+                gs = g.Save();
+                g.MultiplyTransform(m);
+                g.DrawArc(p, (int)((getX() + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom), (int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom), 0, 180);
+                g.Restore(gs);
             }
             else g.DrawPath(p, gp);
             gp.Dispose();p.Dispose();if (b != null) b.Dispose();
@@ -204,7 +209,7 @@ namespace dohoagiaoan
             // the leftmost point to the top. With width 200 the box spans x+66 to x+132, the arc
             // bulges out to x+66 and both ends sit at x+99.
             gp.AddArc((int)((getX() + 2 * (getX1() - getX()) / 6 + dx) * zoom), (int)((getY() + dy) * zoom),
-                      (int)(((getX1() - getX()) / 3 + dx) * zoom), (int)((getY1() - getY() + dy) * zoom), 90, 180);
+                      (int)(((getX1() - getX()) / 3) * zoom), (int)((getY1() - getY()) * zoom), 90, 180);
         }
 
         public override void Draw(System.Drawing.Graphics g, int dx, int dy, float zoom)
@@ -218,7 +223,7 @@ namespace dohoagiaoan
                }
             GraphicsPath gp = new GraphicsPath();
             gp.AddArc((int)((getX() + 2 * (getX1() - getX()) / 6 + dx) * zoom), (int)((getY() + dy) * zoom),
-                      (int)(((getX1() - getX()) / 3 + dx) * zoom), (int)((getY1() - getY() + dy) * zoom), 90, 180);
+                      (int)(((getX1() - getX()) / 3) * zoom), (int)((getY1() - getY()) * zoom), 90, 180);
             Matrix m = new Matrix();
             // Same pivot as the sphere outline: the centre of the bounding box in zoomed
             // coordinates.
@@ -332,11 +337,11 @@ namespace dohoagiaoan
             // Equator ellipse: a full ellipse 2/6 of the height down and 2/6 tall, which is y+66
             // and height 66 for a 200 box.
             gp.AddEllipse((int)((getX() + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom),
-                      (int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom));
+                      (int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom));
             // Meridian ellipse: a third of the width wide, starting 2/6 across, at full height.
             // For a 200 box that is x+66 and width 66.
             gp.AddEllipse((int)((getX() + 2 * (getX1() - getX()) / 6 + dx) * zoom), (int)((getY() + dy) * zoom),
-                      (int)(((getX1() - getX()) / 3 + dx) * zoom), (int)((getY1() - getY() + dy) * zoom));
+                      (int)(((getX1() - getX()) / 3) * zoom), (int)((getY1() - getY()) * zoom));
             // Axis: a vertical line through the horizontal centre of the box from the top edge to
             // the bottom edge, at x+100 for a 200 box.
             gp.AddLine(new System.Drawing.Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + dy) * zoom)), new  System.Drawing.Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY1() + dy) * zoom)));    
@@ -364,9 +369,9 @@ namespace dohoagiaoan
             }
             GraphicsPath gp = new GraphicsPath();
             gp.AddEllipse((int)((getX() + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 6 + dy) * zoom),
-                       (int)((getX1() - getX() + dx) * zoom), (int)((2 * (getY1() - getY()) / 6 + dy) * zoom));
+                       (int)((getX1() - getX()) * zoom), (int)((2 * (getY1() - getY()) / 6) * zoom));
             gp.AddEllipse((int)((getX() + 2 * (getX1() - getX()) / 6 + dx) * zoom), (int)((getY() + dy) * zoom),
-                      (int)(((getX1() - getX()) / 3 + dx) * zoom), (int)((getY1() - getY() + dy) * zoom));
+                      (int)(((getX1() - getX()) / 3) * zoom), (int)((getY1() - getY()) * zoom));
             gp.AddLine(new System.Drawing.Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + dy) * zoom)), new System.Drawing.Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY1() + dy) * zoom)));    
             // The matrix is the identity and this class has no Góc_Quay, so the globe is always
             // drawn upright.
