@@ -113,13 +113,9 @@ namespace dohoagiaoan
         {
 
             System.Drawing.Brush b = getBrush(dx, dy, zoom);
-            // The pen takes its width from scaledPenWidth before the width property is reset on
-            // the next line.
+            // The pen takes its width from scaledPenWidth.
             System.Drawing.Pen p = new System.Drawing.Pen(Màu_Bút_Vẽ, scaledPenWidth(zoom));
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-            // Every draw resets the width to 2, so a width set through the property lasts only
-            // until the next repaint.
-            Độ_Rộng_Đường_Vẽ = 2;
             if (Selected)
             {
                 // The highlight passes the red colour through Trasparency with 120 and widens the
@@ -127,6 +123,13 @@ namespace dohoagiaoan
                 p.Color = System.Drawing.Color.Red; p.Color = this.Trasparency(p.Color, 120); p.Width = p.Width + 1;
             }
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
+            // The pivot is the middle of the box in screen units. For X = 100, X1 = 300, dx = 0
+            // and zoom 2, the x pivot is (100 + 100) × 2 = 400.
+            System.Drawing.Drawing2D.Matrix m = new System.Drawing.Drawing2D.Matrix();
+            m.RotateAt(Góc_Quay, new System.Drawing.PointF((((X + dx + (X1 - X) / (2)) * zoom)), (Y + dy + (Y1 - Y) / 2) * zoom));
+            // The segments are drawn under the same rotation as gp.
+            System.Drawing.Drawing2D.GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
              g.DrawLine(p, new System.Drawing.Point((int)((getX() + 3 * (getX1() - getX()) / 9 + dx) * zoom), (int)((getY() + dy) * zoom)),
                         new System.Drawing.Point((int)((getX() + 3.5 * (getX1() - getX()) / 9 + dx) * zoom), (int)((getY() + 1.2 * (getY1() - getY()) / 6 + dy) * zoom)));
             g.DrawLine(p, new System.Drawing.Point((int)((getX() + 3.5 * (getX1() - getX()) / 9 + dx) * zoom), (int)((getY() + 1.2 * (getY1() - getY()) / 6 + dy) * zoom)),
@@ -150,10 +153,7 @@ namespace dohoagiaoan
                      new System.Drawing.Point((int)((getX() + 2 * (getX1() - getX()) / 9 + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 4 + dy) * zoom)));
             g.DrawLine(p, new System.Drawing.Point((int)((getX() + 2 * (getX1() - getX()) / 9 + dx) * zoom), (int)((getY() + 2 * (getY1() - getY()) / 4 + dy) * zoom)),
                      new System.Drawing.Point((int)((getX() + 3.5 * (getX1() - getX()) / 9 + dx) * zoom), (int)((getY() + 1.2 * (getY1() - getY()) / 6 + dy) * zoom)));
-            // The pivot is the middle of the box in screen units. For X = 100, X1 = 300, dx = 0
-            // and zoom 2, the x pivot is (100 + 100) × 2 = 400.
-            System.Drawing.Drawing2D.Matrix m = new System.Drawing.Drawing2D.Matrix();
-            m.RotateAt(Góc_Quay, new System.Drawing.PointF((((X + dx + (X1 - X) / (2)) * zoom)), (Y + dy + (Y1 - Y) / 2) * zoom));
+            g.Restore(gs);
             gp.Transform(m);
             // With fill on, the outline is drawn only when Hiện_Đường_Vẽ is set. With fill off,
             // the outline is always drawn.
