@@ -107,8 +107,8 @@ namespace dohoagiaoan
                 p.Color = Trasparency(p.Color, 120);
                 p.Width = p.Width + 1;
             }
-            // Only the right half of the U goes into the path. For a 100 by 200 box at 0,0 it runs
-            // (50,200), (100,166), (100,0), (75,0), (75,133).
+            // The whole U outline goes into the path. For a 100 by 200 box at 0,0 the right half
+            // runs (50,200), (100,166), (100,0), (75,0), (75,133).
             GraphicsPath gp = new GraphicsPath();
             gp.AddLine((X + (getX1() - getX()) / 2 + dx) * zoom, (Y1 + dy) * zoom,
                       (X1 + dx) * zoom, (Y + 5 * (Y1 - Y) / 6 + dy) * zoom);
@@ -123,17 +123,16 @@ namespace dohoagiaoan
             // bottom point (50,166).
             gp.AddArc((X + (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 2 + dy) * zoom, ((X1 - X) / 2) * zoom, ((Y1 - Y) / 3) * zoom, 0f, 90);
 
-            // The full lower half-arc and the left half go straight to g: from (25,133) up to
-            // (25,0), across to (0,0), down to (0,166) and back to (50,200). These strokes are
-            // never filled or rotated.
-            g.DrawArc(p, (X + (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 2 + dy) * zoom, ((X1 - X) / 2) * zoom, ((Y1 - Y) / 3) * zoom, 0f, 180);
-            g.DrawLine(p, (X + (getX1() - getX()) / 4 + dx) * zoom, (Y + 4 * (Y1 - Y) / 6 + dy) * zoom,
+            // The rest of the lower arc and the left half continue the path: from (50,166) to
+            // (25,133), up to (25,0), across to (0,0), down to (0,166) and back to (50,200).
+            gp.AddArc((X + (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 2 + dy) * zoom, ((X1 - X) / 2) * zoom, ((Y1 - Y) / 3) * zoom, 90f, 90);
+            gp.AddLine((X + (getX1() - getX()) / 4 + dx) * zoom, (Y + 4 * (Y1 - Y) / 6 + dy) * zoom,
                         (X + (this.getX1() - this.getX()) / 4 + dx) * zoom, (Y + dy) * zoom);
-            g.DrawLine(p, (X + (this.getX1() - this.getX()) / 4 + dx) * zoom, (Y + dy) * zoom,
+            gp.AddLine((X + (this.getX1() - this.getX()) / 4 + dx) * zoom, (Y + dy) * zoom,
                     (X + dx) * zoom, (Y + dy) * zoom);
-            g.DrawLine(p, (X + dx) * zoom, (Y + dy) * zoom,
+            gp.AddLine((X + dx) * zoom, (Y + dy) * zoom,
                     (X + dx) * zoom, (Y + 5 * (Y1 - Y) / 6 + dy) * zoom);
-            g.DrawLine(p, (X + dx) * zoom, (Y + 5 * (Y1 - Y) / 6 + dy) * zoom,
+            gp.AddLine((X + dx) * zoom, (Y + 5 * (Y1 - Y) / 6 + dy) * zoom,
                     (X + (getX1() - getX()) / 2 + dx) * zoom, (Y1 + dy) * zoom);
             Matrix m = new Matrix();
 
@@ -142,8 +141,7 @@ namespace dohoagiaoan
             gp.Transform(m);
             if (this.Tô_Màu)
             {
-                // The fill closes the path from (50,166) back to (50,200), so only the right half
-                // of the U is filled.
+                // The path ends back at (50,200), so the whole U is filled.
                 g.FillPath(br, gp);
                 if (this.Hiện_Đường_Vẽ)
                     g.DrawPath(p, gp);
