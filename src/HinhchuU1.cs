@@ -84,7 +84,7 @@ namespace dohoagiaoan
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
             // indicates the sense of the rectangle
-            Rectangle r1 = new Rectangle(new Point(getX1() - 5, getY()), new Size(5, 5));
+            Rectangle r1 = new Rectangle(new Point((int)((getX1() - 5 + dx) * zoom), (int)((getY() + dy) * zoom)), new Size((int)(5 * zoom), (int)(5 * zoom)));
 
             gp.AddPolygon(new Point[]{new Point((int)((getX()+dx)*zoom),(int)((getY()+dy)*zoom)), 
 																new Point((int)((getX1()+dx)*zoom),(int)((getY1()+dy)*zoom)),
@@ -105,15 +105,17 @@ namespace dohoagiaoan
                 p.Width = p.Width + 1;
             }
             GraphicsPath gp = new GraphicsPath();
+            AddGp(gp, dx, dy, zoom);
 
             Matrix m = new Matrix();
 
             m.RotateAt(this.Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
             gp.Transform(m);
-            // When Tô_Màu is set nothing is filled here, and the path is outlined only if
+            // When Tô_Màu is set the path is filled, and it is outlined only if
             // Hiện_Đường_Vẽ is also set.
             if (this.Tô_Màu)
             {
+                g.FillPath(br, gp);
                 if (this.Hiện_Đường_Vẽ)
                     g.DrawPath(p, gp);
             }
