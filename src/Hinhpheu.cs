@@ -111,7 +111,7 @@ namespace dohoagiaoan
 			}
 
 			GraphicsPath gp1 = new GraphicsPath();
-			g.DrawPolygon(p,
+			gp1.AddPolygon(
 				new Point[] { 
 								new Point((int)((getX()+dx)*zoom), (int)((getY()+dy)*zoom)),
 								new Point((int)((getX() + 4.5 * (X1 - X)/10 +dx)*zoom), (int)((getY() + 2*(Y1 - Y)/5 +dy)*zoom)),
@@ -123,13 +123,13 @@ namespace dohoagiaoan
 
 			// (X1 - X)/50 is integer division. With the default width of 50 it gives 1, so this
 			// line sits one unit left of the spout's right wall.
-			g.DrawLine(p, new Point ((int)((getX() +5.5*(X1 - X)/10 - ((X1 - X)/50) + dx)*zoom), (int)((getY() + 2.1  * (Y1 - Y)/5 +dy)*zoom)), new Point((int)((getX()+ 5.5  * (X1 - X)/10 - ((X1 - X)/50) + dx)*zoom), (int)((getY1() - (Y1 - Y)/5 + dy)*zoom)));
+			gp1.StartFigure(); gp1.AddLine(new Point ((int)((getX() +5.5*(X1 - X)/10 - ((X1 - X)/50) + dx)*zoom), (int)((getY() + 2.1  * (Y1 - Y)/5 +dy)*zoom)), new Point((int)((getX()+ 5.5  * (X1 - X)/10 - ((X1 - X)/50) + dx)*zoom), (int)((getY1() - (Y1 - Y)/5 + dy)*zoom)));
 			
-			g.DrawLine(p, new Point ((int)((getX() +5.5*(X1 - X)/10 + dx)*zoom), (int)((getY() + 1.8  * (Y1 - Y)/5 +dy)*zoom)), new Point((int)((getX()+ 8.5  * (X1 - X)/10  + dx)*zoom), (int)((getY() + 0.5  * (Y1 - Y)/5 + dy)*zoom)));
-			g.DrawLine(p, new Point ((int)((getX() +5.5*(X1 - X)/10  + ((X1 - X)/50) + dx)*zoom),(int)((getY() + 1.7  * (Y1 - Y)/5 +dy)*zoom)), new Point((int)((getX()+ 8.5  * (X1 - X)/10 + dx)*zoom), (int)((getY() + 0.4  * (Y1 - Y)/5 + dy)*zoom)));	
+			gp1.StartFigure(); gp1.AddLine(new Point ((int)((getX() +5.5*(X1 - X)/10 + dx)*zoom), (int)((getY() + 1.8  * (Y1 - Y)/5 +dy)*zoom)), new Point((int)((getX()+ 8.5  * (X1 - X)/10  + dx)*zoom), (int)((getY() + 0.5  * (Y1 - Y)/5 + dy)*zoom)));
+			gp1.StartFigure(); gp1.AddLine(new Point ((int)((getX() +5.5*(X1 - X)/10  + ((X1 - X)/50) + dx)*zoom),(int)((getY() + 1.7  * (Y1 - Y)/5 +dy)*zoom)), new Point((int)((getX()+ 8.5  * (X1 - X)/10 + dx)*zoom), (int)((getY() + 0.4  * (Y1 - Y)/5 + dy)*zoom)));	
 			// (Y1 - Y)/70 is integer division. With the default height of 100 it gives 1, so the
 			// rim line sits just below Y.
-			g.DrawLine(p, new Point ((int)((getX() +1*(X1 - X)/10 +dx)*zoom), (int)((getY() +  (Y1 - Y)/70 +dy)*zoom)), new Point((int)((getX()+5.5  * (X1 - X)/10  + dx)*zoom), (int)((getY() + (Y1 - Y)/70 + dy)*zoom)));
+			gp1.StartFigure(); gp1.AddLine(new Point ((int)((getX() +1*(X1 - X)/10 +dx)*zoom), (int)((getY() +  (Y1 - Y)/70 +dy)*zoom)), new Point((int)((getX()+5.5  * (X1 - X)/10  + dx)*zoom), (int)((getY() + (Y1 - Y)/70 + dy)*zoom)));
 			
 			// GraphicsPath Xoay hinh
             Matrix myMatrix = new Matrix();
