@@ -75,7 +75,8 @@ namespace dohoagiaoan
         }
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            gp.AddEllipse((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom);
+            float r = (float)Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2));
+            gp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
 
 
         }
