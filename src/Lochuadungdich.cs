@@ -96,7 +96,7 @@ namespace dohoagiaoan
 
             // From here to the left neck wall, short strokes between 2/5 of the width − 3 and 2/5
             // of the width, at Y, Y + 0.5 and Y + 1, form the left lip.
-            g.DrawLine(p,
+            gp.StartFigure(); gp.AddLine(
                         new Point(
                        (int)((getX() +2*(X1 - X)/5-3+ dx) * zoom),
                        (int)(((getY() +0.5) + dy) * zoom)),
@@ -104,7 +104,7 @@ namespace dohoagiaoan
                        (int)((getX() +2*(X1 - X)/5 + dx) * zoom),
                        (int)(((getY() +0.5) + dy) * zoom))
                         );
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                        new Point(
                       (int)((getX() +2*(X1 - X)/5-3+ dx) * zoom),
                       (int)((getY() + 0.5 + dy) * zoom)),
@@ -115,7 +115,7 @@ namespace dohoagiaoan
                         // The ±0.5 companions of the neck walls only reach separate pixels after
                         // the int cast. At zoom 1 and width 100, 40.5 truncates to 40 and 39.5 to
                         // 39, giving a wall 2 pixels wide. At zoom 2 they land on 81, 80 and 79.
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                        new Point(
                       (int)((getX() +2*(X1 - X)/5+0.5+ dx) * zoom),
                       (int)((getY() + dy) * zoom)),
@@ -123,7 +123,7 @@ namespace dohoagiaoan
                       (int)((getX() +2*(X1 - X)/5+0.5 + dx) * zoom),
                       (int)((getY() + (Y1 - Y) / 2 + dy) * zoom))
                        );
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                       new Point(
                      (int)((getX() + 2 * (X1 - X) / 5 - 0.5 + dx) * zoom),
                      (int)((getY() + dy) * zoom)),
@@ -132,7 +132,7 @@ namespace dohoagiaoan
                      (int)((getY() + (Y1 - Y) / 2 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                        new Point(
                       (int)((getX() + 2 * (X1 - X) / 5 - 3 + dx) * zoom),
                       (int)((getY() + dy) * zoom)),
@@ -141,7 +141,7 @@ namespace dohoagiaoan
                       (int)((getY() + 0.5 + dy) * zoom))
                        );
 
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                       new Point(
                      (int)((getX() + 2 * (X1 - X) / 5 - 3 + dx) * zoom),
                      (int)((getY() + dy) * zoom)),
@@ -153,7 +153,7 @@ namespace dohoagiaoan
                         // From here to the right neck wall, each stroke starts where the last one
                         // ended: down the left neck, out along the shoulder, down the side, in to
                         // the base, across it, and back up the right side.
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                      new Point(
                     (int)((getX() + 2 * (X1 - X) / 5 + dx) * zoom),
                     (int)((getY() + dy) * zoom)),
@@ -165,7 +165,7 @@ namespace dohoagiaoan
                         // Integer division sets the break points. For height 200 the neck ends at
                         // 100, the shoulder at 4*200/6 = 133 and the straight side at 5*200/6 =
                         // 166.
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX() + 2 * (X1 - X) / 5 + dx) * zoom),
                      (int)((getY() + (Y1 - Y) / 2+ dy) * zoom)),
@@ -174,7 +174,7 @@ namespace dohoagiaoan
                      (int)((getY() + 4 * (Y1 - Y) / 6 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX() + dx) * zoom),
                      (int)((getY() + 4 * (Y1 - Y) / 6 + dy) * zoom)),
@@ -183,7 +183,7 @@ namespace dohoagiaoan
                      (int)((getY() + 5 * (Y1 - Y) / 6 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX() + dx) * zoom),
                      (int)((getY() + 5 * (Y1 - Y) / 6 + dy) * zoom)),
@@ -193,7 +193,7 @@ namespace dohoagiaoan
                       );
 
                         // The base is as wide as the neck: 40 to 60 for width 100.
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX() + 2 * (X1 - X) / 5 + dx) * zoom),
                      (int)((getY1() + dy) * zoom)),
@@ -202,7 +202,7 @@ namespace dohoagiaoan
                      (int)((getY1() + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX() + 3 * (X1 - X) / 5 + dx) * zoom),
                      (int)((getY1() + dy) * zoom)),
@@ -211,7 +211,7 @@ namespace dohoagiaoan
                      (int)((getY() + 5*(Y1-Y)/6 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX1() + dx) * zoom),
                      (int)((getY() + 5 * (Y1 - Y) / 6 + dy) * zoom)),
@@ -220,7 +220,7 @@ namespace dohoagiaoan
                      (int)((getY() + 4 * (Y1 - Y) / 6 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX1() + dx) * zoom),
                      (int)((getY() + 4 * (Y1 - Y) / 6 + dy) * zoom)),
@@ -229,7 +229,7 @@ namespace dohoagiaoan
                      (int)((getY() + (Y1 - Y) / 2 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.AddLine(
                       new Point(
                      (int)((getX() + 3 * (X1 - X) / 5 + dx) * zoom),
                      (int)((getY() + (Y1 - Y) / 2 + dy) * zoom)),
@@ -240,7 +240,7 @@ namespace dohoagiaoan
 
                         // The right lip mirrors the left one, reaching 3 units outward from the
                         // neck wall, with the same 0.5 and 1 offsets.
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                       new Point(
                      (int)((getX() + 3 * (X1 - X) / 5 + dx) * zoom),
                      (int)((getY() + dy) * zoom)),
@@ -249,7 +249,7 @@ namespace dohoagiaoan
                      (int)((getY() + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                       new Point(
                      (int)((getX() + 3 * (X1 - X) / 5 + dx) * zoom),
                      (int)((getY() + 0.5 + dy) * zoom)),
@@ -258,7 +258,7 @@ namespace dohoagiaoan
                      (int)((getY() + 0.5 + dy) * zoom))
                       );
 
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                        new Point(
                       (int)((getX() +3*(X1-X)/5 + dx) * zoom),
                       (int)(((getY() + 1) + dy) * zoom)),
@@ -267,7 +267,7 @@ namespace dohoagiaoan
                       (int)(((getY() + 0.5) + dy) * zoom))
                        );
 
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                        new Point(
                       (int)((getX() + 3 * (X1 - X) / 5 + 0.5 + dx) * zoom),
                       (int)(((getY() + (Y1 - Y) / 2 )+ dy) * zoom)),
@@ -276,7 +276,7 @@ namespace dohoagiaoan
                       (int)(((getY() + dy) ) * zoom))
                        );
 
-                        g.DrawLine(p,
+                        gp.StartFigure(); gp.AddLine(
                       new Point(
                      (int)((getX() + 3 * (X1 - X) / 5-0.5 + dx) * zoom),
                      (int)(((getY() + (Y1 - Y) / 2 ) + dy) * zoom)),
