@@ -47,8 +47,9 @@ namespace  dohoagiaoan
         public override Ele Copy()
         {
             // Copies are rebuilt at the default 150-wide size by the constructor, and
-            // Chứa_Dung_Dịch is not carried over.
+            // Chứa_Dung_Dịch is carried over.
             Lodungdungdichkieudayrong k = new Lodungdungdichkieudayrong(X, Y, X1, Y1);
+            k.Chứa_Dung_Dịch = this.Chứa_Dung_Dịch;
             k.Màu_Bút_Vẽ = this.Màu_Bút_Vẽ;
 
             k.Độ_Rộng_Đường_Vẽ = this.Độ_Rộng_Đường_Vẽ;
@@ -62,13 +63,14 @@ namespace  dohoagiaoan
             return (k);
         }
         /// <summary>
-        /// Only the standard properties and the angle are taken; ele must be a
+        /// Only the standard properties, the angle and Chứa_Dung_Dịch are taken; ele must be a
         /// Lodungdungdichkieudayrong or the cast throws.
         /// </summary>
         public override void CopyFrom(Ele ele)
         {
             this.copyStdProp(ele, this);
             this.Góc_Quay = ((Lodungdungdichkieudayrong)ele).Góc_Quay;
+            this.Chứa_Dung_Dịch = ((Lodungdungdichkieudayrong)ele).Chứa_Dung_Dịch;
 
         }
         public override void Select()
@@ -249,9 +251,12 @@ namespace  dohoagiaoan
                 // The liquid is drawn after the fill in beige using the same pen, so it lies on
                 // top of the filled body.
                 myPen.Color = Color.Beige;
-                // The liquid is drawn straight onto g without the rotation matrix, so it does not
-                // turn with the outline.
+                // The liquid is drawn with the rotation matrix applied to g, so it turns with
+                // the outline.
+                GraphicsState gs = g.Save();
+                g.MultiplyTransform(matrix1);
                 hamvenuoc(g, myPen, dx, dy, zoom);
+                g.Restore(gs);
             }
             else
             {
