@@ -57,7 +57,7 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// The clone gets its size from the constructor. Chứa_Dung_Dịch is not among the properties
+        /// The clone gets its size from the constructor. Chứa_Dung_Dịch is among the properties
         /// copied here.
         /// </summary>
         public override Ele Copy()
@@ -76,6 +76,7 @@ namespace dohoagiaoan
             newEle.sonoUnaLinea = sonoUnaLinea;
             newEle.Góc_Quay = Góc_Quay;
             newEle.Hiện_Đường_Vẽ = Hiện_Đường_Vẽ;
+            newEle.Chứa_Dung_Dịch = Chứa_Dung_Dịch;
 
             return newEle;
         }
@@ -89,6 +90,7 @@ namespace dohoagiaoan
             copyStdProp(ele, this);
 
             Góc_Quay = ((Lodungdungdichkieudayrongtrongoc)ele).Góc_Quay;
+            Chứa_Dung_Dịch = ((Lodungdungdichkieudayrongtrongoc)ele).Chứa_Dung_Dịch;
         }
 
         public override void Select()
