@@ -79,6 +79,7 @@ namespace dohoagiaoan
             func1.Độ_Đậm_Màu_Tô_Đầu = Độ_Đậm_Màu_Tô_Đầu;
             func1.sonoUnaLinea = sonoUnaLinea;
             func1.Góc_Quay = Góc_Quay;
+            func1.Chứa_Dung_Dịch = Chứa_Dung_Dịch;
             func1.Hiện_Đường_Vẽ = Hiện_Đường_Vẽ;
             return func1;
         }
@@ -86,6 +87,7 @@ namespace dohoagiaoan
         {
             copyStdProp(ele, this);
             Góc_Quay = ((Lodungdungdichkieutron)ele).Góc_Quay;
+            Chứa_Dung_Dịch = ((Lodungdungdichkieutron)ele).Chứa_Dung_Dịch;
 
 
         }
@@ -124,8 +126,8 @@ namespace dohoagiaoan
                  new Point((int)((getX() + 3 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + dy) * zoom)));
             GP.AddLine(new Point((int)((getX() + 3 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + dy) * zoom)), new Point((int)((getX() + 5 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + dy) * zoom)));
             GP.AddLine(new Point((int)((getX() + 5 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + dy) * zoom)), new Point((int)((getX() + 5 * (getX1() - getX()) / 8 + dx) * zoom), (int)((getY() + 5 * (getY1() - getY()) / 9 + dy) * zoom)));
-            // Called before the rotation matrix is built, so the liquid is never rotated with the
-            // outline.
+            // Called before the outline is rotated; hamvenuoc applies the same rotation to the
+            // liquid itself.
             hamvenuoc(g, myPen, dx, dy, zoom);
             // Two half-ellipses, each 6/8 wide and 4/9 tall, sitting on the bottom edge: the right
             // half from 270° sweeping 180°, the left half from 90°, offset by 2/8 of the width so
@@ -161,6 +163,10 @@ namespace dohoagiaoan
         {
             if (Chứa_Dung_Dịch)
             {
+                GraphicsState state = g.Save();
+                Matrix m = new Matrix();
+                m.RotateAt(Góc_Quay, new PointF((X+dx+((X1-X)/2))*zoom, (Y+dy+((Y1-Y)/2))*zoom), MatrixOrder.Append);
+                g.MultiplyTransform(m);
                 // Hatching runs only when the box is taller than wide, which the constructor's 2:1
                 // ratio always gives.
                 if ((getY1() - getY()) > (getX1() - getX()))
@@ -185,6 +191,8 @@ namespace dohoagiaoan
                 // inside the outline.
                 g.DrawArc(myPen, ((getX() + 2 * (getX1() - getX()) / 8 - 2 + dx) * zoom), ((getY1() - 4 * (getY1() - getY()) / 9 + dy) * zoom), ((6 * (getX1() - getX()) / 8) * zoom), ((4 * (getY1() - getY()) / 9) * zoom), 0, 90);
                 g.DrawArc(myPen, ((getX()+2  + dx) * zoom), ((getY1() - 4 * (getY1() - getY()) / 9 + dy) * zoom), ((6 * (getX1() - getX()) / 8) * zoom), ((4 * (getY1() - getY()) / 9) * zoom), 180, -90);
+                g.Restore(state);
+                m.Dispose();
             }
         }
     }
