@@ -86,10 +86,14 @@ namespace dohoagiaoan
                 pen.Width = pen.Width + (float)1.0;
             }
             GraphicsPath gp = new GraphicsPath();
+            Matrix currentTransformationMatrix = new Matrix();
+            currentTransformationMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
             // Two blocks, each a tenth of the width (30 wide by 50 high), at the left and right
-            // ends. Only these are in gp, so only they are rotated and filled.
+            // ends. Only these are in gp, so only they are filled.
             gp.AddRectangle(new Rectangle((int)((X + dx) * zoom), (int)((Y + dy) * zoom), (int)((X1 - X) / 10 * zoom), (int)((Y1 - Y) * zoom)));
             gp.AddRectangle(new Rectangle((int)((X + 9 * (X1 - X) / 10 + dx) * zoom), (int)((Y + dy) * zoom), (int)((X1 - X) / 10 * zoom), (int)((Y1 - Y) * zoom)));
+            GraphicsState springState = g.Save();
+            g.MultiplyTransform(currentTransformationMatrix);
             g.DrawLine(pen, new Point((int)((X + 9 * (X1 - X) / 10 + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom)), new Point((int)((X + 9 * (X1 - X) / 10 - 10 + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom)));
             g.DrawLine(pen, new Point((int)((X + (X1 - X) / 10 + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom)), new Point((int)((X + (X1 - X) / 10 + 10 + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom)));
             int i;
@@ -108,10 +112,9 @@ namespace dohoagiaoan
             // Uses i after the loop ends, 225 by default, so it spans from the end of the zigzag
             // to the right stub. Changing the loop bounds moves this join.
             g.DrawLine(pen, new Point((int)((X + 9 * (X1 - X) / 10 - 10 + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom)), new Point((int)((X + (X1 - X) / 10 + i + dx) * zoom), (int)((Y + (Y1 - Y) / 2 - 5 + dy) * zoom)));
-            // The spring lines above are not in gp and are not rotated. Only the blocks turn about
-            // the box centre.
-            Matrix currentTransformationMatrix = new Matrix();
-            currentTransformationMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            g.Restore(springState);
+            // The spring lines above are not in gp but are drawn with the same rotation as the
+            // blocks, which turn about the box centre.
             gp.Transform(currentTransformationMatrix);
 
             if (Tô_Màu)
