@@ -91,6 +91,11 @@ namespace dohoagiaoan
             }
             GraphicsPath path = new GraphicsPath();
             {
+                GraphicsState state = g.Save();
+                Matrix rm = new Matrix();
+                rm.RotateAt(Góc_Quay, new PointF((float)((X + dx + (X1 - X) / 2) * zoom), (float)((Y + dy + (Y1 - Y) / 2) * zoom)));
+                g.MultiplyTransform(rm);
+                rm.Dispose();
                 g.DrawLine(pen, (float)((X + dx) * zoom), (float)((Y + (Y1 - Y) / 10 + dy) * zoom), (float)((X1 + dx) * zoom), (float)((Y + (Y1 - Y) / 10 + dy) * zoom));
                 // Second rail 5 model units above the first; the loop below hatches the band
                 // between them.
@@ -118,11 +123,12 @@ namespace dohoagiaoan
                 // below the last zigzag.
                 g.DrawLine(pen, (float)((X + (X1 - X) / 3 + dx) * zoom), (float)((Y + (Y1 - Y) / 10 + step + dy) * zoom), (float)((X + (X1 - X) / 2 + dx) * zoom), (float)((Y + (Y1 - Y) / 10 + step + 5 + dy) * zoom));
                 g.DrawLine(pen, (float)((X + (X1 - X) / 2 + dx) * zoom), (float)((Y + (Y1 - Y) / 10 + step + 5 + dy) * zoom), (float)((X + (X1 - X) / 2 + dx) * zoom), (float)((Y1 + dy) * zoom));
+                g.Restore(state);
 
                 Matrix m = new Matrix();
                 m.RotateAt(Góc_Quay, new PointF((float)((X + dx + (X1 - X) / 2) * zoom), (float)((Y + dy + (Y1 - Y) / 2) * zoom)));
-                // The path stays empty, so rotation and fill change nothing; the gauge is never
-                // drawn rotated.
+                // The path stays empty, so its transform and fill change nothing; the strokes
+                // above are rotated through the graphics transform.
                 path.Transform(m);
 
                 if (Tô_Màu)
