@@ -111,6 +111,12 @@ namespace dohoagiaoan
             }
             GraphicsPath path = new GraphicsPath();
             {
+                Matrix m = new Matrix();
+                // Pivot is the bounding-box centre, computed with the same dx, dy and zoom as the
+                // drawn points.
+                m.RotateAt(Góc_Quay, new PointF((float)((X + dx + (X1 - X) / 2) * zoom), (float)((Y + dy + (Y1 - Y) / 2) * zoom)));
+                GraphicsState gs = g.Save();
+                g.MultiplyTransform(m);
                 // Widths use integer division before scaling: with X1 - X = 105, (X1 - X) / 7 = 15
                 // and 5 * (X1 - X) / 14 = 37, so points snap to whole model units.
                 g.DrawLine(pen, (float)((X + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom), (float)((X + (X1 - X) / 7 + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom));
@@ -128,13 +134,6 @@ namespace dohoagiaoan
                 g.DrawLine(pen, (float)((X + 9 * (X1 - X) / 14 + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom), (float)((X + 12 * (X1 - X) / 14 + dx) * zoom), (float)((Y + dy) * zoom));
                 g.DrawLine(pen, (float)((X + 12 * (X1 - X) / 14 + dx) * zoom), (float)((Y + dy) * zoom), (float)((X1 + dx) * zoom), (float)((Y + dy) * zoom));
                 g.DrawLine(pen, (float)((X1 + dx) * zoom), (float)((Y + dy) * zoom), (float)((X1 + dx) * zoom), (float)((Y + 3 * (Y1 - Y) / 5 + dy) * zoom));
-                Matrix m = new Matrix();
-                // Pivot is the bounding-box centre, computed with the same dx, dy and zoom as the
-                // drawn points.
-                m.RotateAt(Góc_Quay, new PointF((float)((X + dx + (X1 - X) / 2) * zoom), (float)((Y + dy + (Y1 - Y) / 2) * zoom)));
-                // The transform runs while the path is still empty, so shapes added afterwards are
-                // not rotated.
-                path.Transform(m);
                 if (Tô_Màu)
                 {
                     // The fill outline is assembled from disjoint segments; GraphicsPath joins
@@ -157,6 +156,8 @@ namespace dohoagiaoan
                     // outline through the path instead.
                     g.DrawArc(pen, (float)((X + 8 * (X1 - X) / 14 + dx) * zoom), (float)((Y + 2 * (Y1 - Y) / 5 + dy) * zoom), (float)(6 * (X1 - X) / 14 * zoom), (float)(2 * (Y1 - Y) / 5 * zoom), 0, 90);
                 }
+                g.Restore(gs);
+                m.Dispose();
                 // Pen, path and brush are created on every Draw call and must be released here.
                 path.Dispose();
                 pen.Dispose();
