@@ -103,6 +103,10 @@ namespace dohoagiaoan
             }
             GraphicsPath path = new GraphicsPath();
             {
+                Matrix m = new Matrix();
+                m.RotateAt(Góc_Quay, new PointF((float)((X + dx + (X1 - X) / 2) * zoom), (float)((Y + dy + (Y1 - Y) / 2) * zoom)));
+                GraphicsState gs = g.Save();
+                g.MultiplyTransform(m);
                 g.DrawLine(pen, (float)((X + 9 * (X1 - X) / 14 + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom), (float)((X + 11 * (X1 - X) / 14 + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom));
                 g.DrawLine(pen, (float)((X + 11 * (X1 - X) / 14 + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom), (float)((X + 11 * (X1 - X) / 14 + dx) * zoom), (float)((Y + 4 * (Y1 - Y) / 5 + dy) * zoom));
                 g.DrawLine(pen, (float)((X + 11 * (X1 - X) / 14 + dx) * zoom), (float)((Y + (Y1 - Y) / 5 + dy) * zoom), (float)((X1 + dx) * zoom), (float)((Y + dy) * zoom));
@@ -110,10 +114,9 @@ namespace dohoagiaoan
                 // Sweep of -90 from 90 degrees traces the lower-right quarter of the ellipse
                 // counter-clockwise back to 0 degrees.
                 g.DrawArc(pen, (float)((X + 2 * (X1 - X) / 14 + dx) * zoom), (float)((Y + 7 * (Y1 - Y) / 10 + dy) * zoom), (float)(7 * (X1 - X) / 14 * zoom), (float)((Y1 - Y) / 5 * zoom), 90, -90);
-                Matrix m = new Matrix();
-                m.RotateAt(Góc_Quay, new PointF((float)((X + dx + (X1 - X) / 2) * zoom), (float)((Y + dy + (Y1 - Y) / 2) * zoom)));
-                // Nothing is added to the path, so rotation, FillPath and DrawPath affect no
-                // visible output; all visible lines come from the direct calls above.
+                g.Restore(gs);
+                // Nothing is added to the path, so FillPath and DrawPath affect no visible
+                // output; the visible lines above are rotated through the graphics transform.
                 path.Transform(m);
                 if (Tô_Màu)
                 {
