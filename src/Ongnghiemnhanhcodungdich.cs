@@ -134,6 +134,10 @@ namespace dohoagiaoan
 			
 			int i;
 			int j;
+			Matrix hM = new Matrix();
+			hM.RotateAt((float)Góc_Quay, new PointF((X + dx +(X1 - X)/2)*zoom,(Y + dy + (Y1 - Y)/2)*zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(hM);
 			// Hatching is drawn only when the width is 8 to 100 and the height is at least 100.
 			// The default 40 × 160 box qualifies.
 			if((getX1()-getX()<=100)&&(getX1()-getX()>=8)&&(getY1()-getY()>=100))
@@ -167,8 +171,9 @@ namespace dohoagiaoan
 				}
 			}
 			
-			// Hatch lines are drawn straight onto g and are not part of gp, so this rotation never
-			// turns them.
+			g.Restore(gs);
+			// Hatch lines are drawn straight onto g and are not part of gp; they are turned by the
+			// same rotation through the transform of g.
 			Matrix M = new Matrix();
 			// Pivot is the centre of the box, using integer halves.
 			M.RotateAt((float)Góc_Quay, new PointF((X + dx +(X1 - X)/2)*zoom,(Y + dy + (Y1 - Y)/2)*zoom));
@@ -176,6 +181,8 @@ namespace dohoagiaoan
 			if(Tô_Màu){ 
 				g.FillPath(B,gp);
 				if(Hiện_Đường_Vẽ) g.DrawPath(p,gp);
+				gs = g.Save();
+				g.MultiplyTransform(hM);
 				// Filling covers the hatching drawn earlier, so the hatching is drawn again in
 				// blue on top of the fill.
 				p.Color = Color.Blue;	
@@ -207,6 +214,7 @@ namespace dohoagiaoan
 				}
 				
 				
+				g.Restore(gs);
 			} else g.DrawPath(p,gp);
 			gp.Dispose();
 			p.Dispose();  
