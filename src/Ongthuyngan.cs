@@ -96,15 +96,16 @@ namespace dohoagiaoan
 				p.Width = p.Width + 1;
 			}
 			GraphicsPath gpStar= new GraphicsPath();
+			Matrix matrix = new Matrix();
+			matrix.RotateAt(Góc_Quay, new PointF((X+dx+(X1-X)/2)*zoom, (Y+dy+(Y1-Y)/2)*zoom));
+			GraphicsState state = g.Save();
+			g.MultiplyTransform(matrix);
 			// The side walls stop 10 above Y1, where the rounded bottom begins.
 			g.DrawLine(p, new Point((int)((getX() + dx) * zoom),(int)((getY() + dy) * zoom)), new Point((int)((getX() + dx) * zoom),(int)((getY1() - 10 + dy) * zoom)));
 			g.DrawLine(p, new Point((int)((getX1() + dx) * zoom),(int)((getY() + dy) * zoom)), new Point((int)((getX1() + dx) * zoom),(int)((getY1() - 10 + dy) * zoom)));
 			// The arc box is 20 tall and starts at Y1-20. The 0 to 180 sweep is the lower half,
 			// which joins the walls at Y1-10.
 			g.DrawArc(p, (X + dx) * zoom, (Y1 - 20 + dy) * zoom, (X1 - X) * zoom, 20 * zoom, 0, 180);
-			Matrix matrix = new Matrix();
-			matrix.RotateAt(Góc_Quay, new PointF((X+dx+(X1-X)/2)*zoom, (Y+dy+(Y1-Y)/2)*zoom));
-			gpStar.Transform(matrix);
 			if (Tô_Màu){
 				Hiện_Đường_Vẽ = false;
 				// The liquid outline starts with the lower half of an arc whose box ends at
@@ -118,6 +119,8 @@ namespace dohoagiaoan
 				g.FillPath(b, gpStar);
 				if (Hiện_Đường_Vẽ) g.DrawPath(p, gpStar);
 			}else g.DrawPath(p, gpStar);
+			g.Restore(state);
+			matrix.Dispose();
 			gpStar.Dispose();
 			p.Dispose();
 			if (b!=null) b.Dispose();
