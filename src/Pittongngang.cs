@@ -168,8 +168,14 @@ namespace dohoagiaoan
                                       (int) ((getY() + 11*(this.Y1-this.Y)/12 + dy) * zoom)),
                             new Point((int)((getX() + 8*(this.X1-this.X)/18 + dx) * zoom),
                                       (int) ((getY() + 11*(this.Y1-this.Y)/12 + dy) * zoom))});
-            // The rod is drawn straight away with the pen and is never added to gp. The rotation
-            // and fill below therefore do not affect it, and it stays horizontal at any angle.
+            Matrix transformationMatrix = new Matrix();
+            // Rotates about the centre of the bounds in screen space. The half-width is integer
+            // division, so a width of 201 uses 100.
+            transformationMatrix.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            // The rod is drawn straight away with the pen and is never added to gp, so the fill
+            // below does not affect it. It is drawn under the same rotation as gp.
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(transformationMatrix);
             g.DrawPolygon(myPen, new Point[]{
                             new Point((int)((getX() + dx) * zoom),
                                       (int) ((getY() + 5.5*(this.Y1-this.Y)/12 + dy) * zoom)),
@@ -179,11 +185,8 @@ namespace dohoagiaoan
                                       (int) ((getY() + 6.5*(this.Y1-this.Y)/12 + dy) * zoom)),
                             new Point((int)((getX() + dx) * zoom),
                                       (int) ((getY() + 6.5*(this.Y1-this.Y)/12 + dy) * zoom))});
+            g.Restore(gs);
             #endregion
-            Matrix transformationMatrix = new Matrix();
-            // Rotates about the centre of the bounds in screen space. The half-width is integer
-            // division, so a width of 201 uses 100.
-            transformationMatrix.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
             gp.Transform(transformationMatrix);
             // When filled, the outline is drawn only if Hiện_Đường_Vẽ is set. When not filled, the
             // outline is always drawn.
