@@ -45,7 +45,7 @@ namespace dohoagiaoan
         }
         /// <summary>
         /// The copy is built through the constructor, so it starts selected. Pen, fill, line style,
-        /// sonoUnaLinea and rotation are then copied across.
+        /// sonoUnaLinea, rotation and Chứa_Dung_Dịch are then copied across.
         /// </summary>
         public override Ele Copy()
         {
@@ -59,14 +59,17 @@ namespace dohoagiaoan
             ri.sonoUnaLinea = this.sonoUnaLinea;
             ri.Góc_Quay = this.Góc_Quay;
             ri.Hiện_Đường_Vẽ = this.Hiện_Đường_Vẽ;
+            ri.Chứa_Dung_Dịch = this.Chứa_Dung_Dịch;
             return ri;
         }
         public override void CopyFrom(Ele ele)
         {
             this.copyStdProp(ele, this);
             // ele must be a Lodungdungdichbotrongoc, since any other Ele type throws
-            // InvalidCastException here. The rotation is copied separately after copyStdProp.
+            // InvalidCastException here. The rotation and Chứa_Dung_Dịch are copied separately
+            // after copyStdProp.
             this.Góc_Quay = ((Lodungdungdichbotrongoc)ele).Góc_Quay;
+            this.Chứa_Dung_Dịch = ((Lodungdungdichbotrongoc)ele).Chứa_Dung_Dịch;
         }
         public override void Select()
         {
@@ -417,7 +420,7 @@ namespace dohoagiaoan
                 mypen.Width = mypen.Width + 1;
             }
             GraphicsPath myPath = new GraphicsPath();
-            System.Drawing.Rectangle r = new System.Drawing.Rectangle(new Point(getX1() - 10, getY()), new System.Drawing.Size(10, 10));
+            System.Drawing.Rectangle r = new System.Drawing.Rectangle(new Point((int)((getX1() - 10 + dx) * zoom), (int)((getY() + dy) * zoom)), new System.Drawing.Size((int)(10 * zoom), (int)(10 * zoom)));
             myPath.AddPolygon(new Point[] { new Point((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY1() + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + dy) * zoom)) });
             myPath.AddRectangle(r);
             Matrix ma = new Matrix();
