@@ -14,6 +14,6 @@ namespace dohoagiaoan {
 		public PointColor(Point pp) : base(pp) {}
 		public PointColor(int x, int y) : base(x, y) {}
 		
-		public PointColor copy() { return new PointColor(X, Y); }  
+		public PointColor copy() { PointColor p = new PointColor(X, Y); p.col = col; return p; }  
 	}
 }
