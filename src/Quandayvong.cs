@@ -63,27 +63,29 @@ namespace dohoagiaoan {
 				p1.Width = p1.Width + 1;
 			}
 			GraphicsPath gp = new GraphicsPath();
-			// The turn step is a tenth of the height, 15 for the default 150. The turns start at j
-			// = 15 and stop before 150 − 30 = 120, which gives 7 turns. The step must stay above
-			// zero: with a height under 10 it is 0 and j never advances.
-			int j =  (Y1 - Y) / 10;
-			while (j < (Y1 - Y) - 2 * (Y1 - Y) / 10) {
-				// Each turn runs from the left edge at Y+j, bends across at half a step and ends
-				// on the right edge one step lower. These points are not passed through the
-				// rotation matrix.
-				g.DrawCurve(p1, new Point[]{
-					new Point((int)((X + 5 + dx) * zoom), (int)((Y + j + dy) * zoom)), 
-					new Point((int)((X + 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 / 2 + dy) * zoom)),
-					new Point((int)((X1 - 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 / 2 + dy) * zoom)),
-					new Point((int)((X1 - 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 + dy) * zoom)) 
-				});
-				j = j + (Y1 - Y) / 10;
-			}
-			gp.AddRectangle(new Rectangle((int)((X + 5 + dx) * zoom), (int)((Y + dy) * zoom), (int)((X1 - X - 10) * zoom), (int)((Y1 - Y) * zoom)));
 			System.Drawing.Drawing2D.Matrix m = new System.Drawing.Drawing2D.Matrix();
 			// Rotates about the zoomed centre of the box, e.g. (25, 75) for the default box at the
 			// origin with no offset and zoom 1.
 			m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			// The turn step is a tenth of the height, 15 for the default 150. The turns start at j
+			// = 15 and stop before 150 − 30 = 120, which gives 7 turns. The step must stay above
+			// zero: with a height under 10 it is 0 and no turns are drawn.
+			int j =  (Y1 - Y) / 10;
+			while ((Y1 - Y) / 10 > 0 && j < (Y1 - Y) - 2 * (Y1 - Y) / 10) {
+				// Each turn runs from the left edge at Y+j, bends across at half a step and ends
+				// on the right edge one step lower. These points are passed through the
+				// rotation matrix.
+				Point[] pts = new Point[]{
+					new Point((int)((X + 5 + dx) * zoom), (int)((Y + j + dy) * zoom)), 
+					new Point((int)((X + 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 / 2 + dy) * zoom)),
+					new Point((int)((X1 - 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 / 2 + dy) * zoom)),
+					new Point((int)((X1 - 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 + dy) * zoom)) 
+				};
+				m.TransformPoints(pts);
+				g.DrawCurve(p1, pts);
+				j = j + (Y1 - Y) / 10;
+			}
+			gp.AddRectangle(new Rectangle((int)((X + 5 + dx) * zoom), (int)((Y + dy) * zoom), (int)((X1 - X - 10) * zoom), (int)((Y1 - Y) * zoom)));
 			gp.Transform(m);
 			if (Tô_Màu) {
 				g.FillPath(b, gp);
@@ -91,13 +93,15 @@ namespace dohoagiaoan {
 				// The turns are drawn again after the fill so that the filled core does not cover
 				// them.
 				j = (Y1 - Y) / 10;
-				while (j < (Y1 - Y) - 2 * (Y1 - Y) / 10) {    //vẽ đường xoắn (sợi dây)
-					g.DrawCurve(p1, new Point[]{
+				while ((Y1 - Y) / 10 > 0 && j < (Y1 - Y) - 2 * (Y1 - Y) / 10) {    //vẽ đường xoắn (sợi dây)
+					Point[] pts = new Point[]{
 						new Point((int)((X + 5 + dx) * zoom), (int)((Y + j + dy) * zoom)), 
 						new Point((int)((X + 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 / 2 + dy) * zoom)),
 						new Point((int)((X1 - 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 / 2 + dy) * zoom)),
 						new Point((int)((X1 - 5 + dx) * zoom), (int)((Y + j + (Y1 - Y) / 10 + dy) * zoom)) 
-					});
+					};
+					m.TransformPoints(pts);
+					g.DrawCurve(p1, pts);
 					j = j + (Y1 - Y) / 10;
 				}
 			}
