@@ -81,14 +81,21 @@ namespace dohoagiaoan
         
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            // The box is square, with its side taken from the X span only, and it is not offset or
-            // zoomed the way the triangle points below are.
-            Rectangle rec = new Rectangle(new Point(getX(), getY()), new Size(getX1() - getX(), getX1() - getX()));
-            gp.AddEllipse(rec);
-            gp.AddPolygon(new Point[] {
+            // The box is the square around the circle centred on (X, Y), offset, zoomed and
+            // rotated the same way as in Draw.
+            double r = Math.Sqrt(Math.Pow(X1 - X, 2) + Math.Pow(Y1 - Y, 2));
+            Rectangle rec = new Rectangle((int)((X - r + dx) * zoom), (int)((Y - r + dy) * zoom), (int)(2 * r * zoom), (int)(2 * r * zoom));
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddEllipse(rec);
+            tmp.AddPolygon(new Point[] {
                 new Point((int)((getX() + (getX1() - getX()) / 2 + dx) * zoom), (int)((getY() + dy) * zoom)), 
                 new Point((int)((getX1() + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom)), 
                 new Point((int)((getX() + dx) * zoom), (int)((getY() + (getY1() - getY()) / 2 + dy) * zoom))});
+            Matrix objmatrix = new Matrix();
+            objmatrix.RotateAt(Góc_Quay, (new PointF((((X + dx) + (X1 - X) / 2) * zoom), ((Y + dy) + (Y1 - Y) / 2) * zoom)));
+            tmp.Transform(objmatrix);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
