@@ -80,8 +80,9 @@ namespace dohoagiaoan{
 			this.undoEle = this.Copy();
 		}
 		public override void AddGp(System.Drawing.Drawing2D.GraphicsPath gp, int dx, int dy, float zoom) {
-			gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, StartAng, LenAng);
-			gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, StartAng, LenAng);
+			gp.AddArc((X + 9* (getX1() - getX()) / 17 + dx) * zoom, (Y + dy) * zoom, (8 * (X1 - X) / 16) * zoom, (Y1 - Y) * zoom, 90, 180);
+			gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (8 * (X1 - X) / 19) * zoom, (Y1 - Y) * zoom, -90, 180);
+			gp.AddLine((X+ 4 * (getX1() - getX()) / 17 + dx) * zoom, (Y1 + dy) * zoom, (X +   13*(getX1() - getX()) / 17 + dx) * zoom, (Y1 + dy) * zoom);
 		}
 		public override void Draw(Graphics g, int dx, int dy, float zoom) {
 			var b = getBrush(dx, dy, zoom);
