@@ -80,7 +80,7 @@ namespace dohoagiaoan
             // weight block to X1 + 20.
             Rectangle rc = new Rectangle(
                 (int)((getX() + dx) * zoom),
-                (int)((Y + dy) * zoom),  (int)((X1 - X +30 + dx) * zoom), (int)((Y1 - Y + dy) * zoom));
+                (int)((Y + dy) * zoom),  (int)((X1 - X +30) * zoom), (int)((Y1 - Y) * zoom));
             gp.AddRectangle(rc);
         }
 
@@ -94,8 +94,16 @@ namespace dohoagiaoan
             if (Selected)
             { p.Color = Color.Red; p.Color = Trasparency(p.Color, 120);  p.Width += 1; }
             // Only the weight block is added to gp. Every line and circle below goes straight to
-            // g, so the rotation and fill at the end act on the block alone.
+            // g, so the fill at the end acts on the block alone; they turn with the g transform.
             GraphicsPath gp = new GraphicsPath();
+      Matrix mtrx = new Matrix();
+      // RotateAt takes degrees. The pivot is the box centre, in the same zoomed, dx/dy-shifted
+      // space as the rectangle.
+      mtrx.RotateAt(Góc_Quay, new PointF(
+              (X + dx + (X1 - X) / 2) * zoom,
+              (Y + dy + (Y1 - Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(mtrx);
            
            
                 g.DrawLine(p,
@@ -214,7 +222,7 @@ namespace dohoagiaoan
                 // where the hanging cord drops.
                 g.DrawEllipse(p,
                     (int)((getX1() - 10 + dx) * zoom),
-                 (int)((Y + (Y1 - Y) / 2 - 10) * zoom),
+                 (int)((Y + (Y1 - Y) / 2 - 10 + dy) * zoom),
                     (int)((20) * zoom), (int)((20) * zoom)
                  );
 
@@ -227,6 +235,7 @@ namespace dohoagiaoan
                         (int)((Y + (Y1 - Y) / 2 + dy) * zoom)
                         )
                          );
+                g.Restore(gs);
                 // The weight is 20 square with its top at Y + 3/4 of the height − 15 (Y + 135 for
                 // height 200). The cord at X1 + 10 meets the middle of its top edge.
                 Rectangle rc = new Rectangle(
@@ -237,12 +246,6 @@ namespace dohoagiaoan
 
                 gp.AddRectangle(rc);
  
-      Matrix mtrx = new Matrix();
-      // RotateAt takes degrees. The pivot is the box centre, in the same zoomed, dx/dy-shifted
-      // space as the rectangle.
-      mtrx.RotateAt(Góc_Quay, new PointF(
-              (X + dx + (X1 - X) / 2) * zoom,
-              (Y + dy + (Y1 - Y) / 2) * zoom));
           gp.Transform(mtrx);
 
 
