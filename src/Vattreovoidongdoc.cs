@@ -81,14 +81,14 @@ namespace dohoagiaoan
             gp.AddEllipse((int)((X + (3) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2) * (Y1 - Y) / 8 + dy) * zoom), (int)((2) * (X1 - X) / 8 * zoom), (int)((Y1 - Y) / 8 * zoom));
 
              
-             gp.AddLine((int)((X + dx) * zoom), (int)((Y + (Y1-Y)/8 + dy) * zoom), (int)((X + (3.2) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dx) * zoom));
-             gp.AddLine((int)((X1 + dx) * zoom), (int)((Y + (Y1 - Y) / 8 + dy) * zoom), (int)((X + (4.8) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dx) * zoom));
+             gp.AddLine((int)((X + dx) * zoom), (int)((Y + (Y1-Y)/8 + dy) * zoom), (int)((X + (3.2) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dy) * zoom));
+             gp.AddLine((int)((X1 + dx) * zoom), (int)((Y + (Y1 - Y) / 8 + dy) * zoom), (int)((X + (4.8) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dy) * zoom));
             
              // Centre line from 3/8 to 5/8 of the height, joining the wheel to the weight.
-             gp.AddLine((int)((X + (X1-X)/2 + dx) * zoom), (int)((Y + (3) * (Y1 - Y) / 8  + dy) * zoom), (int)((X + (X1 - X) / 2  + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dx) * zoom));
+             gp.AddLine((int)((X + (X1-X)/2 + dx) * zoom), (int)((Y + (3) * (Y1 - Y) / 8  + dy) * zoom), (int)((X + (X1 - X) / 2  + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dy) * zoom));
             // The weight is a quarter of the width and an eighth of the height, starting at 5/8 of
             // the height.
-            gp.AddRectangle(new System.Drawing.Rectangle((int)((X + (3) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dx) * zoom), (int)((X1 - X) / 4 * zoom), (int)((Y1 - Y) / 8 * zoom)));
+            gp.AddRectangle(new System.Drawing.Rectangle((int)((X + (3) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dy) * zoom), (int)((X1 - X) / 4 * zoom), (int)((Y1 - Y) / 8 * zoom)));
 #endregion
         }
 
@@ -110,6 +110,10 @@ namespace dohoagiaoan
 
 
             GraphicsPath gp1 = new GraphicsPath();
+            Matrix saved = g.Transform;
+            Matrix rm = g.Transform;
+            rm.RotateAt(Góc_Quay, new PointF(( X + dx + (X1 - X) / 2 )*zoom, ( Y + dy + (Y1 - Y) / 2) * zoom), MatrixOrder.Prepend);
+            g.Transform = rm;
             
             g.DrawLine(p, (int)((X + dx) * zoom), (int)((Y + dy) * zoom), (int)((X + dx) * zoom), (int)((Y1 + dy) * zoom));
              g.DrawLine(p, (int)((X1 + dx) * zoom), (int)((Y + dy) * zoom), (int)((X1 + dx) * zoom), (int)((Y1 + dy) * zoom));
@@ -117,12 +121,15 @@ namespace dohoagiaoan
 
              gp1.AddEllipse((int)((X + (3) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2) * (Y1 - Y) / 8 + dy) * zoom), (int)((2) * (X1 - X) / 8 * zoom), (int)((Y1 - Y) / 8 * zoom));
 
-            g.DrawLine(p, (int)((X + dx) * zoom), (int)((Y + (Y1 - Y) / 8 + dy) * zoom), (int)((X + (3.2) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dx) * zoom));
-            g.DrawLine(p, (int)((X1 + dx) * zoom), (int)((Y + (Y1 - Y) / 8 + dy) * zoom), (int)((X + (4.8) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dx) * zoom));
+            g.DrawLine(p, (int)((X + dx) * zoom), (int)((Y + (Y1 - Y) / 8 + dy) * zoom), (int)((X + (3.2) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dy) * zoom));
+            g.DrawLine(p, (int)((X1 + dx) * zoom), (int)((Y + (Y1 - Y) / 8 + dy) * zoom), (int)((X + (4.8) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (2.8) * (Y1 - Y) / 8 + dy) * zoom));
 
-            g.DrawLine(p, (int)((X + (X1 - X) / 2 + dx) * zoom), (int)((Y + (3) * (Y1 - Y) / 8 + dy) * zoom), (int)((X + (X1 - X) / 2 + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dx) * zoom));
-            gp1.AddRectangle(new System.Drawing.Rectangle((int)((X + (3) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dx) * zoom), (int)((X1 - X) / 4 * zoom), (int)((Y1 - Y) / 8 * zoom)));
+            g.DrawLine(p, (int)((X + (X1 - X) / 2 + dx) * zoom), (int)((Y + (3) * (Y1 - Y) / 8 + dy) * zoom), (int)((X + (X1 - X) / 2 + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dy) * zoom));
+            gp1.AddRectangle(new System.Drawing.Rectangle((int)((X + (3) * (X1 - X) / 8 + dx) * zoom), (int)((Y + (5) * (Y1 - Y) / 8 + dy) * zoom), (int)((X1 - X) / 4 * zoom), (int)((Y1 - Y) / 8 * zoom)));
 
+            g.Transform = saved;
+            saved.Dispose();
+            rm.Dispose();
             Matrix m = new Matrix();
             // The centre includes offset and zoom because gp1 already holds screen coordinates.
             m.RotateAt(Góc_Quay, new PointF(( X + dx + (X1 - X) / 2 )*zoom, ( Y + dy + (Y1 - Y) / 2) * zoom));
@@ -131,6 +138,7 @@ namespace dohoagiaoan
             // Vẽ hình
             if (Tô_Màu)
             {
+                g.FillPath(bs, gp1);
                 if (Hiện_Đường_Vẽ) g.DrawPath(p, gp1);
             }
             else
