@@ -98,7 +98,7 @@ namespace dohoagiaoan
             Rectangle circle1= new  Rectangle
                 (new Point((int)((getX()+(7*(X1-X)/15) + dx) * zoom)
                 , (int)((getY()+(2*(Y1-Y)/9)+dy) * zoom)),
-                    new Size((int)((2*(X1-X)/15) * zoom), (Y1-Y)/9));
+                    new Size((int)((2*(X1-X)/15) * zoom), (int)(((Y1-Y)/9) * zoom)));
             gp.AddPolygon(new Point[]{ new Point(
             (int)((getX1() + dx) * zoom), 
             (int)((getY()+((Y1-Y)/3) + dy) * zoom)), 
@@ -109,8 +109,15 @@ namespace dohoagiaoan
             (int)((getX()+(X1-X)/8 + dx) * zoom), 
             (int)((getY1() -20+ dy) * zoom))});
 
-            // These lines and the two wheel ellipses go straight to g, so they are not rotated by
-            // the matrix and are not filled.
+            Matrix matrix1 = new System.Drawing.Drawing2D.Matrix();
+            // Rotation is about the centre of the bounding box in screen units, so dx, dy and zoom
+            // must be applied before the transform.
+            matrix1.RotateAt(this.Góc_Quay,
+                new  PointF((X + dx+(X1-X)/2) * zoom, (Y + dy+(Y1-Y)/2) * zoom));
+            // These lines and the two wheel ellipses go straight to g under the same rotation, so
+            // they are not filled.
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(matrix1);
             g.DrawLine(myPen, new Point((int)((getX1() + dx) * zoom), 
             (int)((getY()+((Y1-Y)/3) + dy)*zoom)), 
             new Point((int)((getX()+(getX1()-getX())/3 + dx)*zoom), 
@@ -128,13 +135,9 @@ namespace dohoagiaoan
             // 20 units above the bottom.
             g.DrawEllipse(myPen, (int)((X+2*(X1-X)/8 + dx)*zoom), (int)((Y1-20 + dy)*zoom),(int)(20*zoom), (int)(20*zoom));
             g.DrawEllipse(myPen, (int)((X+6*(X1-X)/8 + dx)*zoom), (int)((Y1-20 + dy)*zoom),(int)(20*zoom), (int)(20*zoom));
+            g.Restore(gs);
             gp.AddRectangle(circle1);
 
-            Matrix matrix1 = new System.Drawing.Drawing2D.Matrix();
-            // Rotation is about the centre of the bounding box in screen units, so dx, dy and zoom
-            // must be applied before the transform.
-            matrix1.RotateAt(this.Góc_Quay,
-                new  PointF((X + dx+(X1-X)/2) * zoom, (Y + dy+(Y1-Y)/2) * zoom));
             gp.Transform(matrix1);
 
             if (this.Tô_Màu)
