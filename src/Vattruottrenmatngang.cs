@@ -99,15 +99,17 @@ namespace dohoagiaoan
 			// The block starts one sixth in and is half the box wide, and it stops 11 above Y1.
 			// For the default box it starts at X+33, is 100 wide and is 55 tall.
 			gpStar.AddRectangle(new RectangleF((X+(X1-X)/6+dx)*zoom, (Y+dy)*zoom, (3*(X1-X)/6)*zoom, (Y1-Y-11)*zoom));
-			g.DrawLine(p, (X+dx)*zoom, (Y1-10)*zoom, (X1+dx)*zoom, (Y1-10)*zoom);
+			// The block path and the ground line and hatching are all rotated about the box centre.
+			Matrix matrix = new Matrix();
+			matrix.RotateAt(Góc_Quay, new PointF((X+dx+(X1-X)/2)*zoom, (Y+dy+(Y1-Y)/2)*zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(matrix);
+			g.DrawLine(p, (X+dx)*zoom, (Y1-10+dy)*zoom, (X1+dx)*zoom, (Y1-10+dy)*zoom);
 			// Hatch strokes are spaced 10 apart and run from the ground line down to Y1. Because
 			// the loop includes i equal to the width, the last stroke ends 10 past X1.
 			for (int i=0;i<=X1-X;i+=10)
-				g.DrawLine(p, (X+i+dx)*zoom, (Y1-10)*zoom, (X+i+10+dx)*zoom, (Y1+dy)*zoom);
-			// Only the block path is rotated about the box centre. The ground line and hatching
-			// are drawn before this and stay level.
-			Matrix matrix = new Matrix();
-			matrix.RotateAt(Góc_Quay, new PointF((X+dx+(X1-X)/2)*zoom, (Y+dy+(Y1-Y)/2)*zoom));
+				g.DrawLine(p, (X+i+dx)*zoom, (Y1-10+dy)*zoom, (X+i+10+dx)*zoom, (Y1+dy)*zoom);
+			g.Restore(gs);
 			gpStar.Transform(matrix);
 			if (Tô_Màu){
 				g.FillPath(b, gpStar);
