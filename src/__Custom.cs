@@ -109,6 +109,12 @@ namespace dohoagiaoan
                 p.Width++;
             }
             GraphicsPath gp = new GraphicsPath();
+            Matrix translateMatrix = new Matrix();
+            // Rotation pivots on the centre of the bounding box, in screen coordinates after the
+            // offset and zoom.
+            translateMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(translateMatrix);
             // The primary lead leaves the left edge 50 units outward, at the level of the first
             // coil.
             g.DrawLine(p, new Point((int)((X + dx) * zoom), (int)((Y + (Y1 - Y) / 10 + 2 + dy) * zoom)), new Point((int)((X - 50 + dx) * zoom), (int)((Y + (Y1 - Y) / 10 + 2 + dy) * zoom)));
@@ -118,7 +124,7 @@ namespace dohoagiaoan
             // Each pass draws one primary coil turn. The step is a tenth of the height, and the
             // loop stops two steps short of the bottom. With a height of 142: the step is 14, n
             // runs 14, 28, … 112, giving 8 turns, and n ends at 126.
-            for (n = (Y1 - Y) / 10; n < Y1 - Y - 2 * (Y1 - Y) / 10; n = n + (Y1 - Y) / 10)
+            for (n = (Y1 - Y) / 10; (Y1 - Y) / 10 != 0 && n < Y1 - Y - 2 * (Y1 - Y) / 10; n = n + (Y1 - Y) / 10)
             {
                 g.DrawCurve(p, new Point[]{new Point((int)((X+ (X1 - X) / 7 + dx) * zoom), (int)((Y+n+dy) * zoom)),
                             new Point ((int)((X+(X1 - X) / 7+dx)*zoom), (int)((Y+(Y1 - Y) / 40+n+dy)*zoom)), 
@@ -147,11 +153,8 @@ namespace dohoagiaoan
                             new Point((int)((X+6* (X1 - X) / 7+dx)*zoom), (int)((Y+i+(Y1 - Y) / 10+5+dy)*zoom)),
                             new Point((int)((X1+dx)*zoom), (int)((Y+i+(Y1 - Y) / 10+5+dy)*zoom)),
                             new Point ((int)((X1+50+dx)*zoom), (int)((Y+i+(Y1 - Y) / 10+5+dy)*zoom))});
+            g.Restore(gs);
             // qt
-            Matrix translateMatrix = new Matrix();
-            // Rotation pivots on the centre of the bounding box, in screen coordinates after the
-            // offset and zoom.
-            translateMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
             gp.Transform(translateMatrix);
 
             //end
@@ -268,20 +271,23 @@ namespace dohoagiaoan
             // The left vessel spans the first quarter of the width and the right vessel the last
             // quarter. Both walls run from the top down to 3/4 of the height. For 200 by 200 these
             // are x 0–50 and x 150–200, with y from 0 to 150.
-            g.DrawLine(p, new Point((int)((X + dx) * zoom), (int)((Y+3 * (Y1 - Y) / 4 + dy) * zoom)), new Point((int)((X + dx) * zoom), (int)((Y + dy) * zoom)));
-            g.DrawLine(p, new Point((int)((X + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom))); 
-            g.DrawLine(p, new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom)));
-            g.DrawLine(p, new Point((int)((X + 3 * (X1 - X) / 4 + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom)), new Point((int)((X + 3 * (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom)));
-            g.DrawLine(p, new Point((int)((X + 3 * (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X1 + dx) * zoom), (int)((Y + dy) * zoom)));
-            g.DrawLine(p, new Point((int)((X1 + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X1 + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom)));
+            gp.AddLine(new Point((int)((X + dx) * zoom), (int)((Y+3 * (Y1 - Y) / 4 + dy) * zoom)), new Point((int)((X + dx) * zoom), (int)((Y + dy) * zoom)));
+            gp.AddLine(new Point((int)((X + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom))); 
+            gp.AddLine(new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom)));
+            gp.StartFigure();
+            gp.AddLine(new Point((int)((X + 3 * (X1 - X) / 4 + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom)), new Point((int)((X + 3 * (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom)));
+            gp.AddLine(new Point((int)((X + 3 * (X1 - X) / 4 + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X1 + dx) * zoom), (int)((Y + dy) * zoom)));
+            gp.AddLine(new Point((int)((X1 + dx) * zoom), (int)((Y + dy) * zoom)), new Point((int)((X1 + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom)));
 
             // Inner U-bend under the gap between the vessels, a lower half-ellipse from 0 to 180
-            // degrees. The arc heights use the unzoomed height.
-            g.DrawArc(p, new Rectangle(new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + 5 * (Y1 - Y) / 8 + dy) * zoom))
-                                ,new Size((int)((X1 - X) / 2*zoom), (Y1 - Y) / 4)), 0, 180);
+            // degrees. The arc heights are scaled by the zoom like the widths.
+            gp.StartFigure();
+            gp.AddArc(new Rectangle(new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + 5 * (Y1 - Y) / 8 + dy) * zoom))
+                                ,new Size((int)((X1 - X) / 2*zoom), (int)((Y1 - Y) / 4 * zoom))), 0, 180);
             // Outer U-bend spanning the full width from mid-height.
-            g.DrawArc(p, new Rectangle(new Point((int)((X + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom))
-                              , new Size((int)((X1 - X)*zoom), (Y1 - Y) / 2)), 0, 180);
+            gp.StartFigure();
+            gp.AddArc(new Rectangle(new Point((int)((X + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom))
+                              , new Size((int)((X1 - X)*zoom), (int)((Y1 - Y) / 2 * zoom))), 0, 180);
             // qt
             Matrix translateMatrix = new Matrix();
             translateMatrix.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
@@ -292,6 +298,8 @@ namespace dohoagiaoan
                 // Filling sets the element's own outline flag to false, and that change persists
                 // after this draw.
                 this.Hiện_Đường_Vẽ = false;
+                g.DrawPath(p, gp);
+                gp.Reset();
                 // Liquid in the left vessel fills from half height down to 3/4. In the right
                 // vessel it fills from 1/4 down to 3/4, so the levels differ.
                 gp.AddPolygon(new Point[] {new Point((int)((X + dx) * zoom), (int)((Y+3 * (Y1 - Y) / 4 + dy) * zoom)), 
@@ -303,11 +311,12 @@ namespace dohoagiaoan
                     new Point((int)((X1  + dx) * zoom), (int)((Y + (Y1 - Y) / 4 + dy) * zoom)),
                     new Point((int)((X1  + dx) * zoom), (int)((Y + 3 * (Y1 - Y) / 4 + dy) * zoom))});
                 gp.AddArc(new Rectangle(new Point((int)((X + (X1 - X) / 4 + dx) * zoom), (int)((Y + 5 * (Y1 - Y) / 8 + dy) * zoom))
-                                , new Size((int)((X1 - X) / 2*zoom), (Y1 - Y) / 4)), 0, 180);
+                                , new Size((int)((X1 - X) / 2*zoom), (int)((Y1 - Y) / 4 * zoom))), 0, 180);
                 
                 gp.AddArc(new Rectangle(new Point((int)((X + dx) * zoom), (int)((Y + (Y1 - Y) / 2 + dy) * zoom))
-                              , new Size((int)((X1 - X)*zoom), (Y1 - Y) / 2)), 0, 180);
+                              , new Size((int)((X1 - X)*zoom), (int)((Y1 - Y) / 2 * zoom))), 0, 180);
                 
+                gp.Transform(translateMatrix);
                 g.FillPath(fBrush, gp);
             }
             else g.DrawPath(p, gp);
