@@ -102,14 +102,17 @@ Description("Cốc chứa dung dịch")]
             path.AddLine(new Point((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + dy) * zoom)));
             path.AddLine(new Point((int)((getX1() + dx) * zoom), (int)((getY() + dy) * zoom)), new Point((int)((getX1() - 5 + dx) * zoom), (int)((getY() + 5 + dy) * zoom)));
             path.AddLine(new Point((int)((getX1() - 5 + dx) * zoom), (int)((getY() + 5 + dy) * zoom)), new Point((int)((getX1() - 5 + dx) * zoom), (int)((getY1() - 10 + dy) * zoom)));
-			// The corner arcs use raw X, Y coordinates with no dx, dy or zoom, unlike the straight
-			// segments around them.
-			path.AddArc(X1 - 25, Y1 - 20, 20, 20, 0, 90);
+			// The corner arcs use the same dx, dy and zoom as the straight segments around them.
+			path.AddArc((getX1() - 25 + dx) * zoom, (getY1() - 20 + dy) * zoom, 20 * zoom, 20 * zoom, 0, 90);
             path.AddLine(new Point((int)((getX() + 15 + dx) * zoom), (int)((getY1() + dy) * zoom)), new Point((int)((getX1() - 15 + dx) * zoom), (int)((getY1() + dy) * zoom)));
-            path.AddArc(X + 5, Y1 -20, 20, 20, 90, 90);
+            path.AddArc((getX() + 5 + dx) * zoom, (getY1() - 20 + dy) * zoom, 20 * zoom, 20 * zoom, 90, 90);
+			Matrix m = new Matrix();
+			m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(m);
             // Liquid hatching rows run from half the height to 5 above the bottom, every 10 units.
-            // A height of 200 gives rows at 100, 110, …, 190. These lines go straight to g, so the
-            // path's rotation does not apply to them.
+            // A height of 200 gives rows at 100, 110, …, 190. These lines go straight to g, under
+            // the same rotation as the path.
             for (int j = (getY1() - getY()) / 2; j <= getY1() - getY() - 5; j += 10)
             {
                 // A short tick just inside the right wall on each row.
@@ -122,8 +125,7 @@ Description("Cốc chứa dung dịch")]
                     g.DrawLine(pen, (int)((getX() + i + 3 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom), (int)((getX() + i + 8 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom));             
                 }
             }
-			Matrix m = new Matrix();
-			m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			g.Restore(gs);
 			path.Transform(m);			
 			if (Tô_Màu)
 			{
@@ -132,6 +134,8 @@ Description("Cốc chứa dung dịch")]
                 // After filling, the hatching is drawn again in opaque red, over both the fill and
                 // any selection tint, so it stays visible on top of the brush.
                 pen.Color = Color.Red;
+                gs = g.Save();
+                g.MultiplyTransform(m);
             
                 // Same loop bounds as the first pass. Changing one set of bounds without the other
                 // makes the two passes disagree.
@@ -144,6 +148,7 @@ Description("Cốc chứa dung dịch")]
                         g.DrawLine(pen, (int)((getX() + i + 3 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom), (int)((getX() + i + 8 + dx) * zoom), (int)((getY() + j + 5 + dy) * zoom));
                     }
                 }
+                g.Restore(gs);
                 
             }
             else g.DrawPath(pen, path);
