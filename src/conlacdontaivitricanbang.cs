@@ -86,6 +86,10 @@ namespace dohoagiaoan
              p.Color = Trasparency(p.Color, 120);
              p.Width += 1; 
              } GraphicsPath gp = new GraphicsPath();
+             Matrix m = new Matrix();
+             m.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
+             GraphicsState gs = g.Save();
+             g.MultiplyTransform(m);
 
              Rectangle l = new Rectangle(new Point(((int)((getX() + dx) * zoom)), (int)((getY1() - 50 + dy) * zoom)), new Size((int)((X1 - X) * zoom), (int)((30) * zoom)));
              // Hatching under the ceiling. j is six eighths of the width. At width 150, j = 112
@@ -100,13 +104,11 @@ namespace dohoagiaoan
              // The string hangs straight down from the middle of the bar, because at equilibrium
              // it is vertical. It stops 20 above Y1 where the bob begins.
              g.DrawLine(p, new Point((int)((getX() + (X1 - X) / 2 + dx) * zoom), (int)((getY() + 10 + dy) * zoom)),  new Point((int)((getX() + (X1 - X) / 2 + dx) * zoom), (int)((getY1() - 20 + dy) * zoom)));
+             g.Restore(gs);
 
 
              // The bob is a 20 by 20 circle centred on the string, with its top at Y1 - 20.
-             gp.AddEllipse((int)((X + (X1 - X) / 2 - 10 + dx) * zoom), (int)((Y1 - 20) * zoom), (int)(20f * zoom), (int)(20f * zoom));
-
-             Matrix m = new Matrix();
-             m.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
+             gp.AddEllipse((int)((X + (X1 - X) / 2 - 10 + dx) * zoom), (int)((Y1 - 20 + dy) * zoom), (int)(20f * zoom), (int)(20f * zoom));
 
              gp.Transform(m);
              
