@@ -676,7 +676,10 @@ namespace dohoagiaoan
             Graphics graphics = Graphics.FromImage(bitmap);
             graphics.Clear(Color.Transparent);
             graphics.DrawImage(image, new Rectangle(0, 0, width, height), new Rectangle(x, y, width, height), GraphicsUnit.Pixel);
-            bitmap.Save(@"E:\101cut.bmp");
+            graphics.Dispose();
+            image.Dispose();
+            bitmap.Save(filename, this.GetImageFormat(filename));
+            bitmap.Dispose();
         }
 
         private void sAVEToolStripMenuItem_Click(object sender, EventArgs e)
