@@ -76,8 +76,8 @@ namespace dohoagiaoan
 				groupBoxedraw.Dock = DockStyle.Fill;
 				vectShapes1.secondoPiano();
 				vectShapes1.saveBmp(text);
-				// Image.FromFile keeps tmp.bmp locked until the image is disposed, so later saves
-				// to the same path can fail while this image is alive.
+				// Image.FromFile keeps tmp.bmp locked until the image is disposed in the finally
+				// below.
 				Image image = Image.FromFile(text, true);
 				try
 				{
@@ -100,6 +100,10 @@ namespace dohoagiaoan
 				catch (Exception)
 				{
                     ((PowerPoint._Application)objApp).ActiveWindow.Selection.SlideRange.Shapes.AddPicture(text, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoTrue, 150f, 150f, 500f, 350f);
+				}
+				finally
+				{
+					image.Dispose();
 				}
 			}
 		}
@@ -388,14 +392,16 @@ namespace dohoagiaoan
 				string text = Application.StartupPath + "\\tmp.bmp";
 				vectShapes1.secondoPiano();
 				vectShapes1.saveBmp(text);
-				Image image = Image.FromFile(text, true);
-				// This uses the same 2-pixel crop as the toolbar insert. If cropping fails, the
-				// catch saves the whole canvas to the chosen file instead.
-				Bitmap bitmap = new Bitmap(Rectcut.width - 4, Rectcut.height - 4);
-				Graphics graphics = Graphics.FromImage(bitmap);
-				graphics.Clear(Color.Transparent);
-				graphics.DrawImage(image, new Rectangle(0, 0, Rectcut.width, Rectcut.height), new Rectangle(Rectcut.xhcn + 2, Rectcut.yhcn + 2, Rectcut.width - 4, Rectcut.height - 4), GraphicsUnit.Pixel);
-				bitmap.Save(dlg.FileName);
+				using (Image image = Image.FromFile(text, true))
+				{
+					// This uses the same 2-pixel crop as the toolbar insert. If cropping fails, the
+					// catch saves the whole canvas to the chosen file instead.
+					Bitmap bitmap = new Bitmap(Rectcut.width - 4, Rectcut.height - 4);
+					Graphics graphics = Graphics.FromImage(bitmap);
+					graphics.Clear(Color.Transparent);
+					graphics.DrawImage(image, new Rectangle(0, 0, Rectcut.width, Rectcut.height), new Rectangle(Rectcut.xhcn + 2, Rectcut.yhcn + 2, Rectcut.width - 4, Rectcut.height - 4), GraphicsUnit.Pixel);
+					bitmap.Save(dlg.FileName);
+				}
 			}
 			catch
 			{
