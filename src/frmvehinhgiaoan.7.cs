@@ -18,6 +18,7 @@ namespace dohoagiaoan
 {
     public partial class frmvehinhgiaoan : Form
     {
+        private int mabaigiancu;
         #region Chon bai hoc ma bai giang
         private void listView_baihoc_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -34,9 +35,9 @@ namespace dohoagiaoan
             // changes.
             if (mabaigiang != Convert.ToInt16(items.SubItems[1].Text))
             {
-                int mabaigiancu = mabaigiang;
-                // The old value is copied before this line, so the same lesson id can be passed on
-                // to the other forms and fields that track it.
+                // The old lesson id is kept so hamchayungdungppt writes that lesson's deck back
+                // before its file is deleted.
+                mabaigiancu = mabaigiang;
                 mabaigiang = Convert.ToInt16(items.SubItems[1].Text);
                 tefiledonggoi = items.SubItems[2].Text;
 
@@ -189,6 +190,7 @@ namespace dohoagiaoan
                                 enu.Close();
                             }
                         }
+                        updatebaigiang(mabaigiancu);
                         // The old file is deleted only after the viewer has closed it. An open
                         // file cannot be deleted while it is still locked.
                         File.Delete(tenfile_cu);
@@ -490,6 +492,10 @@ namespace dohoagiaoan
                         // When the crop fails, for example because the frame is 4 px or smaller so
                         // the bitmap size is invalid, the whole drawing is inserted instead.
                         objApp.ActiveWindow.Selection.SlideRange.Shapes.AddPicture(filecu, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoTrue, 150, 150, 500, 350);
+                    }
+                    finally
+                    {
+                        istockm.Dispose();
                     }
                 }
                 else
