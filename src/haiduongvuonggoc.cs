@@ -89,7 +89,7 @@ namespace dohoagiaoan
                 Pn.Width = Pn.Width + 1;
             }
             //Rectangle
-            Rectangle rec = new Rectangle(getX() + (getX1() - getX()) / 2+ dx, (getY() + (getY1() -getY()) / 2+ dx - 10),10,10);
+            Rectangle rec = new Rectangle((int)((getX() + (getX1() - getX()) / 2+ dx) * zoom), (int)((getY() + (getY1() -getY()) / 2+ dy - 10) * zoom),(int)(10 * zoom),(int)(10 * zoom));
             //GraphicsPath
             
             System.Drawing.Drawing2D.GraphicsPath tmpGp = new System.Drawing.Drawing2D.GraphicsPath();
