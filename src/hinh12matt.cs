@@ -140,9 +140,6 @@ namespace dohoagiaoan
             System.Drawing.Pen p = new System.Drawing.Pen(Màu_Bút_Vẽ, scaledPenWidth(zoom));
             // Unlike the other solid, this one uses the chosen dash style for its edges.
             p.DashStyle = Chọn_Kiểu_Đường_Vẽ;
-            // The pen already took its width above. This line resets the stored width to 2 on
-            // every repaint.
-            Độ_Rộng_Đường_Vẽ = 2;
             if (Selected)
             {
                 // Selection first switches the colour to red and then passes it through
