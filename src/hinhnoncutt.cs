@@ -75,8 +75,8 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// Adds the back half of the base ellipse (sweep 0 to -180), complementing the front half
-        /// added in Draw.
+        /// Adds the back half of the base ellipse (sweep 0 to -180) and the outline that Draw
+        /// draws, turned the same way as in Draw.
         /// </summary>
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
@@ -84,7 +84,18 @@ namespace dohoagiaoan
             penColor.DashStyle = Chọn_Kiểu_Đường_Vẽ;
             // The base ellipse is a third of the box tall and starts two thirds down; for a 200
             // box at y=0 it spans y 133 to 199 (integer division).
-            gp.AddArc((X + dx) * zoom, (getY() + 2 * (getY1() - getY()) / 3 + dy) * zoom, (X1 - X) * zoom, ((Y1 - Y) / 3) * zoom, 0, -180);
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddArc((X + dx) * zoom, (getY() + 2 * (getY1() - getY()) / 3 + dy) * zoom, (X1 - X) * zoom, ((Y1 - Y) / 3) * zoom, 0, -180);
+            tmp.AddLine(new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 12 + dy) * zoom)), new Point((int)((getX() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)));
+            tmp.AddEllipse((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + dy) * zoom), (2 * (getX1() - getX()) / 4) * zoom, ((getY1() - getY()) / 6) * zoom);
+            tmp.AddLine(new Point((int)((getX() + 3 * (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 12 + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)));
+            tmp.AddPolygon(new Point[3] { new Point((int)((getX1() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)) });
+            tmp.AddArc((X + dx) * zoom, (getY() + 2 * (getY1() - getY()) / 3 + dy) * zoom, (X1 - X) * zoom, ((Y1 - Y) / 3) * zoom, 0, 180);
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            tmp.Transform(m);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
@@ -104,9 +115,9 @@ namespace dohoagiaoan
             // Left side runs from a quarter across, 1/12 down, to the left edge 5/6 down; for a
             // 200 box that is (50,16) to (0,166).
             gp.AddLine(new Point((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 12 + dy) * zoom)), new Point((int)((getX() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)));
-            // The width and height arguments include dx and dy, so the top ellipse's size changes
-            // with the scroll offset.
-            gp.AddEllipse((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + dy) * zoom), (2 * (getX1() - getX()) / 4 + dx) * zoom, ((getY1() - getY()) / 6 + dy) * zoom);
+            // The top ellipse is half the box wide and a sixth of it tall, independent of the
+            // scroll offset.
+            gp.AddEllipse((int)((getX() + (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + dy) * zoom), (2 * (getX1() - getX()) / 4) * zoom, ((getY1() - getY()) / 6) * zoom);
             gp.AddLine(new Point((int)((getX() + 3 * (getX1() - getX()) / 4 + dx) * zoom), (int)((getY() + (getY1() - getY()) / 12 + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + (5 * (getY1() - getY()) / 6) + dy) * zoom)));
             // All three polygon points are the same, so this adds a degenerate figure with no
             // visible area.
