@@ -93,6 +93,12 @@ namespace dohoagiaoan
             }
 
             GraphicsPath gp = new GraphicsPath();
+            Matrix m = new Matrix();
+           
+            // The ceiling and springs are drawn under the same rotation as the masses in gp.
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
             g.DrawLine(newp, (X+dx) * zoom, (Y + 10 + dy) * zoom, (X1+dx) * zoom, (Y + 10 + dy) * zoom);
             // Hatching stops 20 short of X1 so the last diagonal stays inside the top line.
             for(int hatch =10; hatch<(X1-X)-20; hatch+=10)
@@ -147,6 +153,7 @@ namespace dohoagiaoan
 
             g.DrawLine(newp, (X + 3 * (X1 - X) / 4 - 10 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + v + dy) * zoom, (X + 3 * (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + v + 5 + dy) * zoom);
             g.DrawLine(newp, (X + 3 * (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + v + 5 + dy) * zoom, (X + 3 * (X1 - X) / 4 + dx) * zoom, (Y1 - (3 * (Y1 - Y) / 10) + dy) * zoom);
+            g.Restore(gs);
           
 
             // Each mass is (Y1-Y)/10 wide and half that tall, centred on its spring. The masses
@@ -154,11 +161,6 @@ namespace dohoagiaoan
             gp.AddRectangle(new Rectangle(new Point((int)((X + (X1 - X) / 4 - (Y1 - Y) /20 + dx) * zoom),(int)((Y1 - ((Y1 - Y)/10) + dy) * zoom)), new Size((int)(((Y1 - Y) / 10) * zoom), (int)(((Y1 - Y) / 20) * zoom))));
             gp.AddRectangle(new Rectangle(new Point((int)((X + (X1 - X) / 2 - (Y1 - Y) / 20 + dx) * zoom), (int)((Y1 - 2 * (Y1 - Y) / 10 + dy) * zoom)), new Size((int)(((Y1 - Y) / 10) * zoom), (int)(((Y1 - Y) / 20) * zoom))));
             gp.AddRectangle(new Rectangle(new Point((int)((X + 3 * (X1 - X) / 4 - (Y1 - Y) / 20 + dx) * zoom), (int)((Y1 - 3 * (Y1 - Y) / 10 + dy) * zoom)), new Size((int)(((Y1 - Y) / 10) * zoom), (int)(((Y1 - Y) / 20) * zoom))));
-            Matrix m = new Matrix();
-           
-            // Only the masses in gp are rotated. The ceiling and springs ignore Góc_Quay.
-            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
-
             gp.Transform(m);
             if (this.Tô_Màu)
             {
