@@ -86,6 +86,12 @@ namespace dohoagiaoan
                 p.Color = Color.Red; p.Color = Trasparency(p.Color, 120); p.Width += 1;
             }
             GraphicsPath gp = new GraphicsPath();
+            Matrix m = new Matrix();
+            // Only the path built in gp is filled. The cylinder, plate and hatching below are
+            // drawn directly, under the same rotation.
+            m.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
 
             // Cylinder outline. The top starts one seventh down (200/7 = 28), which leaves room
             // above for the zigzag.
@@ -113,6 +119,7 @@ namespace dohoagiaoan
             {
                 g.DrawLine(p, new Point((int)((getX()+(X1-X)/15+i + dx) * zoom), (int)((getY() + 4 * (Y1 - Y) / 7 + dy) * zoom)), new Point((int)((getX() + (X1 - X) / 15 + i + 5 + dx) * zoom), (int)(((getY() + 4 * (Y1 - Y) / 7 + (Y1 - Y) / 30 + dy)) * zoom)));
             }
+            g.Restore(gs);
 
             // The zigzag is a closed outline two units thick. The outer run goes right through
             // eighth-width points, alternating between 2/7 of the height (57) and two thirds of
@@ -137,11 +144,6 @@ namespace dohoagiaoan
             new Point((int)((getX() + 2 * (X1 - X) / 8 + dx) * zoom), (int)((getY() + 2 * (2 * (Y1 - Y) / 7) / 3 - 2 + dy) * zoom)),
             new Point((int)((getX() + (X1 - X) / 8 + 2 + dx) * zoom), (int)((getY() + 2 * (Y1 - Y) / 7 - 4 + dy) * zoom)), 
             new Point((int)((getX()+(X1-X)/8 +2 + dx) * zoom), (int)((getY() + dy) * zoom))});
-
-             Matrix m = new Matrix();
-             // Only the path built in gp is rotated and filled. The cylinder, plate and hatching
-             // above are drawn directly.
-             m.RotateAt(Góc_Quay, new PointF(((X + dx + (X1 - X) / 2) * zoom), ((Y + dy + (Y1 - Y) / 2) * zoom)));
 
              gp.Transform(m);
 
