@@ -95,7 +95,7 @@ namespace dohoagiaoan
 			i = 0;
 			p = 0;
 			// c equals the width. The loop steps (X1 - X) / 45, about 6 for a width of 300. A
-			// width under 45 makes the step 0 and the loop never ends.
+			// width under 45 would make the step 0, so the step is at least 1.
 			c = this.X1 - this.X;
 			i = 0;
 			// Each step adds one hatch tick under the ground line. The block's lines are added
@@ -123,7 +123,7 @@ namespace dohoagiaoan
 						p = i;
 					}
 				}
-				i = i + (X1 - X) / 45;
+				i = i + Math.Max(1, (X1 - X) / 45);
 			}
 			gp.AddLine(((int)((X + p + (X1 - X) / 45 + dx) * zoom)), (int)((Y1 + ((Y + (Y1 - Y) / 3 - Y1) * (X + p + (X1 - X) / 45 - X)) / (X1 - X) + dy) * zoom), (int)((X + p + (X1 - X) / 45 + dx) * zoom), (int)((Y1 - 10 + ((Y + (Y1 - Y) / 3 - 10 - (Y1 - 10)) * (X + p + (X1 - X) / 45 - X)) / (X1 - X) + dy) * zoom));
 			// The rope runs from the pulley top down the slope to the block, parallel to the
@@ -139,8 +139,8 @@ namespace dohoagiaoan
             #endregion
         }//AddGp
         /// <summary>
-        /// Draws each line straight onto g with the pen. Only the triangle and the hanging weight
-        /// go into gp, so only those two are rotated and filled.
+        /// Draws each line straight onto g with the pen, under the same rotation as gp. Only the
+        /// triangle and the hanging weight go into gp, so only those two are filled.
         /// </summary>
         public override void Draw(System.Drawing.Graphics g, int dx, int dy, float zoom)
 		{
@@ -172,6 +172,12 @@ namespace dohoagiaoan
 			pts[2] = new System.Drawing.Point((int)((this.getX() + dx) * zoom), (int)((this.getY1() + dy) * zoom));
 			gp2.AddPolygon(pts);
 
+			System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix();
+			// Rotation is about the centre of the bounding box in screen units. The lines below
+			// are drawn under the same rotation as the path parts.
+			myMatrix.RotateAt((float)Góc_Quay, new System.Drawing.PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			System.Drawing.Drawing2D.GraphicsState gs = g.Save();
+			g.MultiplyTransform(myMatrix);
 			i = 0;
 			p2 = 0;
 			c = this.X1 - this.X;
@@ -193,21 +199,18 @@ namespace dohoagiaoan
 						p2 = i;
 					}
 				}
-				i = i + (X1 - X) / 45;
+				i = i + Math.Max(1, (X1 - X) / 45);
 			}
 			g.DrawLine(p, ((int)((X + p2 + (X1 - X) / 45 + dx) * zoom)), (int)((Y1 + ((Y + (Y1 - Y) / 3 - Y1) * (X + p2 + (X1 - X) / 45 - X)) / (X1 - X) + dy) * zoom), (int)((X + p2 + (X1 - X) / 45 + dx) * zoom), (int)((Y1 - 10 + ((Y + (Y1 - Y) / 3 - 10 - (Y1 - 10)) * (X + p2 + (X1 - X) / 45 - X)) / (X1 - X) + dy) * zoom));
 			g.DrawLine(p, new System.Drawing.Point((int)((this.getX1() + dx) * zoom), (int)((this.getY() + (Y1 - Y) / 3 - 10 + dy) * zoom)), new System.Drawing.Point((int)((X + p2 + (X1 - X) / 45 + dx) * zoom), (int)((Y1 - 10 + ((Y + (Y1 - Y) / 3 - 10 - (Y1 - 10)) * (X + p2 + (X1 - X) / 45 - X)) / (X1 - X) + dy) * zoom)));
 			g.DrawLine(p, new System.Drawing.Point((int)((X + dx) * zoom), (int)((Y1 + dy) * zoom)), new System.Drawing.Point((int)((this.getX() + dx) * zoom), (int)((this.getY1() - 20 + dy) * zoom)));
 			g.DrawEllipse(p, (int)((X1 - 2 + dx) * zoom), (int)((Y + (Y1 - Y) / 3 - 10 + dy) * zoom), (int)(10 * zoom), (int)(10 * zoom));
 			g.DrawLine(p, new System.Drawing.Point((int)((X1 + 8 + dx) * zoom), (int)((Y + (Y1 - Y) / 3 - 5 + dy) * zoom)), new System.Drawing.Point((int)((X1 + 8 + dx) * zoom), (int)((Y + 2 * (Y1 - Y) / 3 + dy) * zoom)));
+			g.Restore(gs);
 			ret = new System.Drawing.Rectangle(new System.Drawing.Point((int)((this.getX1() + 1 + dx) * zoom), (int)((this.getY() + 2 * (Y1 - Y) / 3 + dy) * zoom)), new System.Drawing.Size((int)(16 * zoom), (int)(20 * zoom)));
 			gp.AddRectangle(ret);
             #endregion
 			//Rotate
-			System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix();
-			// Rotation is about the centre of the bounding box in screen units. It affects only
-			// the path parts, not the lines already drawn.
-			myMatrix.RotateAt((float)Góc_Quay, new System.Drawing.PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
 			gp.Transform(myMatrix);
 
 			//Fill and draw
