@@ -100,6 +100,12 @@ namespace dohoagiaoan
 				p.Width = p.Width + 1;
 			}
 			GraphicsPath gpStar= new GraphicsPath();
+			// The rotation about the box centre applies to the piston path and to the walls drawn
+			// straight below.
+			Matrix matrix = new Matrix();
+			matrix.RotateAt(Góc_Quay, new PointF((X+dx+(X1-X)/2)*zoom, (Y+dy+(Y1-Y)/2)*zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(matrix);
 			// The outer left, bottom and right walls leave the cylinder open at the top.
 			g.DrawLine(p, new Point((int)((getX() + dx) * zoom),(int)((getY() + dy) * zoom)), new Point((int)((getX() + dx) * zoom),(int)((getY1() + dy) * zoom)));
 			g.DrawLine(p, new Point((int)((getX() + dx) * zoom),(int)((getY1() + dy) * zoom)), new Point((int)((getX1() + dx) * zoom),(int)((getY1() + dy) * zoom)));
@@ -110,16 +116,13 @@ namespace dohoagiaoan
 			g.DrawLine(p, new Point((int)((getX() + (X1-X)/12 + dx) * zoom),(int)((getY() + dy) * zoom)), new Point((int)((getX() + (X1-X)/12 + dx) * zoom),(int)((getY1()-(Y1-Y)/18 + dy) * zoom)));
 			g.DrawLine(p, new Point((int)((getX() + (X1-X)/12 + dx) * zoom),(int)((getY1()-(Y1-Y)/18 + dy) * zoom)), new Point((int)((getX() + 11*(X1-X)/12 + dx) * zoom),(int)((getY1()-(Y1-Y)/18 + dy) * zoom)));
 			g.DrawLine(p, new Point((int)((getX() + 11*(X1-X)/12 + dx) * zoom),(int)((getY1()-(Y1-Y)/18 + dy) * zoom)), new Point((int)((getX() + 11*(X1-X)/12 + dx) * zoom),(int)((getY() + dy) * zoom)));
+			g.Restore(gs);
 			// The piston plate spans the inner walls, from 5/18 to 6/18 of the height, which is
 			// Y+55 to Y+66 for a height of 200. It is the only part that is filled.
 			gpStar.AddPolygon(new Point[4]{new Point((int)((getX() + (X1-X)/12 + dx) * zoom),(int)((getY() + 5*(Y1-Y)/18 + dy) * zoom)),
                                            new Point((int)((getX() + 11*(X1-X)/12 + dx) * zoom),(int)((getY() + 5*(Y1-Y)/18 + dy) * zoom)),
 										   new Point((int)((getX() + 11*(X1-X)/12 + dx) * zoom),(int)((getY() + 6*(Y1-Y)/18 + dy) * zoom)),
 										   new Point((int)((getX() + (X1-X)/12 + dx) * zoom),(int)((getY() + 6*(Y1-Y)/18 + dy) * zoom))});
-			// The rotation about the box centre applies to the piston path only. The walls are
-			// drawn straight beforehand.
-			Matrix matrix = new Matrix();
-			matrix.RotateAt(Góc_Quay, new PointF((X+dx+(X1-X)/2)*zoom, (Y+dy+(Y1-Y)/2)*zoom));
 			gpStar.Transform(matrix);
 			if (Tô_Màu){
 				g.FillPath(b, gpStar);
