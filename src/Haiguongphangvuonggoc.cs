@@ -160,14 +160,19 @@ namespace dohoagiaoan
 
         }
         /// <summary>
-        /// Contributes the arc of the ellipse in the bounding box, starting at StartAng and
-        /// sweeping LenAng degrees, not the two mirror lines Draw paints.
+        /// Contributes the two mirror lines Draw paints, turned the same way as in Draw.
         /// </summary>
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
 
         {
-            gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, this.StartAng, this.LenAng);
-            gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, this.StartAng, this.LenAng);
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddLine((X + 10 + dx)*zoom, (Y + dy)*zoom, (X + 10 + dx)*zoom, (Y1 - 10 + dy)*zoom);
+            tmp.AddLine((X + 10 + dx) * zoom, (Y1 - 10 + dy) * zoom, (X1 + dx) * zoom, (Y1 - 10 + dy) * zoom);
+            Matrix m1 = new Matrix();
+            m1.RotateAt(this.Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            tmp.Transform(m1);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
 
         }
         public override void Draw(Graphics g, int dx, int dy, float zoom)
@@ -201,7 +206,13 @@ namespace dohoagiaoan
 
             int j, m;
             m = getY1() - getY();
-            // Hatch strokes every 5 units go straight to g, so they are never filled or rotated.
+            Matrix m1 = new Matrix();
+
+            m1.RotateAt(this.Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m1);
+            // Hatch strokes every 5 units go straight to g under the same rotation, so they are
+            // never filled.
             // Each rises from X to X+10 over ten units of height. A 300-tall box gives 58 strokes,
             // with j running 0 to 285.
             for (j = 0; j < m - 10; j = j + 5)
@@ -219,10 +230,8 @@ namespace dohoagiaoan
             {
                 g.DrawLine(p, (X + j - 5 + dx) * zoom, (int)((Y1 + dy) * zoom), (X + j + 5 + dx) * zoom, (int)((Y1 - 10 + dy) * zoom));
             }
+            g.Restore(gs);
 
-            Matrix m1 = new Matrix();
-
-            m1.RotateAt(this.Góc_Quay, new Point(this.X + (this.X1 - this.X) / 2, this.Y + (this.Y1 - this.Y) / 2));
             gp.Transform(m1);
             if (this.Tô_Màu)
             {
