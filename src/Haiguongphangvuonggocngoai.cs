@@ -100,10 +100,15 @@ namespace dohoagiaoan
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
             #region Xử lý hình vẽ
-            // Arc inside the box X..X1, Y..Y1, starting at StartAng and sweeping LenAng degrees (0
-            // and 90 by default).
-            gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, StartAng, LenAng);
-            gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, StartAng, LenAng);
+            // The two mirror lines Draw paints, turned the same way as in Draw.
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddLine((X1 + dx) * zoom, (Y + dy) * zoom, (X1 + dx) * zoom, (Y1 + dy) * zoom);
+            tmp.AddLine((X1 + dx) * zoom, (Y + dy) * zoom, (X + dx) * zoom, (Y + dy) * zoom);
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            tmp.Transform(m);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
             #endregion
         }
 
@@ -138,6 +143,12 @@ namespace dohoagiaoan
             gp1.AddLine((X1 + dx) * zoom, (Y + dy) * zoom, (X1 + dx) * zoom, (Y1 + dy) * zoom);
             int rel = (int)(this.getY1() - this.getY()), i;
 
+            Matrix m = new Matrix();
+            // Rotates about the centre of the bounding box.
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            // The hatch strokes go straight to g under the same rotation.
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
             // Hatch strokes every 5 units, each 10 left and 10 down. Stopping 10 short of the
             // height keeps them on the mirror: height 300 gives i = 0..285, 58 strokes.
             for (i = 0; i < rel - 10; i += 5)
@@ -161,11 +172,9 @@ namespace dohoagiaoan
             {
                 g.DrawLine(p, (X + i + 5 + dx) * zoom, (float)(int)((Y + dy) * zoom), (X + i - 5 + dx) * zoom, (float)(int)((Y + 10 + dy) * zoom));
             }
+            g.Restore(gs);
             #endregion
 
-            Matrix m = new Matrix();
-            // Rotates about the centre of the bounding box.
-            m.RotateAt(Góc_Quay, new Point(X + (X1 - X) / 2, Y + (Y1 - Y) / 2));
             gp1.Transform(m);
 
             // Vẽ hình
