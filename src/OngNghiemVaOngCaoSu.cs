@@ -107,14 +107,16 @@ namespace dohoagiaoan
             // The base arc spans seventeen twentieths of the width and one fifth of the height,
             // sitting between the left and right walls drawn above.
             gp.AddArc(((getX() + (getX1() - getX()) / 10 + dx) * zoom), ((getY1() - 2 * (getY1() - getY()) / 10 + dy) * zoom), (17 * (getX1() - getX()) / 20 * zoom), ((getY1() - getY()) / 5 * zoom), 0, 180);   //ve phan day tron 
-            // Water is drawn with the unrotated coordinates, because it goes straight to the
-            // Graphics and never passes through the path's rotation matrix, so it stays upright
-            // when Góc_Quay is not zero.
-            hamvenuoc(g, myPen, dx, dy, zoom);
             Matrix mat = new Matrix();
             // Every shape rotates around the centre of its X, Y, X1, Y1 box, shifted by dx, dy and
             // scaled by zoom, so the pivot follows the view offset.
             mat.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            // Water goes straight to the Graphics, so it is drawn under the same rotation as the
+            // path.
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(mat);
+            hamvenuoc(g, myPen, dx, dy, zoom);
+            g.Restore(gs);
             gp.Transform(mat);
             if (Tô_Màu == true)
             {
@@ -124,7 +126,10 @@ namespace dohoagiaoan
                     g.DrawPath(myPen, gp);
                     // When filling with the outline shown, the water is drawn a second time so it
                     // lands on top of the fill that just covered the first pass.
+                    gs = g.Save();
+                    g.MultiplyTransform(mat);
                     hamvenuoc(g, myPen, dx, dy, zoom);
+                    g.Restore(gs);
                 }
             }
             else
@@ -233,10 +238,22 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            Rectangle r = new Rectangle(new Point(getX1() - 5, getY()), new Size(5, 5));
-            gp.AddPolygon(new Point[] { new Point((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom)),
-                    new Point((int)((getX1() + dx) * zoom), (int)((getY1() + dy) * zoom)), new Point((int)((getX1() + dx) * zoom), (int)((getY() + dy) * zoom)) });
-            gp.AddRectangle(r);
+            // The lines Draw draws, turned the same way as in Draw.
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddLine(new PointF((float)((getX() + dx) * zoom), (float)((getY() + dy) * zoom)),
+                new PointF((float)((getX() + dx) * zoom), (float)((getY1() + dy) * zoom)));
+            tmp.AddLine(new PointF((float)((getX() + dx) * zoom), (float)((getY1() + dy) * zoom)),
+                new PointF((float)((getX1() + dx) * zoom), (float)((getY1() + dy) * zoom)));
+            tmp.StartFigure();
+            tmp.AddLine(new PointF((float)((getX() + (getX1() - getX()) / 10 + dx) * zoom), (float)((getY() + dy) * zoom)),
+                new PointF((float)((getX() + (getX1() - getX()) / 10 + dx) * zoom), (float)((getY1() - (getY1() - getY()) / 20 + dy) * zoom)));
+            tmp.AddLine(new PointF((float)((getX() + (getX1() - getX()) / 10 + dx) * zoom), (float)((getY1() - (getY1() - getY()) / 20 + dy) * zoom)),
+                new PointF((float)((getX1() + dx) * zoom), (float)((getY1() - (getY1() - getY()) / 20 + dy) * zoom)));
+            Matrix mat = new Matrix();
+            mat.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            tmp.Transform(mat);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
