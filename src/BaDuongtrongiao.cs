@@ -68,9 +68,17 @@ namespace dohoagiaoan
             public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
             {
 
-                // This path is the ellipse inside the X,Y to X1,Y1 box, not the three drawn
-                // circles.
-                gp.AddEllipse((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom);
+                // The three circles Draw paints, turned the same way as in Draw.
+                float r = (float)Math.Sqrt(Math.Pow(X1 - X, 2) + Math.Pow(Y1 - Y, 2));
+                GraphicsPath tmp = new GraphicsPath();
+                tmp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+                tmp.AddEllipse((X - r - r / 2 + dx) * zoom, (Y - r / 2 + dy) * zoom, r * zoom, r * zoom);
+                tmp.AddEllipse((X - r - r / 4 + dx) * zoom, (Y + 2 * r / 5 + dy) * zoom, 2 * r / 3 * zoom, 2 * r / 3 * zoom);
+                Matrix mtx = new Matrix();
+                mtx.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X)/2 ) * zoom, (Y + dy + (Y1 - Y)/2 ) * zoom));
+                tmp.Transform(mtx);
+                gp.AddPath(tmp, false);
+                tmp.Dispose();
             }
             // ham mo ta, ve hinh
             public override void Draw(Graphics g, int dx, int dy, float zoom)
