@@ -75,7 +75,16 @@ public override void Select()
 
 	public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
 	{
-		gp.AddEllipse((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom);	
+		// The two circles Draw paints, turned the same way as in Draw.
+		float r = (float)Math.Sqrt(Math.Pow(X1-X,2)+Math.Pow(Y1-Y,2));
+		GraphicsPath tmp = new GraphicsPath();
+		tmp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+		tmp.AddEllipse((X - 2 * r + dx) * zoom, (Y - r / 2 + dy) * zoom, r * zoom, r * zoom);
+		Matrix m = new Matrix();
+		m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+		tmp.Transform(m);
+		gp.AddPath(tmp, false);
+		tmp.Dispose();
 	}
 
 	public override void Draw(Graphics g, int dx, int dy, float zoom)
