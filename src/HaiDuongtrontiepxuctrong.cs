@@ -80,12 +80,19 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// Adds the ellipse inscribed in the stored corner box, not the two circles that Draw
-        /// paints.
+        /// Adds the two circles that Draw paints, turned the same way as in Draw.
         /// </summary>
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            gp.AddEllipse((float)(X + dx) * zoom, (float)(Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom);
+            float r = (float)Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2));
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+            tmp.AddEllipse((X - r + dx) * zoom, (Y - r / 2 + dy) * zoom, r * zoom, r * zoom);
+            Matrix mx = new Matrix();
+            mx.RotateAt(Góc_Quay, new PointF((X+ dx + (X1 - X)/2 )*zoom , (Y + dy + (Y1 - Y)/2)*zoom));
+            tmp.Transform(mx);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
