@@ -130,10 +130,13 @@ namespace dohoagiaoan
 		}			
 		public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
 		{
-			// The arc's bounding box is the shape box scaled by zoom. StartAng and LenAng are in
-			// degrees, measured clockwise from the x-axis.
-			gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, StartAng, LenAng);
-			gp.AddArc((X + dx) * zoom, (Y + dy) * zoom, (X1 - X) * zoom, (Y1 - Y) * zoom, StartAng, LenAng);
+			// The lens line, its arrowheads and the axis, as Draw draws them.
+			gp.StartFigure(); gp.AddLine((X+(getX1()-getX())/2+dx)*zoom, (Y+dy)*zoom, (X+(getX1()-getX())/2+dx)*zoom, (Y1+dy)*zoom);
+			gp.StartFigure(); gp.AddLine((X+(getX1()-getX())/2+dx)*zoom, (Y+dy)*zoom, (X+(getX1()-getX())/2-10+dx)*zoom, (Y+10+dy)*zoom);
+			gp.StartFigure(); gp.AddLine((X+(getX1()-getX())/2+dx)*zoom, (Y+dy)*zoom, (X+(getX1()-getX())/2+10+dx)*zoom, (Y+10+dy)*zoom);
+			gp.StartFigure(); gp.AddLine((X+(getX1()-getX())/2+dx)*zoom, (Y1+dy)*zoom, (X+(getX1()-getX())/2-10+dx)*zoom, (Y1-10+dy)*zoom);
+			gp.StartFigure(); gp.AddLine((X+(getX1()-getX())/2+dx)*zoom, (Y1+dy)*zoom, (X+(getX1()-getX())/2+10+dx)*zoom, (Y1-10+dy)*zoom);
+			gp.StartFigure(); gp.AddLine((X+dx)*zoom, (Y+(Y1-Y)/2+dy)*zoom, (X1+dx)*zoom, (Y+(Y1-Y)/2+dy)*zoom);
 		}			
 		//-------------------------------------------------------------
 		public override void Draw(Graphics g, int dx, int dy, float zoom)
