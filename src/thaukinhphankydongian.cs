@@ -60,7 +60,22 @@ namespace dohoagiaoan
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
             float c = X + (X1 - X) / 2;
-            gp.AddLine((c + dx) * zoom, (Y + dy) * zoom, (c + dx) * zoom, (Y1 + dy) * zoom);
+            // The lens line, its heads and the axis as Draw draws them, turned the same way.
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddLine((c + dx) * zoom, (Y + 10 + dy) * zoom, (c + dx) * zoom, (Y1 - 10 + dy) * zoom);
+            tmp.StartFigure();
+            tmp.AddLine((c - 10 + dx) * zoom, (Y + dy) * zoom, (c + dx) * zoom, (Y + 10 + dy) * zoom);
+            tmp.AddLine((c + dx) * zoom, (Y + 10 + dy) * zoom, (c + 10 + dx) * zoom, (Y + dy) * zoom);
+            tmp.StartFigure();
+            tmp.AddLine((c - 10 + dx) * zoom, (Y1 + dy) * zoom, (c + dx) * zoom, (Y1 - 10 + dy) * zoom);
+            tmp.AddLine((c + dx) * zoom, (Y1 - 10 + dy) * zoom, (c + 10 + dx) * zoom, (Y1 + dy) * zoom);
+            tmp.StartFigure();
+            tmp.AddLine((X + dx) * zoom, (Y + (Y1 - Y) / 2 + dy) * zoom, (X1 + dx) * zoom, (Y + (Y1 - Y) / 2 + dy) * zoom);
+            Matrix m = new Matrix();
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            tmp.Transform(m);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
