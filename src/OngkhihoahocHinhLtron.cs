@@ -73,11 +73,21 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            Rectangle rect2 = new Rectangle(new Point(getX1() - 5, getY()), new Size(5, 5));
-            gp.AddPolygon(new Point[] { new Point((int)((getX() + dx) * zoom), (int)((getY() + dy) * zoom)),
-                          new Point((int)((getX1() + dx) * zoom), (int)((getY1() + dy) * zoom)),
-                          new Point((int)((getX1() + dx) * zoom), (int)((getY() + dy) * zoom))});
-            gp.AddRectangle(rect2);
+            // The tube walls Draw draws, turned the same way as in Draw.
+            GraphicsPath tmp = new GraphicsPath();
+            tmp.AddLine(new PointF((getX() + dx) * zoom, (getY() + dy) * zoom), new PointF((getX() + dx) * zoom, (getY1() - 8 * (getY1() - getY()) / 20 + dy) * zoom));
+            tmp.AddArc((getX() + dx) * zoom, (getY1() - 4 * (getY1() - getY()) / 20 + dy) * zoom, 4 * (getX1() - getX()) / 10 * zoom, 4 * (getY1() - getY()) / 20 * zoom, 180, -90);
+            tmp.AddLine(new PointF((getX() + 2 * (getX1() - getX()) / 10 + dx) * zoom, (getY1() + dy) * zoom), new PointF((getX1() + dx) * zoom, (getY1() + dy) * zoom));
+            tmp.StartFigure();
+            tmp.AddLine(new PointF((getX() + (getX1() - getX()) / 10 + dx) * zoom, (getY() + dy) * zoom), new PointF((getX() + (getX1() - getX()) / 10 + dx) * zoom, (getY1() - 5 * (getY1() - getY()) / 20 + dy) * zoom));
+            tmp.AddArc((getX() + (getX1() - getX()) / 10 + dx) * zoom, (getY1() - 5 * (getY1() - getY()) / 20 + dy) * zoom, 4 * (getX1() - getX()) / 10 * zoom, 4 * (getY1() - getY()) / 20 * zoom, 180, -90);
+            tmp.AddLine(new PointF(((getX() + 4 * (getX1() - getX()) / 10 + dx) * zoom), ((getY1() - (getY1() - getY()) / 20 + dy) * zoom)),
+                       new PointF(((getX1() + dx) * zoom), ((getY1() - (getY1() - getY()) / 20 + dy) * zoom)));
+            Matrix mx = new Matrix();
+            mx.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            tmp.Transform(mx);
+            gp.AddPath(tmp, false);
+            tmp.Dispose();
         }
 
         public override void Draw(Graphics g, int dx, int dy, float zoom)
