@@ -54,13 +54,18 @@ namespace dohoagiaoan {
     }
 
     public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom) {
-      // This hit-test path uses X1-X for both width and height, and its triangle differs from the
-      // one Draw builds, so the clickable area does not match what is painted.
-      Rectangle r_A=new Rectangle(new Point((int)((getX()+dx)*zoom),(int)((getY()+dy)*zoom)),new Size((int)((this.getX1()-this.getX())*zoom),(int)((this.getX1()-this.getX())*zoom)));
-      gp.AddEllipse(r_A);
-      gp.AddPolygon(new Point[3]{new Point((int)((getX()+dx)*zoom),(int)((getY()+dy)*zoom)),
-          new Point((int)((getX1()+dx)*zoom),(int)((getY1()+dy)*zoom)),
-          new Point((int)((getX1()+dx)*zoom),(int)((getY()+dy)*zoom))});
+      // The same circle round (X,Y) and triangle as Draw, turned the same way as in Draw.
+      float r=(float)Math.Sqrt(Math.Pow(X1-X,2)+Math.Pow(Y1-Y,2));
+      GraphicsPath tmp=new GraphicsPath();
+      tmp.AddEllipse((X-r+dx)*zoom,(Y-r+dy)*zoom,2*r*zoom,2*r*zoom);
+      tmp.AddPolygon(new Point[3]{new Point((int)((this.getX1()+dx)*zoom),(int)((this.getY1()+dy)*zoom)),
+          new Point((int)((this.getX1()+dx)*zoom),(int)((this.getY()-(this.getY1()-this.getY())+dy)*zoom)),
+          new Point((int)((X-Math.Sqrt(Math.Pow(X1-X,2)+Math.Pow(Y1-Y,2))+dx)*zoom),(int)((this.getY()+dy)*zoom))});
+      Matrix M=new Matrix();
+      M.RotateAt(Góc_Quay,new PointF((X+dx+(X1-X)/2)*zoom,(Y+dy+(Y1-Y)/2)*zoom));
+      tmp.Transform(M);
+      gp.AddPath(tmp,false);
+      tmp.Dispose();
     }
     public override void Draw(Graphics g,int dx,int dy,float zoom) {
       // getBrush may return null, which is why brush is null-checked before Dispose. The brush is
