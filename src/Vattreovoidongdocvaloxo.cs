@@ -106,6 +106,11 @@ namespace dohoagiaoan
             }
 
             GraphicsPath gp = new GraphicsPath();
+            Matrix m = new Matrix();
+            // Integer division gives the pivot. For example, X=0, X1=301 puts it at x=150.
+            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(m);
 
             // The block is a fixed 50x30 at zoom 1 and does not scale with the box. It sits 60 and
             // 41 in from the bottom-right corner.
@@ -117,8 +122,8 @@ namespace dohoagiaoan
             // This string joins the block's top-left corner to the right edge of the pulley.
             g.DrawLine(newp, new Point((int)((getX1() - 60 + dx) * zoom), (int)((getY1() - 41 + dy) * zoom)), new Point((int)((getX() + (X1 - X) / 4 + 5 + dx) * zoom), (int)((getY() + (Y1 - Y) / 3 + dy) * zoom)));
             g.DrawLine(newp, new Point((int)((getX() + (X1 - X) / 4 - 10 + dx) * zoom), (int)((getY() + (Y1 - Y) / 3 + 10 + dy) * zoom)), new Point((int)((getX() + (X1 - X) / 4 - 10 + dx) * zoom), (int)((getY() + 2 * (Y1 - Y) / 3 + dy) * zoom)));
-            // Only this hanging weight goes into the path, so only it is rotated and filled.
-            // Everything else is drawn directly without rotation.
+            // Only this hanging weight goes into the path, so only it is filled. Everything else
+            // is drawn directly, turned by the graphics transform.
             gp.AddRectangle(new Rectangle(new Point((int)((getX() + (X1 - X) / 4 - 20 + dx) * zoom), (int)((getY() + 2 * (Y1 - Y) / 3 + dy) * zoom)), new Size((int)(20 * zoom), (int)(20 * zoom))));
 
           
@@ -131,9 +136,7 @@ namespace dohoagiaoan
             // edge.
             for (int i = ((X1 - X) / 2); i < (X1 - X); i += 10)
                 g.DrawLine(newp, (X + i + dx) * zoom, (Y1 - 10 + dy) * zoom, (X + 10 + i + dx) * zoom, (Y1 + dy) * zoom);
-            Matrix m = new Matrix();
-            // Integer division gives the pivot. For example, X=0, X1=301 puts it at x=150.
-            m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+            g.Restore(gs);
             
             gp.Transform(m);
             if (this.Tô_Màu)
