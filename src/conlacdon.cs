@@ -96,6 +96,10 @@ namespace dohoagiaoan
                 myPen.Width = myPen.Width + 1;
             }
             GraphicsPath gp = new GraphicsPath();
+            Matrix ma = new Matrix();
+            ma.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
+            GraphicsState gs = g.Save();
+            g.MultiplyTransform(ma);
             // rec is built here but used nowhere below.
             Rectangle rec = new Rectangle(new Point((int)((getX() + dx) * zoom), (int)((getY1() - 50 + dy) * zoom)), new Size((int)((X1 - X) * zoom), (int)(30 * zoom)));
             int i;
@@ -112,11 +116,10 @@ namespace dohoagiaoan
             // bob circle below is centred on that end.
             g.DrawLine(myPen, new Point((int)((getX() + (X1 - X) / 2 + dx) * zoom), (int)((getY() + 10 + dy) * zoom)),
                 new Point((int)((getX() + (X1 - X) / 8 + dx) * zoom), (int)((getY1() - 20 + dy) * zoom)));
-            // Only the 20-unit bob goes into gp. It alone is rotated and filled, while the bar and
-            // string are drawn unrotated.
+            g.Restore(gs);
+            // Only the 20-unit bob goes into gp. It alone is filled, while the bar and string are
+            // drawn directly, turned by the graphics transform.
             gp.AddEllipse((int)((X + (X1 - X) / 8 - 10 + dx) * zoom), (int)((Y1 - 20 + dy) * zoom), (int)(20 * zoom), (int)(20 * zoom));
-            Matrix ma = new Matrix();
-            ma.RotateAt(Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
             gp.Transform(ma);
             if (Tô_Màu)
             {
