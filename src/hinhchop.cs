@@ -103,16 +103,19 @@ namespace dohoagiaoan
 				p.Width+=1;
 			}
             GraphicsPath gp = new GraphicsPath();
-			// These three lines go straight onto g, so the rotation below does not reach them. gp
-			// stays empty, so the rotation, fill and DrawPath only affect that empty path.
-			g.DrawLine(p, new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+dy)*zoom)),	new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)));
-			g.DrawLine(p, new Point((int)((getX1()+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)),new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)));
-			g.DrawLine(p, new Point((int)((getX()+dx)*zoom),(int)((getY1()+dy)*zoom)),new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)));
-
-			
 			//Quay doi tuong
 			Matrix m = new Matrix();
 			m.RotateAt(Góc_Quay,new PointF((X+dx+(X1-X)/2)*zoom,(Y+dy+(Y1-Y)/2)*zoom));
+			GraphicsState gs = g.Save();
+			g.MultiplyTransform(m);
+			// These three lines go straight onto g and turn with the graphics transform. gp stays
+			// empty, so the fill and DrawPath below only affect that empty path.
+			g.DrawLine(p, new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+dy)*zoom)),	new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)));
+			g.DrawLine(p, new Point((int)((getX1()+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)),new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)));
+			g.DrawLine(p, new Point((int)((getX()+dx)*zoom),(int)((getY1()+dy)*zoom)),new Point((int)((getX()+2*(getX1()-getX())/6+dx)*zoom),(int)((getY()+4*(getY1()-getY())/6+dy)*zoom)));
+			g.Restore(gs);
+
+			
             gp.Transform(m);
 			//-------------Neu co to mau thi to---------------------
 			if (Tô_Màu)
