@@ -91,10 +91,15 @@ namespace dohoagiaoan
 			//2D
 			System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             #region 2D_Draw
-		// The weight block is the only path part, so it alone is filled and rotated. It is half
+		// The weight block is the only path part, so it alone is filled. It is half
 		// the width wide, one tenth of the height tall, and inset by a quarter of the width.
 		gp.AddRectangle(new System.Drawing.RectangleF((X + (X1 - X) / 4 + dx) * zoom, (Y + dy) * zoom, 3 * (X1 - X) / 6 * zoom, (Y1 - Y) / 10 * zoom));
 
+			//Rotate
+			System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix();
+			myMatrix.RotateAt((float)Góc_Quay, new System.Drawing.PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
+			System.Drawing.Drawing2D.GraphicsState gs = g.Save();
+			g.MultiplyTransform(myMatrix);
 			g.DrawLine(p, (X + (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + dy) * zoom, (X + 3 * (X1 - X) / 4 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + dy) * zoom);
 
 			g.DrawLine(p, (X + dx) * zoom, (Y1 + dy) * zoom, (X1 + dx) * zoom, (Y1 + dy) * zoom);
@@ -117,10 +122,8 @@ namespace dohoagiaoan
 			g.DrawLine(p, (X + (X1 - X) / 2 - 10 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + i + dy) * zoom, (X + (X1 - X) / 2 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + i + 5 + dy) * zoom);
 
 			g.DrawLine(p, (X + (X1 - X) / 2 + dx) * zoom, (Y + (Y1 - Y) / 10 + 2 + i + 5 + dy) * zoom, (X + (X1 - X) / 2 + dx) * zoom, (Y1 + dy) * zoom);
+			g.Restore(gs);
             #endregion
-			//Rotate
-			System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix();
-			myMatrix.RotateAt((float)Góc_Quay, new System.Drawing.PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
 			gp.Transform(myMatrix);
 
 			//Fill and draw
