@@ -306,6 +306,10 @@ namespace dohoagiaoan.Tests
             v.s.List.Add(new Linea(200, 0, 300, 100));
             Assert.Same(el(v, 2), v.s.hitTest(251, 49));
             Assert.Null(v.s.hitTest(260, 20));
+            // A circle drawn round (300, 200) with radius 50 is hit inside its outline.
+            Ele tron = new Duongtron(300, 200, 330, 240);
+            v.s.List.Add(tron);
+            Assert.Same(tron, v.s.hitTest(260, 200));
             Ele first = el(v, 0);
             first.Selected = true;
             v.primoPiano();

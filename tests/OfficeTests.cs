@@ -80,7 +80,19 @@ namespace dohoagiaoan.Tests
                 File.WriteAllBytes(tam, (byte[])Q("SELECT Noidungbaigiang FROM tblBaihoc WHERE Mabaigiang=?", ma).Rows[0][0]);
                 v.Open(tam);
                 Assert.Equal(new[] { 0, 0, 1 }, CuaSo.Presentation.Slides.List.Select(s => s.Shapes.Count));
+
+                // Opening another lesson first stores the open deck: a second picture, not stored by hand, is kept.
+                v.SaveAs("bai3trang.ppt");
+                v.WordInsertPicture(Path.Combine(Application.StartupPath, "tmp.bmp"), false);
+                Q("INSERT INTO tblBaihoc (Tenbaigiang, TenFile, Machuyende, Noidungbaigiang) VALUES ('Bài 2', 'bai2.ppt', 0, ?)", File.ReadAllBytes(tam));
+                Chon((ListView)F(f, "listView_baihoc"), "", Q("SELECT max(Mabaigiang) FROM tblBaihoc").Rows[0][0].ToString(), "Bài 2");
+                Goi(f, "listView_baihoc_MouseDoubleClick", null, null);
+                Assert.Equal("bai2.ppt", v.DocumentName);
+                File.WriteAllBytes(tam, (byte[])Q("SELECT Noidungbaigiang FROM tblBaihoc WHERE Mabaigiang=?", ma).Rows[0][0]);
+                v.Open(tam);
+                Assert.Equal(2, CuaSo.Presentation.Slides.List.Sum(s => s.Shapes.Count));
                 v.Close();
+                File.Delete("bai2.ppt");
                 File.Delete(tam);
                 File.Delete("bai3trang.ppt");
             }

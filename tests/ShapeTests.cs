@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using Xunit;
 
 namespace dohoagiaoan.Tests
@@ -27,9 +28,12 @@ namespace dohoagiaoan.Tests
                 foreach (Ele e in shapes)
                 {
                     e.Tô_Màu = true;
+                    e.Độ_Rộng_Đường_Vẽ = 3;
                     e.Draw(g, 5, 5, 1.5f);
                     e.Selected = false;
                     e.Draw(g, 0, 0, 1f);
+                    // The pen width set in the property grid lasts past a repaint.
+                    Assert.Equal(3, e.Độ_Rộng_Đường_Vẽ);
                 }
             // Default pen: an unselected rectangle's outline is opaque black.
             using (Bitmap bmp = new Bitmap(100, 100))
@@ -56,6 +60,27 @@ namespace dohoagiaoan.Tests
                 Assert.Contains((byte)255, tren.Skip(101).Take(70));
                 Assert.Equal(255, bmp.GetPixel(57, 150).A);
             }
+        }
+
+        [Fact]
+        public void ShapesResizedToAFewUnitsStillDraw()
+        {
+            // The handles can leave a box 3 by 3; coils and inclines step by a fraction of the box.
+            Ele[] shapes = { new DayquanMaybienap(10, 10, 0, 0), new Maybienap1(10, 10, 110, 152), new Quandayvong(10, 10, 60, 160), new Hebalocogiaonhau(10, 10, 0, 0), new Vattruottrenmatnghieng(10, 10, 210, 160) };
+            Thread ve = new Thread(() =>
+            {
+                using (Bitmap bmp = new Bitmap(100, 100))
+                using (Graphics g = Graphics.FromImage(bmp))
+                    foreach (Ele e in shapes)
+                    {
+                        e.redim(3 - e.Độ_Rộng, 3 - e.Độ_Cao, "SE");
+                        e.AddGp(new GraphicsPath(), 0, 0, 1f);
+                        e.Draw(g, 0, 0, 1f);
+                    }
+            });
+            ve.IsBackground = true;
+            ve.Start();
+            Assert.True(ve.Join(10000));
         }
 
         [Fact]
@@ -115,6 +140,8 @@ namespace dohoagiaoan.Tests
                 e.CopyFrom(e.undoEle);
                 Assert.Equal(10, e.getX());
             }
+            // A coordinate plane copies (and so pastes) as a plane.
+            Assert.IsType<Decac>(Shapes.snapshot(new Decac(300, 200, 20)));
         }
 
         [Fact]
