@@ -77,9 +77,10 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
+            float r = (float)Math.Sqrt(Math.Pow(X1 - X, 2) + Math.Pow(Y1 - Y, 2));
             GraphicsPath p = new GraphicsPath();
-            p.AddEllipse((int)((X - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) + dx) * (float)(zoom)), (int)((Y - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) + dy) * (float)(zoom)), 2 * (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))), 2 * (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))));
-            p.AddEllipse((int)((X - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2))/2 + dx) * (float)(zoom)), (int)((Y - Math.Sqrt(Math.Pow((X1 - X), 2) + Math.Pow((Y1 - Y), 2)) /2 + dy) * (float)(zoom)), (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))), (int)(Math.Sqrt(Math.Pow((X1 - X) * (float)(zoom), 2) + Math.Pow((Y1 - Y) * (float)(zoom), 2))));
+            p.AddEllipse((X - r + dx) * zoom, (Y - r + dy) * zoom, 2 * r * zoom, 2 * r * zoom);
+            p.AddEllipse((X - r - r / 2 + dx) * zoom, (Y - r / 2 + dy) * zoom, r * zoom, r * zoom);
             Matrix mx = new Matrix();
             mx.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
             p.Transform(mx);
