@@ -111,8 +111,8 @@ namespace dohoagiaoan
             // With X=0, X1=200, Y=0, Y1=200, dx=dy=0 and zoom 1 it is (100, 100). (X1-X)/2 is
             // integer division done before scaling.
             m.RotateAt((float)Góc_Quay, new PointF(((X + dx+(X1-X)/2) * zoom), ((Y + dy+(Y1-Y)/2) * zoom)));
-            // The equator arc is drawn straight to the Graphics and never added to gp, so it is
-            // drawn under the same rotation as gp.
+            // The equator arc is drawn straight to the Graphics and never added to gp; it is drawn
+            // under the same rotation as gp.
             GraphicsState gs = g.Save();
             g.MultiplyTransform(m);
             g.DrawArc(p, (int)((getX() + dx) * zoom),
