@@ -120,7 +120,7 @@ namespace dohoagiaoan.Tests
         }
 
         [Fact]
-        public void UndoSnapshotRestoresAMendedShape()
+        public void UndoSnapshotRestoresTheShape()
         {
             Bongden b = new Bongden(10, 10, 210, 160);
             b.Select();
@@ -145,7 +145,7 @@ namespace dohoagiaoan.Tests
         }
 
         [Fact]
-        public void MendedShapeSurvivesBinaryFormatter()
+        public void ShapeSurvivesBinaryFormatter()
         {
             Cuonday c = new Cuonday(10, 10, 210, 160);
             c.Góc_Quay = 30;
