@@ -97,7 +97,6 @@ namespace dohoagiaoan {
 			m.RotateAt(Góc_Quay, new PointF((X + dx + (X1 - X) / 2) * zoom, (Y + dy + (Y1 - Y) / 2) * zoom));
 			gp.Transform(m);
 			if (Tô_Màu) {
-				Hiện_Đường_Vẽ = false;
 				// The path uses the default alternate fill mode. Areas covered by both the
 				// rectangle and the polygon cancel, so only the space between the walls is filled.
 				g.FillPath(b, gp);

@@ -295,9 +295,6 @@ namespace dohoagiaoan
             //end
             if (Tô_Màu)
             {
-                // Filling sets the element's own outline flag to false, and that change persists
-                // after this draw.
-                this.Hiện_Đường_Vẽ = false;
                 g.DrawPath(p, gp);
                 gp.Reset();
                 // Liquid in the left vessel fills from half height down to 3/4. In the right

@@ -405,9 +405,6 @@ namespace dohoagiaoan
             gp.Transform(mat);
             if (Tô_Màu == true)
             {
-                // Filling turns the outline off in the stored property, so the check that follows
-                // is always false and a filled vessel never shows its outline afterwards.
-                Hiện_Đường_Vẽ = false;
                 g.FillPath(b, gp);
                 if (Hiện_Đường_Vẽ == true)
                     g.DrawPath(myPen, gp);

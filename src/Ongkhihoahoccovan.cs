@@ -152,9 +152,6 @@ namespace dohoagiaoan
             gp.Transform(m);
             if (Tô_Màu)
             {
-                // A filled tube is never outlined. The flag is cleared on the object itself before
-                // the check below, and the cleared value carries into later copies.
-                Hiện_Đường_Vẽ = false;
                 g.FillPath(b, gp);
                 if (Hiện_Đường_Vẽ) g.DrawPath(p, gp);
               

@@ -107,7 +107,6 @@ namespace dohoagiaoan
 			// which joins the walls at Y1-10.
 			g.DrawArc(p, (X + dx) * zoom, (Y1 - 20 + dy) * zoom, (X1 - X) * zoom, 20 * zoom, 0, 180);
 			if (Tô_Màu){
-				Hiện_Đường_Vẽ = false;
 				// The liquid outline starts with the lower half of an arc whose box ends at
 				// mid-height, Y+60 to Y+80 for the default tube. It is inset 1 unit from each
 				// wall.
