@@ -71,11 +71,11 @@ namespace dohoagiaoan
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            // The rectangle here is in unscaled coordinates, unlike the polygon.
-            Rectangle eltl = new Rectangle(new Point(this.getX1() - 5, this.getY()), new Size(5, 5));
+            Rectangle eltl = new Rectangle(new Point((int) ( ( this.getX1() - 5 + dx) * zoom) , (int) ( ( this.getY() + dy) * zoom) ), new Size((int) (5 * zoom), (int) (5 * zoom)));
             gp.AddPolygon(
-                new Point[3] {                                 
+                new Point[4] {                                 
 					new Point((int) ( ( this.getX() + dx) * zoom) , (int) ( ( this.getY() + dy) * zoom) ),
+					new Point((int) ( ( this.getX() + dx) * zoom) , (int) ( ( this.getY1() + dy) * zoom) ),
 					new Point((int) ( ( this.getX1() + dx) * zoom) , (int) ( ( this.getY1() + dy) * zoom) ),
 					new Point((int) ( ( this.getX1() + dx) * zoom) , (int) ( ( this.getY() + dy) * zoom) )
 				}

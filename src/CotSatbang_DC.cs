@@ -251,12 +251,13 @@ namespace dohoagiaoan
         }
 
         /// <summary>
-        /// Same triangle-plus-square outline as the pendulum, with the 5 by 5 square left unscaled.
+        /// The beaker's box, with a 5 by 5 square at the top right.
         /// </summary>
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            Rectangle rec = new Rectangle(new Point(getX1() - 5, getY()), new Size(5, 5));
+            Rectangle rec = new Rectangle(new Point((int)((getX1() - 5 + dx) * zoom), (int)((getY() + dy) * zoom)), new Size((int)(5 * zoom), (int)(5 * zoom)));
             gp.AddPolygon(new Point[] { new Point((int)((getX() + dx) * zoom), (int)((getY() +dy) * zoom)),
+                new Point((int)((getX() + dx) * zoom), (int)((getY1() + dy) * zoom)),
                 new Point((int)((getX1() + dx) * zoom), (int)((getY1() + dy) *zoom)),
                  new Point((int)((getX1()+dx) * zoom), (int)((getY()+dy) * zoom))});
 

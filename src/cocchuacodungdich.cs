@@ -72,9 +72,10 @@ Description("Cốc chứa dung dịch")]
 
         public override void AddGp(GraphicsPath gp, int dx, int dy, float zoom)
         {
-            Rectangle small = new Rectangle(new Point(getX1() - 5, getY()), new Size(5, 5));
+            Rectangle small = new Rectangle(new Point((int)((getX1() - 5 + dx) * zoom), (int)((getY() + dy) * zoom)), new Size((int)(5 * zoom), (int)(5 * zoom)));
             gp.AddPolygon(new Point[] { 
 				new Point((int)((getX()+dx)*zoom), (int)((getY()+dy)*zoom)), 
+				new Point((int)((getX()+dx)*zoom), (int)((getY1()+dy)*zoom)), 
 				new Point((int)((getX1()+dx)*zoom), (int)((getY1()+dy)*zoom)), 
 				new Point((int)((getX1()+dx)*zoom), (int)((getY()+dy)*zoom)) 
 			});
