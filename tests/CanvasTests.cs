@@ -310,6 +310,10 @@ namespace dohoagiaoan.Tests
             Ele tron = new Duongtron(300, 200, 330, 240);
             v.s.List.Add(tron);
             Assert.Same(tron, v.s.hitTest(260, 200));
+            // A beaker is hit at its lower left, away from the top-right corner.
+            Ele coc = new Cocchua1(400, 0, 0, 0);
+            v.s.List.Add(coc);
+            Assert.Same(coc, v.s.hitTest(410, 185));
             Ele first = el(v, 0);
             first.Selected = true;
             v.primoPiano();

@@ -21,7 +21,7 @@ namespace dohoagiaoan.Tests
                 new Dongdoc(10, 10, 210, 160), new Cuonday(10, 10, 210, 160), new namchamthoi(10, 10, 210, 160),
                 new Ongtruyenchatlongtron(10, 10, 210, 160), new Hinhpheu(10, 10, 210, 160),
                 new Bientro(10, 10, 210, 160), new Bongden(10, 10, 210, 160), new Ampe(10, 10, 210, 160), new Dientro(10, 10, 210, 160),
-                new Linea(10, 10, 200, 120), new Polygonm(10, 10, 100, 100, new ArrayList { new PointWr(0, 0), new PointWr(80, 10), new PointWr(40, 90) }),
+                new Ongkhihoahoc(10, 10, 210, 160), new Binhthongnhau(10, 10, 210, 160), new Linea(10, 10, 200, 120), new Polygonm(10, 10, 100, 100, new ArrayList { new PointWr(0, 0), new PointWr(80, 10), new PointWr(40, 90) }),
             };
             using (Bitmap bmp = new Bitmap(400, 400))
             using (Graphics g = Graphics.FromImage(bmp))
@@ -32,8 +32,9 @@ namespace dohoagiaoan.Tests
                     e.Draw(g, 5, 5, 1.5f);
                     e.Selected = false;
                     e.Draw(g, 0, 0, 1f);
-                    // The pen width set in the property grid lasts past a repaint.
+                    // The pen width and outline set in the property grid last past a repaint.
                     Assert.Equal(3, e.Độ_Rộng_Đường_Vẽ);
+                    Assert.True(e.Hiện_Đường_Vẽ);
                 }
             // Default pen: an unselected rectangle's outline is opaque black.
             using (Bitmap bmp = new Bitmap(100, 100))
@@ -43,6 +44,11 @@ namespace dohoagiaoan.Tests
                 r.Selected = false;
                 r.Draw(g, 0, 0, 1f);
                 Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 50).ToArgb());
+                // A Dongdoc1 is the ellipse of its 100 by 300 box, top at (90, 60).
+                Dongdoc1 d = new Dongdoc1(40, 60, 0, 0);
+                d.Selected = false;
+                d.Draw(g, 0, 0, 1f);
+                Assert.Equal(255, bmp.GetPixel(90, 60).A);
             }
             // Line through a plane: solid in front of the plane (up to the centre) and past its far
             // edge, dotted behind it; the plane's near edge is at 2/7 of the width.
