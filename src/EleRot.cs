@@ -209,7 +209,7 @@ namespace dohoagiaoan
                 p.Width += 1;
             }
             GraphicsPath egp = new GraphicsPath();
-            egp.AddEllipse((this.X + dx) * zoom, (this.Y + dy) * zoom, (this.X1 - this.X) * zoom, (this.Y1 - this.Y) * zoom);
+            this.AddGp(egp, dx, dy, zoom);
             Matrix myMatrix = new Matrix();
             myMatrix.RotateAt(this.Góc_Quay, new PointF((this.X + dx + (this.X1 - this.X) / 2) * zoom, (this.Y + dy + (this.Y1 - this.Y) / 2) * zoom));
             egp.Transform(myMatrix);

@@ -21,7 +21,8 @@ namespace dohoagiaoan.Tests
                 new Dongdoc(10, 10, 210, 160), new Cuonday(10, 10, 210, 160), new namchamthoi(10, 10, 210, 160),
                 new Ongtruyenchatlongtron(10, 10, 210, 160), new Hinhpheu(10, 10, 210, 160),
                 new Bientro(10, 10, 210, 160), new Bongden(10, 10, 210, 160), new Ampe(10, 10, 210, 160), new Dientro(10, 10, 210, 160),
-                new Ongkhihoahoc(10, 10, 210, 160), new Binhthongnhau(10, 10, 210, 160), new Linea(10, 10, 200, 120), new Polygonm(10, 10, 100, 100, new ArrayList { new PointWr(0, 0), new PointWr(80, 10), new PointWr(40, 90) }),
+                new Ongkhihoahoc(10, 10, 210, 160), new Binhthongnhau(10, 10, 210, 160),
+                new Linea(10, 10, 200, 120), new Polygonm(10, 10, 100, 100, new ArrayList { new PointWr(0, 0), new PointWr(80, 10), new PointWr(40, 90) }),
             };
             using (Bitmap bmp = new Bitmap(400, 400))
             using (Graphics g = Graphics.FromImage(bmp))
